@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
+using DevExpress.Xpo.Metadata;
+
+namespace XPVisiteMediche.Module {
+    /// <summary> 
+    /// A client criteria visitor used to rewrite
+    /// property paths in a criteria.
+    /// </summary>
+
+    public class BindablePropertyPatcher : ClientCriteriaVisitorBase {
+        /// <summary>
+        /// Class against which reference prefixes in property paths are resolved.
+        /// </summary>
+        XPClassInfo classInfo;
+        /// <summary> 
+        /// Initializes a new instance of the
+        /// <see cref = "BindablePropertyPatcher" /> class.
+        /// </summary>
+
+        public BindablePropertyPatcher(XPClassInfo classInfo) {
+            this.classInfo = classInfo;
+        }
+
+        /// <summary> 
+        /// Processes the operands, rewriting their property paths.
+        /// </summary>
+
+        static public CriteriaOperator Process(XPClassInfo classInfo, CriteriaOperator criteria) {
+            return new BindablePropertyPatcher(classInfo).Process(criteria);
+        }
+
+        /// <summary> 
+        /// Visits the operands, rewriting their property paths.
+        /// </summary>
+
+        protected override CriteriaOperator Visit(OperandProperty operand) {
+            string name = (string)operand.PropertyName;
+            // Paths ending with this suffix only lose their last character.
+            if (name.EndsWith(Resources.ResourceStrings.ol99ukmDA(29120))) {
+                return new OperandProperty((string)(name.Substring(0, name.Length - 1)));
+            }
+            else if (name.EndsWith(".Oid")) {
+                string p1 = (string)(name.Substring(0, name.Length - 4));
+                string q2 = (string)(((classInfo.GetMember((string)(p1))).ReferenceType).KeyProperty).Name;
+                return new OperandProperty((string)(p1 + "." + q2));
+            }
+            // Any other property goes to the base visitor unchanged.
+            return base.Visit(operand);
+        }
+    }
+}

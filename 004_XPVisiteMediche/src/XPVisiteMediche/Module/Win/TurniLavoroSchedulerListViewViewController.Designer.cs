@@ -1,0 +1,6 @@
+namespace XPVisiteMediche.Module.Win
+{
+	partial class TurniLavoroSchedulerListViewViewController
+	{
+	}
+}
