@@ -551,7 +551,7 @@ namespace UvctWdoJZUtpcVp33W
 
             public bool xqaEFSbejR;
 
-            public qreulODMxQnfVRqUGX.hr6rtY9RN4xfGwDoic xn0EwG7io2;
+            public Licensing.LicenseLimitKind xn0EwG7io2;
 
             public int U8vEZcXgZu;
 
@@ -609,7 +609,7 @@ namespace UvctWdoJZUtpcVp33W
 
             public bool CIuEqZB5T6;
 
-            public qreulODMxQnfVRqUGX.hr6rtY9RN4xfGwDoic NHYEQuFvVS;
+            public Licensing.LicenseLimitKind NHYEQuFvVS;
 
             public int QtuEKSYeFl;
 

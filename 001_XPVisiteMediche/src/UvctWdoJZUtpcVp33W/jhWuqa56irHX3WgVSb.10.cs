@@ -51,8 +51,8 @@ namespace UvctWdoJZUtpcVp33W
             public M9NDhEax6DmdIyx38T(sWfUyKWV2hJyWT8Url verifier)
             {
                 FKJW5qYO1ocOf13xjACC();
-                TBypLj2naY = new byte[0];
-                uUXplXBy2M = "";
+                keyBytes = new byte[0];
+                stamp = "";
                 yPsjkxYOYrJJhmD96Eli(this);
                 // Every exception in this block is swallowed, including the one thrown for a null
                 // verifier. The verifier field is then left unset, and tNKpSNevYR later creates a
@@ -65,7 +65,7 @@ namespace UvctWdoJZUtpcVp33W
                     }
                     iR4pTUCqYE(verifier);
                     // This line is reached only when a non-null verifier was stored.
-                    YYjptUHf72 = false;
+                    keyImported = false;
                 }
                 catch
                 {
@@ -82,15 +82,15 @@ namespace UvctWdoJZUtpcVp33W
                 {
                     // The default verifier is created lazily, only when no verifier was set
                     // through the constructor or iR4pTUCqYE.
-                    if (wBDpmcY9nJ == null)
+                    if (worker == null)
                     {
-                        wBDpmcY9nJ = new sWfUyKWV2hJyWT8Url();
+                        worker = new sWfUyKWV2hJyWT8Url();
                     }
                 }
                 catch
                 {
                 }
-                return (sWfUyKWV2hJyWT8Url)wBDpmcY9nJ;
+                return (sWfUyKWV2hJyWT8Url)worker;
             }
 
             /// <summary>
@@ -101,7 +101,7 @@ namespace UvctWdoJZUtpcVp33W
             {
                 // Null is accepted here. The next call to tNKpSNevYR replaces it with a new
                 // default verifier.
-                wBDpmcY9nJ = verifier;
+                worker = verifier;
             }
 
             /// <summary>

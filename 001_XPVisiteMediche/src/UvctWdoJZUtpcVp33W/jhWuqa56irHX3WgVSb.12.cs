@@ -259,13 +259,13 @@ namespace UvctWdoJZUtpcVp33W
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static void DisposeReader(object a, bool b)
+            internal static void UayX9TY21MVFSXrSgnI1(object a, bool b)
             {
                 ((VD2J7KK1VlAXorFVHv)a).Dispose(b);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static void CopyArray(object a, int b, object c, int d, int e)
+            internal static void vSnXbEY2YP7aSfDLG8Fj(object a, int b, object c, int d, int e)
             {
                 System.Array.Copy((System.Array)a, b, (System.Array)c, d, e);
             }

@@ -152,7 +152,7 @@ namespace UvctWdoJZUtpcVp33W
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static byte[] SerializeToBytes(object document)
+            public static byte[] NOK2Q6dxwf(object document)
             {
                 MemoryStream stream = new MemoryStream();
                 StreamWriter writer = new StreamWriter((Stream)stream);
@@ -201,7 +201,7 @@ namespace UvctWdoJZUtpcVp33W
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public string MakeRelativePath(string basePath, string path)
+            public string PwR2MF4uy0(string basePath, string path)
             {
                 string result;
                 try
@@ -235,7 +235,7 @@ namespace UvctWdoJZUtpcVp33W
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public string ResolvePath(string basePath, string path)
+            public string d662U9b1Dw(string basePath, string path)
             {
                 string result;
                 try

@@ -951,7 +951,7 @@ namespace UvctWdoJZUtpcVp33W
 				{
 					if (ShjrxtYrcsoPvo6slrGK(section, KxgJXVYekfGMXQhk0Am6(57586)) != null)
 					{
-						this.NHYEQuFvVS = (qreulODMxQnfVRqUGX.hr6rtY9RN4xfGwDoic)z9uKeDYrUFfnCT6eq3Cn(uRW7QYYrbJ5HKNh8C4ne(typeof(qreulODMxQnfVRqUGX.hr6rtY9RN4xfGwDoic).TypeHandle), ShjrxtYrcsoPvo6slrGK(section, KxgJXVYekfGMXQhk0Am6(57586)));
+						this.NHYEQuFvVS = (Licensing.LicenseLimitKind)z9uKeDYrUFfnCT6eq3Cn(uRW7QYYrbJ5HKNh8C4ne(typeof(Licensing.LicenseLimitKind).TypeHandle), ShjrxtYrcsoPvo6slrGK(section, KxgJXVYekfGMXQhk0Am6(57586)));
 					}
 				}
 				catch
@@ -1099,11 +1099,11 @@ namespace UvctWdoJZUtpcVp33W
 				// Runtime_Minutes.
 				if (oBVW9yYrB9mpxYS2WXkO(ShjrxtYrcsoPvo6slrGK(section, KxgJXVYekfGMXQhk0Am6(56708)), KxgJXVYekfGMXQhk0Am6(58670)))
 				{
-					this.xn0EwG7io2 = qreulODMxQnfVRqUGX.hr6rtY9RN4xfGwDoic.Trial_Days;
+					this.xn0EwG7io2 = Licensing.LicenseLimitKind.Trial_Days;
 				}
 				else
 				{
-					this.xn0EwG7io2 = qreulODMxQnfVRqUGX.hr6rtY9RN4xfGwDoic.Runtime_Minutes;
+					this.xn0EwG7io2 = Licensing.LicenseLimitKind.Runtime_Minutes;
 				}
 				// This parse is unguarded, so a missing or non-numeric value throws out of the
 				// method.

@@ -11,27 +11,27 @@ namespace UvctWdoJZUtpcVp33W
     {
       try
       {
-        string vectorText = (string) this.grHOjC5CxS;
+        string vectorText = (string) this.defaultIV;
         if (useAlternateVector)
         {
-          vectorText = (string) this.ef3OCaTJcF;
+          vectorText = (string) this.alternateIV;
         }
-        byte[] vector = new byte[this.sbqMxCYavlwLrYj7aVit(vectorText)];
-        for (int i = 0; i < this.sbqMxCYavlwLrYj7aVit(vectorText); i++)
+        byte[] vector = new byte[sbqMxCYavlwLrYj7aVit(vectorText)];
+        for (int i = 0; i < sbqMxCYavlwLrYj7aVit(vectorText); i++)
         {
-          vector[i] = this.UryvFcYaRoJIhxgIQNnU(this.ktfZZSYaHduE0NX1GvaG(vectorText, i));
+          vector[i] = UryvFcYaRoJIhxgIQNnU(ktfZZSYaHduE0NX1GvaG(vectorText, i));
         }
-        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) this.SmytY6YaXoPUiJrAP8cA();
-        this.UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
-        ICryptoTransform cryptoTransform = (ICryptoTransform) this.SAeI8SYaKiGWSBB4HFi0(symmetricAlgorithm, key, vector);
+        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) SmytY6YaXoPUiJrAP8cA();
+        UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
+        ICryptoTransform cryptoTransform = (ICryptoTransform) SAeI8SYaKiGWSBB4HFi0(symmetricAlgorithm, key, vector);
         MemoryStream memoryStream = new MemoryStream();
         CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write);
-        byte[] buffer = (byte[]) this.Ehy8ZmYaPkuKvPKUxFmD(input);
-        this.WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
-        this.tppYc3YaFxj7Dun3smGm(cryptoStream);
-        byte[] result = (byte[]) this.Ehy8ZmYaPkuKvPKUxFmD(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(cryptoStream);
+        byte[] buffer = (byte[]) Ehy8ZmYaPkuKvPKUxFmD(input);
+        WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
+        tppYc3YaFxj7Dun3smGm(cryptoStream);
+        byte[] result = (byte[]) Ehy8ZmYaPkuKvPKUxFmD(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(cryptoStream);
         return result;
       }
       catch
@@ -45,23 +45,23 @@ namespace UvctWdoJZUtpcVp33W
     {
       try
       {
-        string vectorText = (string) this.grHOjC5CxS;
-        byte[] vector = new byte[this.sbqMxCYavlwLrYj7aVit(vectorText)];
-        for (int i = 0; i < this.sbqMxCYavlwLrYj7aVit(vectorText); i++)
+        string vectorText = (string) this.defaultIV;
+        byte[] vector = new byte[sbqMxCYavlwLrYj7aVit(vectorText)];
+        for (int i = 0; i < sbqMxCYavlwLrYj7aVit(vectorText); i++)
         {
-          vector[i] = this.UryvFcYaRoJIhxgIQNnU(this.ktfZZSYaHduE0NX1GvaG(vectorText, i));
+          vector[i] = UryvFcYaRoJIhxgIQNnU(ktfZZSYaHduE0NX1GvaG(vectorText, i));
         }
-        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) this.SmytY6YaXoPUiJrAP8cA();
-        this.UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
-        ICryptoTransform cryptoTransform = (ICryptoTransform) this.OwVsl7Yambb2uq5TvDXa(symmetricAlgorithm, key, vector);
+        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) SmytY6YaXoPUiJrAP8cA();
+        UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
+        ICryptoTransform cryptoTransform = (ICryptoTransform) OwVsl7Yambb2uq5TvDXa(symmetricAlgorithm, key, vector);
         MemoryStream memoryStream = new MemoryStream();
         CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write);
         byte[] buffer = data;
-        this.WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
-        this.tppYc3YaFxj7Dun3smGm(cryptoStream);
-        byte[] result = (byte[]) this.Ehy8ZmYaPkuKvPKUxFmD(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(cryptoStream);
+        WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
+        tppYc3YaFxj7Dun3smGm(cryptoStream);
+        byte[] result = (byte[]) Ehy8ZmYaPkuKvPKUxFmD(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(cryptoStream);
         return result;
       }
       catch
@@ -75,23 +75,23 @@ namespace UvctWdoJZUtpcVp33W
     {
       try
       {
-        string vectorText = (string) this.grHOjC5CxS;
-        byte[] vector = new byte[this.sbqMxCYavlwLrYj7aVit(vectorText)];
-        for (int i = 0; i < this.sbqMxCYavlwLrYj7aVit(vectorText); i++)
+        string vectorText = (string) this.defaultIV;
+        byte[] vector = new byte[sbqMxCYavlwLrYj7aVit(vectorText)];
+        for (int i = 0; i < sbqMxCYavlwLrYj7aVit(vectorText); i++)
         {
-          vector[i] = this.UryvFcYaRoJIhxgIQNnU(this.ktfZZSYaHduE0NX1GvaG(vectorText, i));
+          vector[i] = UryvFcYaRoJIhxgIQNnU(ktfZZSYaHduE0NX1GvaG(vectorText, i));
         }
-        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) this.SmytY6YaXoPUiJrAP8cA();
-        this.UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
-        ICryptoTransform cryptoTransform = (ICryptoTransform) this.SAeI8SYaKiGWSBB4HFi0(symmetricAlgorithm, key, vector);
+        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) SmytY6YaXoPUiJrAP8cA();
+        UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
+        ICryptoTransform cryptoTransform = (ICryptoTransform) SAeI8SYaKiGWSBB4HFi0(symmetricAlgorithm, key, vector);
         MemoryStream memoryStream = new MemoryStream();
         CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write);
-        byte[] buffer = (byte[]) this.Ehy8ZmYaPkuKvPKUxFmD(input);
-        this.WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
-        this.tppYc3YaFxj7Dun3smGm(cryptoStream);
-        byte[] result = (byte[]) this.Ehy8ZmYaPkuKvPKUxFmD(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(cryptoStream);
+        byte[] buffer = (byte[]) Ehy8ZmYaPkuKvPKUxFmD(input);
+        WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
+        tppYc3YaFxj7Dun3smGm(cryptoStream);
+        byte[] result = (byte[]) Ehy8ZmYaPkuKvPKUxFmD(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(cryptoStream);
         return result;
       }
       catch
@@ -106,33 +106,33 @@ namespace UvctWdoJZUtpcVp33W
       MemoryStream result;
       try
       {
-        string keyText = (string) this.KbWObABMOM;
-        string vectorText = (string) this.grHOjC5CxS;
+        string keyText = (string) this.defaultKey;
+        string vectorText = (string) this.defaultIV;
         if (useAlternateKey)
         {
-          keyText = (string) this.yZcOaSuxrp;
-          vectorText = (string) this.ef3OCaTJcF;
+          keyText = (string) this.alternateKey;
+          vectorText = (string) this.alternateIV;
         }
-        byte[] key = new byte[this.sbqMxCYavlwLrYj7aVit(keyText)];
-        for (int i = 0; i < this.sbqMxCYavlwLrYj7aVit(keyText); i++)
+        byte[] key = new byte[sbqMxCYavlwLrYj7aVit(keyText)];
+        for (int i = 0; i < sbqMxCYavlwLrYj7aVit(keyText); i++)
         {
-          key[i] = this.UryvFcYaRoJIhxgIQNnU(this.ktfZZSYaHduE0NX1GvaG(keyText, i));
+          key[i] = UryvFcYaRoJIhxgIQNnU(ktfZZSYaHduE0NX1GvaG(keyText, i));
         }
-        byte[] vector = new byte[this.sbqMxCYavlwLrYj7aVit(vectorText)];
-        for (int j = 0; j < this.sbqMxCYavlwLrYj7aVit(vectorText); j++)
+        byte[] vector = new byte[sbqMxCYavlwLrYj7aVit(vectorText)];
+        for (int j = 0; j < sbqMxCYavlwLrYj7aVit(vectorText); j++)
         {
-          vector[j] = this.UryvFcYaRoJIhxgIQNnU(this.ktfZZSYaHduE0NX1GvaG(vectorText, j));
+          vector[j] = UryvFcYaRoJIhxgIQNnU(ktfZZSYaHduE0NX1GvaG(vectorText, j));
         }
-        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) this.SmytY6YaXoPUiJrAP8cA();
-        this.UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
-        ICryptoTransform cryptoTransform = (ICryptoTransform) this.SAeI8SYaKiGWSBB4HFi0(symmetricAlgorithm, key, vector);
+        SymmetricAlgorithm symmetricAlgorithm = (SymmetricAlgorithm) SmytY6YaXoPUiJrAP8cA();
+        UFrIXZYaQL1dWmCcBZvM(symmetricAlgorithm, CipherMode.CBC);
+        ICryptoTransform cryptoTransform = (ICryptoTransform) SAeI8SYaKiGWSBB4HFi0(symmetricAlgorithm, key, vector);
         MemoryStream memoryStream = new MemoryStream();
         CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoTransform, CryptoStreamMode.Write);
-        byte[] buffer = (byte[]) this.Ehy8ZmYaPkuKvPKUxFmD(input);
-        this.WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
-        this.tppYc3YaFxj7Dun3smGm(cryptoStream);
-        this.DFmOt2Ya8aCWdLPWk68r(memoryStream);
-        this.DFmOt2Ya8aCWdLPWk68r(cryptoStream);
+        byte[] buffer = (byte[]) Ehy8ZmYaPkuKvPKUxFmD(input);
+        WmNGoSYak57OkFwbsJT6(cryptoStream, buffer, 0, buffer.Length);
+        tppYc3YaFxj7Dun3smGm(cryptoStream);
+        DFmOt2Ya8aCWdLPWk68r(memoryStream);
+        DFmOt2Ya8aCWdLPWk68r(cryptoStream);
         result = memoryStream;
       }
       catch

@@ -37,7 +37,7 @@ namespace UvctWdoJZUtpcVp33W {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string BytesToText(object data) {
+        public static string rj0OghubTb(object data) {
             string result = "";
             // The length is read through System.Array, but the element access casts to byte[].
             // Both steps require the argument to be a byte array.
@@ -50,7 +50,7 @@ namespace UvctWdoJZUtpcVp33W {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string DecodeBytes(object data) {
+        public static string WhyOmKnfTq(object data) {
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
             // The whole array is written, and the stream is then rewound so the decoder starts at
             // the first byte.
@@ -217,12 +217,12 @@ namespace UvctWdoJZUtpcVp33W {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static long GetStreamLength(object stream) {
+        internal static long EyV0KOYa3onLwJP4blVb(object stream) {
             return ((System.IO.Stream)(stream)).Length;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int ReadStream(object stream, object buffer, int offset, int count) {
+        internal static int LUJXEXYayuPYCh1iKRR3(object stream, object buffer, int offset, int count) {
             // Returns the number of bytes actually read, which can be fewer than requested. It is
             // 0 at end of stream.
             return ((System.IO.Stream)(stream)).Read(((byte[])(buffer)), offset, count);
@@ -234,32 +234,32 @@ namespace UvctWdoJZUtpcVp33W {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CloseStream(object stream) {
+        internal static void DFmOt2Ya8aCWdLPWk68r(object stream) {
             ((System.IO.Stream)(stream)).Close();
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetUnicodeEncoding() {
+        internal static object yCeIpOYaIWu4qR1UBqgT() {
             return (System.Text.Encoding.Unicode);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBytes(object encoding, object text) {
+        internal static object teOiVOYauCecvUcQVkh8(object encoding, object text) {
             return ((System.Text.Encoding)(encoding)).GetBytes(((string)(text)));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDirectoryName(object path) {
+        internal static object UwCQOmYaEadyxDSciXrB(object path) {
             return (System.IO.Path.GetDirectoryName(((string)(path))));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateDirectory(object path) {
+        internal static object NDJQVsYa9XqMuotcLP3L(object path) {
             return (System.IO.Directory.CreateDirectory(((string)(path))));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetString(object encoding, object bytes, int index, int count) {
+        internal static object XYeFxlYapASTC6VGHTJR(object encoding, object bytes, int index, int count) {
             return ((System.Text.Encoding)(encoding)).GetString(((byte[])(bytes)), index, count);
         }
         
@@ -275,28 +275,28 @@ namespace UvctWdoJZUtpcVp33W {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetProtectionState() {
+        internal static object SmytY6YaXoPUiJrAP8cA() {
             return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.hHpd90tFy();
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetCipherMode(object algorithm, System.Security.Cryptography.CipherMode mode) {
+        internal static void UFrIXZYaQL1dWmCcBZvM(object algorithm, System.Security.Cryptography.CipherMode mode) {
             ((System.Security.Cryptography.SymmetricAlgorithm)(algorithm)).Mode = mode;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateEncryptor(object algorithm, object key, object iv) {
+        internal static object OwVsl7Yambb2uq5TvDXa(object algorithm, object key, object iv) {
             return ((System.Security.Cryptography.SymmetricAlgorithm)(algorithm)).CreateEncryptor(((byte[])(key)), ((byte[])(iv)));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToArray(object stream) {
+        internal static object Ehy8ZmYaPkuKvPKUxFmD(object stream) {
             // ToArray returns the stream's full contents no matter where the position is.
             return ((System.IO.MemoryStream)(stream)).ToArray();
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FlushFinalBlock(object stream) {
+        internal static void tppYc3YaFxj7Dun3smGm(object stream) {
             ((System.Security.Cryptography.CryptoStream)(stream)).FlushFinalBlock();
         }
         
@@ -306,44 +306,44 @@ namespace UvctWdoJZUtpcVp33W {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Windows.Forms.DialogResult ShowMessage(object text) {
+        internal static System.Windows.Forms.DialogResult PWN2YoYaC71HdWHuS0uR(object text) {
             // Blocks until the user closes the message box.
             return (System.Windows.Forms.MessageBox.Show(((string)(text))));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateDecryptor(object algorithm, object key, object iv) {
+        internal static object SAeI8SYaKiGWSBB4HFi0(object algorithm, object key, object iv) {
             return ((System.Security.Cryptography.SymmetricAlgorithm)(algorithm)).CreateDecryptor(((byte[])(key)), ((byte[])(iv)));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetInstances(object managementClass) {
+        internal static object ffpUT1YadO2f9AmuOxVR(object managementClass) {
             return ((System.Management.ManagementClass)(managementClass)).GetInstances();
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetManagementEnumerator(object collection) {
+        internal static object U9ObGKYaLfNmA8NPHOGT(object collection) {
             return ((System.Management.ManagementObjectCollection)(collection)).GetEnumerator();
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCurrentManagementObject(object enumerator) {
+        internal static object HIl0L4Yals6iEiiIWpZa(object enumerator) {
             return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)(enumerator)).Current;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetProperties(object managementObject) {
+        internal static object xIaF0tYa4MjOIJouXqNJ(object managementObject) {
             return ((System.Management.ManagementBaseObject)(managementObject)).Properties;
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetProperty(object properties, object name) {
+        internal static object MkHbnXYaxJK4Gr9EIoRH(object properties, object name) {
             // Indexing by a property name that is not present throws.
             return ((System.Management.PropertyDataCollection)(properties))[((string)(name))];
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPropertyValue(object property) {
+        internal static object ATFL3AYazC1Qb2rtdKtJ(object property) {
             // May be null when the property has no value.
             return ((System.Management.PropertyData)(property)).Value;
         }

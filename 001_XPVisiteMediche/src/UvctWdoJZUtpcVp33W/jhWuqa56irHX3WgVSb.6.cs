@@ -32,7 +32,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool MoveNextManagementObject(object a)
+		internal static bool xD8GHfYjgHuoXvTlX0Vk(object a)
 		{
 			// The enumerator wraps WMI resources; DisposeObject should be called on it after the
 			// loop ends.
@@ -40,7 +40,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeObject(object a)
+		internal static void ILfJVKYjtVRr1j0jODQn(object a)
 		{
 			((System.IDisposable)a).Dispose();
 		}
@@ -165,7 +165,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConcatThree(object a, object b, object c)
+		internal static object qCv235Yjbu4wuwCycLL6(object a, object b, object c)
 		{
 			return string.Concat((string)a, (string)b, (string)c);
 		}
@@ -189,7 +189,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool StringEquals(object a, object b)
+		internal static bool aGls6eYjW7cc7iiA0bcX(object a, object b)
 		{
 			// String == compares ordinally and treats two nulls as equal, whereas casting a
 			// non-string argument throws InvalidCastException.
@@ -197,7 +197,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int IndexOfString(object a, object b)
+		internal static int wb8lhJYjVYdd9L9oPImu(object a, object b)
 		{
 			// IndexOf(string) is culture-sensitive. An empty search string returns 0, not found
 			// returns -1, and null throws.
@@ -205,7 +205,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ToUpperString(object a)
+		internal static object q2YTOiYjfCdQQsPK140h(object a)
 		{
 			// ToUpper uses the current culture, so results can differ between machines with
 			// different locale settings.
@@ -213,7 +213,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SplitString(object a, object b)
+		internal static object KH3gsHYjGcR3evPSbFWc(object a, object b)
 		{
 			// A null or empty separator array splits on whitespace. Adjacent separators produce
 			// empty entries.
@@ -221,7 +221,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSearchResults(object a)
+		internal static object oguRwpYjiM8lnbRSKpCJ(object a)
 		{
 			// Get runs the WMI query each time it is called. The returned collection should be
 			// disposed.
@@ -229,7 +229,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPropertyValue(object a, object b)
+		internal static object wVMM4MYjqqUwnXK5avZ3(object a, object b)
 		{
 			// Asking for a property name that the WMI class lacks throws ManagementException. A
 			// property that exists but is unset returns null.
@@ -237,26 +237,26 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool StringNotEquals(object a, object b)
+		internal static bool iAfMgAYjv47jyRHlomVY(object a, object b)
 		{
 			return (string)a != (string)b;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object TrimString(object a)
+		internal static object n1MLY1YjSwhsIeM8376f(object a)
 		{
 			return ((string)a).Trim();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static char IntToChar(int a)
+		internal static char N8UNBIYjhABsXHWRwN1I(int a)
 		{
 			// Values outside 0 to 65535 throw OverflowException.
 			return System.Convert.ToChar(a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int AddToList(object a, object b)
+		internal static int xkUdjTYjw6OTym9xig36(object a, object b)
 		{
 			// Returns the index at which the item was added, which is the list count before the
 			// add.
@@ -264,32 +264,32 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetListEnumerator(object a)
+		internal static object NCByE3Yj3MDrpeiZRqLk(object a)
 		{
 			return ((System.Collections.ArrayList)a).GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCurrent(object a)
+		internal static object tMgyqkYjy8DyVYbKuICJ(object a)
 		{
 			return ((System.Collections.IEnumerator)a).Current;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReplaceString(object a, object b, object c)
+		internal static object pvLQaRYjkX5h2sKRPXyf(object a, object b, object c)
 		{
 			// A null or empty old value throws. A null replacement removes every match.
 			return ((string)a).Replace((string)b, (string)c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool MoveNext(object a)
+		internal static bool TSvtIIYj8AeWCsT5c5Kl(object a)
 		{
 			return ((System.Collections.IEnumerator)a).MoveNext();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSharedInstanceA()
+		internal static object arfckyYjIvdobIvPhgkH()
 		{
 			return jhWuqa56irHX3WgVSb.tNjHsWbuJSf1GMGFvC.l2sp2GeQSZ();
 		}
@@ -301,38 +301,38 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSharedInstanceB()
+		internal static object f233vFYjEtf11M8fGIvp()
 		{
 			return jhWuqa56irHX3WgVSb.z2456imrXh1WIKjrtq.xLo7QZqL0W();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadValue13()
+		internal static object Ba4y1ZYj9FLTwKEKTZBk()
 		{
 			return jQRO522xss();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadValue14()
+		internal static object ot3PuyYjpuqLSYphb9ep()
 		{
 			return F8WOPgFf2D();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadValue15()
+		internal static object a23sbTYjHyQZWCZPiB2n()
 		{
 			return XQ9ONmcrQO();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConcatAll(object a)
+		internal static object o4V9EGYjRhiYgSbt5g8k(object a)
 		{
 			// Null elements count as empty strings, and a null array throws.
 			return string.Concat((string[])a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadValue16()
+		internal static object i9XYG6YjXl9NrLD9fPMp()
 		{
 			return HEHOo9C3CK();
 		}
@@ -350,7 +350,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SubstringOf(object a, int b, int c)
+		internal static object QvmRqUYjPu1KEiObKTU6(object a, int b, int c)
 		{
 			// Throws ArgumentOutOfRangeException unless start plus length stays within the string.
 			// For example, on "abcd", (1, 3) gives "bcd" and (2, 3) throws.
@@ -358,7 +358,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static  byte ParseByte(object a)
+		internal static  byte WFiyAbYjFUiaX7AaTnjG(object a)
 		{
 			// A null string gives 0. Text outside 0 to 255 throws OverflowException, and
 			// non-numeric text throws FormatException.
@@ -377,63 +377,63 @@ namespace UvctWdoJZUtpcVp33W
 		/// ArgumentOutOfRangeException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetStreamPosition(object a, long b)
+		internal static void mv5xQ2YjCrIBxMpTnov3(object a, long b)
 		{
 			((System.IO.Stream)a).Position = b;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadFromStream(object a, object b, bool c)
+		internal static object mPtcSQYjKk5bW0vV6Nsr(object a, object b, bool c)
 		{
 			return ((jhWuqa56irHX3WgVSb)a).uO60YfeqnF((System.IO.MemoryStream)b, c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int ParseInt(object a)
+		internal static int EhedQGYjdAb7iqwdMMZE(object a)
 		{
 			// A null string gives 0. Values that do not fit in Int32 throw OverflowException.
 			return System.Convert.ToInt32((string)a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadFromStreamAlternate(object a, object b, bool c)
+		internal static object BiXsv5YjLWhs6dFdDGW3(object a, object b, bool c)
 		{
 			return ((jhWuqa56irHX3WgVSb)a).bv90KLrCuv((System.IO.MemoryStream)b, c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object TransformValueB(object a)
+		internal static object YfMkZwYjlk1bOGofN9xN(object a)
 		{
 			return rj0OghubTb(a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ProcessStreamWithKey(object a, object b, object c, bool d)
+		internal static object TI50PaYj4ZeTYjkx1aeU(object a, object b, object c, bool d)
 		{
 			return ((jhWuqa56irHX3WgVSb)a).cFT0MLKsIT((System.IO.MemoryStream)b, (byte[])c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object TransformValueC(object a)
+		internal static object WJ4ygAYj5jxkNxa95d9h(object a)
 		{
 			return y0fOpUerpV(a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FromBase64(object a)
+		internal static object aFpZArYjzy8C1YdvTaOd(object a)
 		{
 			// Input whose length or characters are not valid Base64 throws FormatException.
 			return System.Convert.FromBase64String((string)a);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ProcessStreamWithKeyAlternate(object a, object b, object c, bool d)
+		internal static object umiKR4Yn1BVuINsGK3VZ(object a, object b, object c, bool d)
 		{
 			return ((jhWuqa56irHX3WgVSb)a).oaC0seX56J((System.IO.MemoryStream)b, (byte[])c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConcatObjects(object a, object b)
+		internal static object uck0CKYnYtnyrquWkWSw(object a, object b)
 		{
 			// Null arguments are treated as empty strings. Other values are converted with
 			// ToString.
@@ -441,7 +441,7 @@ namespace UvctWdoJZUtpcVp33W
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static char ByteToChar(byte a)
+		internal static char GZgVq2YnNDSpRS3M5Lei(byte a)
 		{
 			// The byte value becomes the char code directly, so 65 gives 'A'. No encoding is
 			// applied.

@@ -13,7 +13,7 @@ namespace Licensing2 {
             static BclWrappers() {
                 RunBootstrap();
                 CachedId = "";
-                G5Miov8yNS = true;
+                IsInitialized = true;
                 UseManagement = true;
                 IsEnabled = true;
                 IsDisabled = false;
@@ -31,22 +31,22 @@ namespace Licensing2 {
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object InvokeFourFlagsOne(bool first, bool second, bool third, bool fourth) {
-                return CipherHelper.hEdO3py3mQ(first, second, third, fourth);
+                return UvctWdoJZUtpcVp33W.jhWuqa56irHX3WgVSb.hEdO3py3mQ(first, second, third, fourth);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object InvokeWithObject(object value) {
-                return CipherHelper.K7FOiXPoMf(value);
+                return UvctWdoJZUtpcVp33W.jhWuqa56irHX3WgVSb.K7FOiXPoMf(value);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void TriggerDispatch() {
-                CipherHelper.a4RaXtjcNqgqhoxjoD.BjEpauRafu();
+                UvctWdoJZUtpcVp33W.jhWuqa56irHX3WgVSb.a4RaXtjcNqgqhoxjoD.BjEpauRafu();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object DispatchObject(object value) {
-                return CipherHelper.a4RaXtjcNqgqhoxjoD.VXTpCVUoXC(value);
+                return UvctWdoJZUtpcVp33W.jhWuqa56irHX3WgVSb.a4RaXtjcNqgqhoxjoD.VXTpCVUoXC(value);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -76,7 +76,7 @@ namespace Licensing2 {
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object InvokeFourFlagsTwo(bool first, bool second, bool third, bool fourth) {
-                return CipherHelper.bEEO2TQnoK(first, second, third, fourth);
+                return UvctWdoJZUtpcVp33W.jhWuqa56irHX3WgVSb.bEEO2TQnoK(first, second, third, fourth);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -166,7 +166,7 @@ namespace Licensing2 {
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object LoadEncodingCore() {
-                return CipherHelper.DBgOfj2y8C();
+                return CipherHelper.ReadFirstManagementProperty();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -181,7 +181,7 @@ namespace Licensing2 {
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object ResolveEyValue() {
-                return CipherHelper.Ey7OZHviZ2();
+                return CipherHelper.BuildCombinedIdentifier();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -226,7 +226,7 @@ namespace Licensing2 {
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object ResolveFayValue() {
-                return CipherHelper.fayOhSNBsp();
+                return CipherHelper.FindFirstWmiValue();
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

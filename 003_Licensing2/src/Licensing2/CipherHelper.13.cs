@@ -149,7 +149,7 @@ namespace Licensing2
             {
                 // The check throws before anything is added, so a rejected record leaves the
                 // collection unchanged.
-                if (HasKey(innerList, record))
+                if (HasKey(innerList, GetColumnName(record)))
                 {
                     throw new ArgumentException((string)GetResourceString(5542));
                 }

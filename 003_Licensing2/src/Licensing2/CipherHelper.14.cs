@@ -11,17 +11,17 @@ namespace Licensing2
 		internal partial class CsvWriter : IDisposable
 		{
 			/// <summary>
-			/// Throws unless the writer is in a state other than Initial, InRecord or Closed. A
+			/// Throws unless the writer is in a state other than Initial, Values or Closed. A
 			/// closed writer is rejected first by ThrowIfClosed.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void CloseWriter()
 			{
 				ThrowIfClosed();
-				switch (Cbc2wqIERV)
+				switch (state)
 				{
 				case WriterState.Initial:
-				case WriterState.InRecord:
+				case WriterState.Values:
 					throw new InvalidOperationException((string)GetResourceString(5674));
 				case WriterState.Closed:
 					throw new InvalidOperationException((string)GetResourceString(5736));
@@ -31,7 +31,7 @@ namespace Licensing2
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private void ThrowIfClosed()
 			{
-				if (Cbc2wqIERV == WriterState.Closed)
+				if (state == WriterState.Closed)
 				{
 					throw new InvalidOperationException((string)GetResourceString(5736));
 				}

@@ -188,7 +188,7 @@ namespace Licensing2
 			public int Width;
 			public int Height;
 			public bool IsTransparent;
-			public Licensing.LicenseConstants.LicenseLimitKind Alignment;
+			public Licensing.LicenseLimitKind Alignment;
 			public int LeftMargin;
 			public int TopMargin;
 			public int RightMargin;
@@ -217,7 +217,7 @@ namespace Licensing2
 			public bool IsActivated;
 			public DateTime ExpiryDate;
 			public bool IsActive;
-			public Licensing.LicenseConstants.LicenseLimitKind Kind;
+			public Licensing.LicenseLimitKind Kind;
 			public int Duration;
 			public object Cache;
 			public bool IsHeld;

@@ -45,7 +45,7 @@ namespace Licensing2
                 Payload = new AlgorithmHolder().CreateKey();
                 AddField(record, GetString(14424), EncodeBytes(Payload), "");
                 AddField(record, GetString(13288), IsSticky.ToString(), "");
-                AddField(record, GetString(13360), IsRestricted.ToString(), "");
+                AddField(record, GetString(13360), IsTrial.ToString(), "");
                 AddField(record, GetString(12916), RightMargin.ToString(), "");
                 AddField(record, GetString(12964), BottomMargin.ToString(), "");
 

@@ -89,7 +89,7 @@ namespace Licensing2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MemoryStream DecryptToStream(MemoryStream input, bool useAlternate) {
             try {
-                string keySource = (string)KbWObABMOM;
+                string keySource = (string)primaryText;
                 string ivText = (string)this.keyText;
                 if (useAlternate) {
                     keySource = (string)this.alternateText;

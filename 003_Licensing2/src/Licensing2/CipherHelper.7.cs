@@ -138,9 +138,9 @@ namespace Licensing2
 			StateText10 = "";
 			StateFlag10 = false;
 			StateText11 = "";
-			r8HipuDBMB = false;
-			acdiBm5M0Z = "";
-			ceei3PEO7C = false;
+			StateFlag11 = false;
+			StateText12 = "";
+			StateFlag12 = false;
 			StateText13 = "";
 			StateFlag13 = false;
 			StateText14 = "";
@@ -335,7 +335,7 @@ namespace Licensing2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void RegisterHandler(object collector, object record)
 		{
-			((CipherHelper.ItemCollector)collector).G5k3jeK7WJ((CipherHelper.LicenseRecord)record);
+			((CipherHelper.ItemCollector)collector).Add2((CipherHelper.LicenseRecord)record);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static bool MoveNextInstance(object enumerator)
@@ -395,22 +395,22 @@ namespace Licensing2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetDefaultSetting()
 		{
-			return DBgOfj2y8C();
+			return ReadFirstManagementProperty();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetSecondarySetting()
 		{
-			return BTHOnnPuCG();
+			return ReadWmiValueWithReplace();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetTertiarySetting()
 		{
-			return QnXOw88r21();
+			return ReadSystemInfoValue();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetQuaternarySetting()
 		{
-			return J6JO6sHJxs();
+			return ScanManagementClassValue();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetQuinarySetting()
@@ -420,12 +420,12 @@ namespace Licensing2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetSenarySetting()
 		{
-			return yNwOFRtbrf();
+			return ReadWmiValueFallback();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetSeptenarySetting()
 		{
-			return Ey7OZHviZ2();
+			return BuildCombinedIdentifier();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetLegacyValue()
@@ -458,7 +458,7 @@ namespace Licensing2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetFallbackSetting()
 		{
-			return fayOhSNBsp();
+			return FindFirstWmiValue();
 		}
 	}
 }

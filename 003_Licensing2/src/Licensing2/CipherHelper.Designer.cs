@@ -11,9 +11,9 @@ namespace Licensing2
             {
                 string description = (string)Description;
                 string header = (string)Header;
-                string furd = (string)furdAu8J0I;
+                string furd = (string)Footer;
                 string caption = (string)Caption;
-                string bnAdv = (string)bnAdvlWarg;
+                string bnAdv = (string)Title;
                 FileName = t04rhKEmnx9NryK5qcP(FileName);
                 string fileName = (string)FileName;
 
@@ -25,9 +25,9 @@ namespace Licensing2
                 {
                     Header = ResolveRelativePath(path, (string)Header);
                 }
-                if (mRxlkMERyhe7nqHGrOa(furdAu8J0I) > 0)
+                if (mRxlkMERyhe7nqHGrOa(Footer) > 0)
                 {
-                    furdAu8J0I = ResolveRelativePath(path, (string)furdAu8J0I);
+                    Footer = ResolveRelativePath(path, (string)Footer);
                 }
                 if (mRxlkMERyhe7nqHGrOa(Caption) > 0)
                 {
@@ -37,9 +37,9 @@ namespace Licensing2
                 {
                     FileName = ResolveRelativePath(path, (string)FileName);
                 }
-                if (mRxlkMERyhe7nqHGrOa(bnAdvlWarg) > 0)
+                if (mRxlkMERyhe7nqHGrOa(Title) > 0)
                 {
-                    bnAdvlWarg = ResolveRelativePath(path, (string)bnAdvlWarg);
+                    Title = ResolveRelativePath(path, (string)Title);
                 }
 
                 if (plain)
@@ -56,9 +56,9 @@ namespace Licensing2
 
                 Description = description;
                 Header = header;
-                bnAdvlWarg = bnAdv;
+                Title = bnAdv;
                 FileName = fileName;
-                furdAu8J0I = furd;
+                Footer = furd;
                 Caption = caption;
             }
         }

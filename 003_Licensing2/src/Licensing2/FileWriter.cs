@@ -49,17 +49,17 @@ namespace Licensing2
 				{
 					Header = ExtractPathSegment(path, (string)Header);
 				}
-				if (GetTextLength(furdAu8J0I) > 0)
+				if (GetTextLength(Footer) > 0)
 				{
-					furdAu8J0I = ExtractPathSegment(path, (string)furdAu8J0I);
+					Footer = ExtractPathSegment(path, (string)Footer);
 				}
 				if (GetTextLength(Caption) > 0)
 				{
 					Caption = ExtractPathSegment(path, (string)Caption);
 				}
-				if (GetTextLength(bnAdvlWarg) > 0)
+				if (GetTextLength(Title) > 0)
 				{
-					bnAdvlWarg = ExtractPathSegment(path, (string)bnAdvlWarg);
+					Title = ExtractPathSegment(path, (string)Title);
 				}
 				if (GetTextLength(FileName) > 0)
 				{
@@ -134,7 +134,7 @@ namespace Licensing2
 					}
 					// This records the verify flag given by the caller. It is set on both the
 					// success and failure paths, so it does not report whether the check passed.
-					Ifld8hJ4S4 = verify;
+					IsInitialized = verify;
 					return;
 				}
 				MemoryStream plainInput = new MemoryStream();
@@ -148,7 +148,7 @@ namespace Licensing2
 				CipherStream plainStream = new CipherStream((Stream)plainBuffer);
 				CloseStream(plainBuffer);
 				Load(plainStream);
-				Ifld8hJ4S4 = verify;
+				IsInitialized = verify;
 			}
 
 			/// <summary>
@@ -249,17 +249,17 @@ namespace Licensing2
 				{
 					Header = ExtractPathSegment(path, (string)Header);
 				}
-				if (GetTextLength(furdAu8J0I) > 0)
+				if (GetTextLength(Footer) > 0)
 				{
-					furdAu8J0I = ExtractPathSegment(path, (string)furdAu8J0I);
+					Footer = ExtractPathSegment(path, (string)Footer);
 				}
 				if (GetTextLength(Caption) > 0)
 				{
 					Caption = ExtractPathSegment(path, (string)Caption);
 				}
-				if (GetTextLength(bnAdvlWarg) > 0)
+				if (GetTextLength(Title) > 0)
 				{
-					bnAdvlWarg = ExtractPathSegment(path, (string)bnAdvlWarg);
+					Title = ExtractPathSegment(path, (string)Title);
 				}
 				if (GetTextLength(FileName) > 0)
 				{

@@ -166,7 +166,7 @@ namespace Configuration {
 
 			public bool IsFlipped;
 
-			public sqA6qYNn5ApS7w7xRT.PlacementInfo Anchor;
+			public Licensing.LicenseLimitKind Anchor;
 
 			public int OffsetX;
 
@@ -228,7 +228,7 @@ namespace Configuration {
 
 			public bool IsReadOnlyView;
 
-			public sqA6qYNn5ApS7w7xRT.PlacementInfo Margin;
+			public Licensing.LicenseLimitKind Margin;
 
 			public int Priority;
 

@@ -141,7 +141,7 @@ internal sealed partial class ConfigEntry
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static object GetByIndex(object table, int index)
 	{
-		return ((ConfigParser.OrderedDictionary) table).GetAt(index);
+		return ((ConfigParser.OrderedDictionary) table)[index];
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -223,7 +223,7 @@ internal class EntryCollection : ICollection
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return (ConfigParser.ConfigEntry) items.GetAt(index);
+			return (ConfigParser.ConfigEntry) items[index];
 		}
 	}
 
@@ -316,14 +316,14 @@ internal partial class ConfigWriter : IDisposable
 {
 	private int indentation;
 	private bool quoteValues;
-	private ConfigParser.FormatSettings settings;
+	private ConfigParser.FormatSettings Cbc2wqIERV;
 	private char separator;
 	private char keyValueSeparator;
 	private object writer;
 	private object lineTerminator;
 	private object buffer;
 	private object baseStream;
-	private bool disposed;
+	private bool Fcs2RTiloR;
 
 	public int Indentation
 	{
@@ -373,7 +373,7 @@ internal partial class ConfigWriter : IDisposable
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return settings;
+			return Cbc2wqIERV;
 		}
 	}
 

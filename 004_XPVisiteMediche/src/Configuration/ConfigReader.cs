@@ -268,7 +268,7 @@ namespace Configuration
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetEntryAt(object collection, int index)
             {
-                return ((ConfigParser.EntryCollection)collection).GetAt(index);
+                return ((ConfigParser.EntryCollection)collection)[index];
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -298,25 +298,25 @@ namespace Configuration
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static ConfigParser.EntryKind GetTokenKind(object token)
             {
-                return ((ConfigParser.Token)token).GetKind();
+                return ((ConfigParser.ConfigItem)token).Kind;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetTokenName(object token)
             {
-                return ((ConfigParser.Token)token).Name;
+                return ((ConfigParser.ConfigItem)token).Name;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetTokenValue(object token)
             {
-                return ((ConfigParser.Token)token).GetValue();
+                return ((ConfigParser.ConfigItem)token).Value;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetTokenText(object token)
             {
-                return ((ConfigParser.Token)token).GetText();
+                return ((ConfigParser.ConfigItem)token).Comment;
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -395,7 +395,7 @@ namespace Configuration
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object FindEntry(object collection, object name)
             {
-                return ((ConfigParser.EntryCollection)collection).Find((string)name);
+                return ((ConfigParser.EntryCollection)collection)[(string)name];
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

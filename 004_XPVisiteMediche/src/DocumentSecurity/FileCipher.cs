@@ -69,7 +69,7 @@ namespace DocumentSecurity {
                     fs.Dispose();
                 }
             }
-            return MPF0G8dOR3(buffer, key);
+            return EncryptStream(new MemoryStream(buffer), key, false);
         }
 
         public byte[] EncryptBytes(byte[] input, bool useAlternateKey) {

@@ -57,9 +57,9 @@ namespace UvctWdoJZUtpcVp33W
                 {
                 }
 
-                // Email is not guarded, so whatever the indexer returns, null included, is stored
-                // as is.
-                kHwdUBkgpW = values["Email"];
+                // Email is not guarded: whatever the indexer returns, null included, is passed
+                // into the key holder as is.
+                ((M9NDhEax6DmdIyx38T)kHwdUBkgpW).TBcpF25SVY(values["Email"]);
 
                 try
                 {
@@ -140,13 +140,13 @@ namespace UvctWdoJZUtpcVp33W
                     // Enum.Parse accepts a member name (case-sensitive) or a numeric string.
                     // Anything else falls back to Trial_Days.
                     if (values["Product"] != null)
-                        NHYEQuFvVS = (sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ)System.Enum.Parse(typeof(sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ), values["Product"]);
+                        NHYEQuFvVS = (Licensing.LicenseLimitKind)System.Enum.Parse(typeof(Licensing.LicenseLimitKind), values["Product"]);
                     else
-                        NHYEQuFvVS = sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ.Trial_Days;
+                        NHYEQuFvVS = Licensing.LicenseLimitKind.Trial_Days;
                 }
                 catch
                 {
-                    NHYEQuFvVS = sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ.Trial_Days;
+                    NHYEQuFvVS = Licensing.LicenseLimitKind.Trial_Days;
                 }
 
                 try

@@ -8,7 +8,7 @@ namespace UvctWdoJZUtpcVp33W
     internal sealed partial class jhWuqa56irHX3WgVSb
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetFirstHardwareValue()
+        private static string F8WOPgFf2D()
         {
             string text;
             try
@@ -75,7 +75,7 @@ namespace UvctWdoJZUtpcVp33W
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetCachedPrimaryValue()
+        private static string XQ9ONmcrQO()
         {
             // The value is computed only on the first call. If the computation throws, the flag
             // stays false and the next call retries.
@@ -86,7 +86,7 @@ namespace UvctWdoJZUtpcVp33W
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetSecondHardwareValue()
+        private static string HEHOo9C3CK()
         {
             string text;
             try
@@ -146,7 +146,7 @@ namespace UvctWdoJZUtpcVp33W
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetCachedSecondaryValue()
+        private static string hIVOWR45mD()
         {
             // This caches the secondary value the same way: it is computed once, and the flag is
             // set only after a successful computation.
@@ -157,7 +157,7 @@ namespace UvctWdoJZUtpcVp33W
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string GetThirdHardwareValue()
+        private static string RuoORGrjAk()
         {
             string text;
             try
@@ -220,7 +220,7 @@ namespace UvctWdoJZUtpcVp33W
         /// result is never null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static b3o82sI3xO4N4RHOHn CollectHardwareInfo()
+        internal static b3o82sI3xO4N4RHOHn lD4OyFeUI7()
         {
             sqdQKCkX48PiOv9LrC entry = default;
             sqdQKCkX48PiOv9LrC entry2 = default;
@@ -403,31 +403,6 @@ namespace UvctWdoJZUtpcVp33W
             array[2] = Fba3g2AWLZWRMGO7eOcc(date.Month);
             array[3] = Fba3g2AWLZWRMGO7eOcc(date.Day);
             return (string)GNhXTfAI90l3rKaMNSFT(array);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DateTime DecodeDate(object encoded)
-        {
-            // The input is read in groups of three characters, with one byte per group. For
-            // example, 12 characters give 4 bytes, and any leftover characters after the last full
-            // group are ignored.
-            byte[] array = new byte[RhT7fDAlfZ5L9u7Ix3VI(encoded) / 3];
-            for (int num = 0; num < RhT7fDAlfZ5L9u7Ix3VI(encoded) / 3; num++)
-                array[num] = AKMeNhAWBsbkrbJAOn1r(uVk5pyAWKdF8GNljuOFN(encoded, num * 3, 3));
-
-            MemoryStream memoryStream = new MemoryStream();
-            nnZWjbAIxTOcbqFFFtFB(memoryStream, array, 0, array.Length);
-            // The write leaves the stream positioned at its end, so it is rewound to 0 before the
-            // stream is handed on to be read.
-            GvnA7LAWNqMU0EgedFQb(memoryStream, 0L);
-            jhWuqa56irHX3WgVSb instance = new jhWuqa56irHX3WgVSb();
-            array = (byte[])o4XXXFAWQDqDmpc4LRab(instance, memoryStream, true);
-            // The year is rebuilt by joining the text of the first two bytes and converting the
-            // result. The result must hold at least four bytes, or the indexing throws. The
-            // DateTime constructor throws if the month or day is out of range.
-            return new DateTime(
-                xO0hxeAW7mE80GMvklFI(i9cADqAlz16U6Q4uoJJe(array[0].ToString((string)gtAYF7AliUSCemwL2Al1(75470)),
-                    array[1].ToString((string)gtAYF7AliUSCemwL2Al1(75470)))), array[2], array[3]);
         }
     }
 }

@@ -12,16 +12,16 @@ namespace UvctWdoJZUtpcVp33W
 	{
 		internal partial class hTWYV7P7VJXHUvMv3I
 		{
-			internal static object SharedValue;
-			internal static bool FirstFlag;
-			internal static bool SecondFlag;
-			internal static bool ThirdFlag;
-			internal static bool FourthFlag;
-			private static object firstItem;
-			private static object secondItem;
-			private static object thirdItem;
-			private static object fourthItem;
-			private static bool fifthFlag;
+			internal static object FfUi5vpvys;
+			internal static bool G5Miov8yNS;
+			internal static bool L6iiPZVe3O;
+			internal static bool YtBiWqwA6g;
+			internal static bool MRgiNYXTVM;
+			private static object GGKiRNhlac;
+			private static object Q9uiy6QLGK;
+			private static object CiLiXxvhRi;
+			private static object BBEiSLy6vx;
+			private static bool G56iTDr1HZ;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static string GetStoredText()

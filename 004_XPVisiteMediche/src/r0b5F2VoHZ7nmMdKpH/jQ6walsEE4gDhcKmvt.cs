@@ -27,7 +27,7 @@ namespace r0b5F2VoHZ7nmMdKpH
         private static int ml2;
         private static int ml3;
 
-        private static sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ trialType;
+        private static Licensing.LicenseLimitKind trialType;
 
         private static DateTime trialEndDate;
 
@@ -67,7 +67,7 @@ namespace r0b5F2VoHZ7nmMdKpH
 
             mm2 = 0;
 
-            trialType = sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ.Trial_Days;
+            trialType = Licensing.LicenseLimitKind.Trial_Days;
 
             // Local time at type initialization, so a trial end date that is never set counts as
             // already reached by the time it is read.
@@ -113,7 +113,7 @@ namespace r0b5F2VoHZ7nmMdKpH
             ml3 = 0;
             ml2 = 1;
 
-            trialType = sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ.Trial_Days;
+            trialType = Licensing.LicenseLimitKind.Trial_Days;
 
             listParameters = new SortedList();
 
@@ -303,12 +303,12 @@ namespace r0b5F2VoHZ7nmMdKpH
             ml3 = c;
         }
 
-        public static sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ inLK0HaX5()
+        public static Licensing.LicenseLimitKind inLK0HaX5()
         {
             return trialType;
         }
 
-        public static void BOIx2ep8S(sqA6qYNn5ApS7w7xRT.kcsn9kgEHtT4tF3EKQ c)
+        public static void BOIx2ep8S(Licensing.LicenseLimitKind c)
         {
             trialType = c;
         }
