@@ -10,7 +10,7 @@ using DevExpress.ExpressApp.Scheduler;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.XtraBars;
 using DevExpress.ExpressApp.Win.SystemModule;
-using DevExpress.ExpressApp.FileAttachment.Win;
+using DevExpress.ExpressApp.FileAttachments.Win;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.Utils;
 using DevExpress.ExpressApp.ConditionalAppearance;

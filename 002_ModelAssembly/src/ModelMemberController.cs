@@ -501,7 +501,7 @@ public class ModelMember : DevExpress.ExpressApp.Model.Core.ModelNode, DevExpres
 	/// The default icon is given as an enum value, so renaming that enum member in the library
 	/// breaks compilation here.
 	/// </summary>
-	[DefaultValue(DevExpress.Utils.ToolTipIconType.WindLogo)]
+	[DefaultValue(DevExpress.Utils.ToolTipIconType.None)]
 	public DevExpress.Utils.ToolTipIconType ToolTipIconType {
 		get {
 			return base.GetValue<DevExpress.Utils.ToolTipIconType>("ToolTipIconType");

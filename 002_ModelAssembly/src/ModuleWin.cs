@@ -20,11 +20,7 @@ using DevExpress.Persistent.Validation;
 		}
 		#region ModelClass.FoundObjectMessageFormat
 		
-		/// <summary>
-		/// The default here is an empty string, while ModelRuleIsReferenced defaults the same
-		/// setting to "{0}". Nothing in this class keeps the two defaults aligned.
-		/// </summary>
-		[DefaultValue("")]
+		[DefaultValue("{0}")]
 		[Localizable(true)]
 		[Category("Formato")]
 		public string FoundObjectMessageFormat {

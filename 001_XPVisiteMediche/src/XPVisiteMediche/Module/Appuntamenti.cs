@@ -19,6 +19,7 @@ using System.Xml;
 using DevExpress.ExpressApp.Model;
 using Humanizer;
 using DevExpress.ExpressApp.Filtering;
+using XPVisiteMediche.Module.BusinessObjects;
 
 namespace XPVisiteMediche.Module
 {
@@ -374,13 +375,12 @@ private bool _AllDay;
             _EmployeeIds = string.Empty;
             foreach (Lavoratore lavoratore in Lavoratori)
             {
-                // Each worker adds its key type's full name, a dash and its key value, with no
-                // separator between workers.
-                _EmployeeIds += string.Format("{0}-{1}", lavoratore.Id.GetType().FullName, lavoratore.Id);
+                // Each worker adds an ApptResource element with its key type's full name and key.
+                _EmployeeIds += string.Format("<ApptResource Type=\"{0}\" Id=\"{1}\"/>", lavoratore.Id.GetType().FullName, lavoratore.Id);
             }
-            // The fixed digit suffix is appended even when there are no workers, so this string is
-            // never empty after the call.
-            _EmployeeIds = string.Format("{0}1111111111111", _EmployeeIds);
+            // The list element is written even when there are no workers, so this string is never
+            // empty after the call.
+            _EmployeeIds = string.Format("<ApptResourceList>{0}</ApptResourceList>", _EmployeeIds);
         }
 
         private void UpdateEmployees()

@@ -315,7 +315,7 @@ namespace XPVisiteMediche.Module
         }
 
         /// <summary>
-        /// Merges every attachment into one PDF at FileNameandPathofPDF. Files with a ".tif"
+        /// Merges every attachment into one PDF at FileNameandPathofPDF. Files with a ".pdf"
         /// extension are loaded as PDFs with all pages cloned; anything else is opened as an image,
         /// saved to a temporary PDF and only its first page is cloned. Returns false and writes
         /// nothing when no page was collected.
@@ -342,7 +342,7 @@ namespace XPVisiteMediche.Module
                 {
                     using (GdPicture10.GdPicturePDF pdf1 = new GdPicturePDF())
                     {
-                        if (CALHelperClass.CALGetFileExtension(Allegato.File.FileName) == ".tif")
+                        if (CALHelperClass.CALGetFileExtension(Allegato.File.FileName) == ".pdf")
                         {
                             pdf1.LoadFromFile(Allegato.File.FullName, false);
 
@@ -403,7 +403,7 @@ namespace XPVisiteMediche.Module
         public bool MittenteProtettoDaPassword()
         {
             return Session.FindObject<ElencoEmailDaProteggere>(
-                   CriteriaOperator.Parse("Email=?", Mittente.ToUpper())) == null ? false : true;        // True=protetta
+                   CriteriaOperator.Parse("MittenteEmail=?", Mittente.ToUpper())) == null ? false : true;        // True=protetta
         }
 
     }

@@ -248,10 +248,10 @@ namespace XPVisiteMediche.Module
 
         public bool DestinatarioProtettoDaPassword()
         {
-            // Destinatario is uppercased before the lookup, so DestinatarioEmail entries only
+            // Destinatario is uppercased before the lookup, so MittenteEmail entries only
             // match if stored in upper case. A null Destinatario throws here instead of returning
             // false.
-            if (Session.FindObject<ElencoEmailDaProteggere>(DevExpress.Data.Filtering.CriteriaOperator.Parse("[DestinatarioEmail] = ?", Destinatario.ToUpper())) == null)
+            if (Session.FindObject<ElencoEmailDaProteggere>(DevExpress.Data.Filtering.CriteriaOperator.Parse("[MittenteEmail] = ?", Destinatario.ToUpper())) == null)
             {
                 return false;
             }

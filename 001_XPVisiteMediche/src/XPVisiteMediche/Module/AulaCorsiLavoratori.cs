@@ -17,7 +17,7 @@ namespace XPVisiteMediche.Module
     [Appearance("Prova1", AppearanceItemType.Action, "Lavoratore!=null", TargetItems = "Delete", Visibility = ViewItemVisibility.Show)]
     [DefaultClassOptions]
     [RuleCriteria("8", DefaultContexts.Save, "AulaCorsi.TipoCorso.CodiceGruppo==Lavoratore.CodiceAzienda.GruppoAzienda", "Tipo Corso non appartiene al gruppo del lavoratore", TargetCriteria = "IsNull(TipoCorso)", SkipNullOrEmptyValues = false)]
-    [RuleCriteria(string.Empty, DefaultContexts.Save, "TipoCorso.CodiceGruppo ==Lavoratore.CodiceAzienda.GruppoAzienda ", "Tipo Corso non appartiene al gruppo del lavoratore",TargetCriteria="'True' = 'True'")]
+    [RuleCriteria("", DefaultContexts.Save, "TipoCorso.CodiceGruppo ==Lavoratore.CodiceAzienda.GruppoAzienda ", "Tipo Corso non appartiene al gruppo del lavoratore",TargetCriteria="'True' = 'True'")]
     public class AulaCorsiLavoratori :  MyFilterAziendaBaseObject 
     {
         private Lavoratore _Lavoratore;

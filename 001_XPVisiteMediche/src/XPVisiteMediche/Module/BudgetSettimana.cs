@@ -72,11 +72,11 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                // Each weekday value is recomputed on every read. It sums Costo over the linked
-                // BudgetSettimanaReparto rows whose DataCalendario falls on Monday. The other
+                // Each weekday value is recomputed on every read. It sums Importo over the linked
+                // BudgetSettimanaReparto rows whose DataIncasso falls on Monday. The other
                 // weekdays use the same expression with a different DayOfWeek. With no matching
                 // rows the sum comes back as null, and Convert.ToDecimal turns that into 0.
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Monday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Monday)));
             }
             set
             {
@@ -89,7 +89,7 @@ namespace XPVisiteMediche.Module
             {
                 // The zero check keeps the division from throwing DivideByZeroException when the
                 // week has no costs; in that case the share is reported as 0.
-                return ((TotaleSettimana != 0) ? ((_Lunedi / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Lunedi / TotaleSettimana) * 100) : 0);
             }
         }
 
@@ -101,7 +101,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Tuesday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Tuesday)));
             }
             set
             {
@@ -112,7 +112,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return ((TotaleSettimana != 0) ? ((_Martedi / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Martedi / TotaleSettimana) * 100) : 0);
             }
         }
 
@@ -123,7 +123,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Wednesday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Wednesday)));
             }
             set
             {
@@ -134,7 +134,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return ((TotaleSettimana != 0) ? ((_Mercoledi / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Mercoledi / TotaleSettimana) * 100) : 0);
             }
         }
 
@@ -145,7 +145,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Thursday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Thursday)));
             }
             set
             {
@@ -157,7 +157,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return ((TotaleSettimana != 0) ? ((_Giovedi / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Giovedi / TotaleSettimana) * 100) : 0);
             }
         }
 
@@ -168,7 +168,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Friday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Friday)));
             }
             set
             {
@@ -179,7 +179,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return ((TotaleSettimana != 0) ? ((_Venerdi / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Venerdi / TotaleSettimana) * 100) : 0);
             }
         }
 
@@ -189,7 +189,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Saturday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Saturday)));
             }
             set
             {
@@ -201,7 +201,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return ((TotaleSettimana != 0) ? ((_Sabato / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Sabato / TotaleSettimana) * 100) : 0);
             }
         }
 
@@ -211,7 +211,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("Sum([BudgetSettimanaReparto][IdBudgetSettimana=^.Oid][DataCalendario.DayOfWeek = ?]).Sum(Costo)", DayOfWeek.Sunday)));
+                return Convert.ToDecimal(((XPBaseObject)this).Evaluate(CriteriaOperator.Parse("[BudgetSettimanaReparto][BudgetSettimana=^.Oid And GetDayOfWeek(DataIncasso) = ?].Sum(Importo)", DayOfWeek.Sunday)));
             }
             set
             {
@@ -223,7 +223,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return ((TotaleSettimana != 0) ? ((_Domenica / TotaleSettimana) * 100) : 0);
+                return ((TotaleSettimana != 0) ? ((Domenica / TotaleSettimana) * 100) : 0);
             }
         }
 

@@ -27,9 +27,8 @@ namespace XPVisiteMediche.Module {
             get {
                 return _Lavoratore;
             }
-            // When the worker changes, the previous worker's expiry is refreshed; if there was
-            // none, the new worker is refreshed instead. The newly assigned worker is not
-            // refreshed when an old one existed.
+            // When the worker changes, the previous worker's expiry and the new worker's are
+            // refreshed.
             set {
                 Lavoratore old = _Lavoratore;
                 SetPropertyValue("Lavoratore", ref _Lavoratore, value);
@@ -40,6 +39,7 @@ namespace XPVisiteMediche.Module {
                     // that case cannot occur because old differs from the new value.
                     old = old ?? _Lavoratore;
                     old.UpdateScadenzaContratto(true);
+                    if (old != _Lavoratore && _Lavoratore != null) _Lavoratore.UpdateScadenzaContratto(true);
                 }
             }
         }

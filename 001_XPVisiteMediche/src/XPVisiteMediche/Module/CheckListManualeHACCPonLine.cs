@@ -11,6 +11,7 @@ namespace XPVisiteMediche.Module {
     public class CheckListManualeHACCPonLine : MyFilterAziendaBaseObject, IUtenteEsternoWebFilter {
         private string _WebCaption4;
         private string _WebCaption3;
+        [Persistent]
         private double _PrezzoManuale;
         private bool _ConfermaInvioCheckList;
         private TipologiaAttivitaCheckList _TipologiaAttivita;

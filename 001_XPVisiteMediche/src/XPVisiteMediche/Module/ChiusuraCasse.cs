@@ -132,13 +132,10 @@ namespace XPVisiteMediche.Module
                 // Recupera l'ultimo valore di chiusura della cassa
                 if (!IsLoading && !IsSaving && MonetaPrecedente == 0)
                 {
-                    // Finds another live closing whose deposit slip belongs to the same drawer,
-                    // excluding this record. The criteria has two placeholders but three
-                    // arguments, so the drawer fills the first, the second drawer value fills the
-                    // Oid comparison, and this.Oid is not used. FindObject returns the first match
-                    // with no ordering, so which earlier closing is picked is not guaranteed to be
-                    // the latest.
-                    ChiusuraCasse chiusuracassa = (ChiusuraCasse)Session.FindObject<ChiusuraCasse>(CriteriaOperator.Parse("StampeDistinta.Cassetto.Oid==? and GCRecord is NUll and Oid<> ?", this.Cassetto, this.Cassetto, this.Oid));
+                    // Finds another live closing of the same drawer that is on a deposit slip,
+                    // excluding this record. FindObject returns the first match with no ordering,
+                    // so which earlier closing is picked is not guaranteed to be the latest.
+                    ChiusuraCasse chiusuracassa = (ChiusuraCasse)Session.FindObject<ChiusuraCasse>(CriteriaOperator.Parse("Cassetto==? and StampeDistinta is not null and GCRecord is NUll and Oid<> ?", this.Cassetto, this.Oid));
                     if (chiusuracassa != null)
                     {
                         // The float left in the drawer at the previous closing becomes this

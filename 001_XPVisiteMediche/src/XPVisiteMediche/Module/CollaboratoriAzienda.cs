@@ -169,6 +169,7 @@ namespace XPVisiteMediche.Module
     public partial class TabellaRaccordoWebTipiDocumento : XPObject
     {
         Int32 _CodiceWeb;
+        TipiDocumento _TipoDocumento;
 
         public TabellaRaccordoWebTipiDocumento()
             : base()

@@ -60,12 +60,10 @@ namespace XPVisiteMediche.Module
                 if (temp == _Lavoratore)
                     return;
 
-                // Only one worker is refreshed: the previous one when there was one, otherwise the
-                // new one. When moving a course from one worker to another, the new worker is not
-                // refreshed here.
+                // The previous worker and the new one are both refreshed.
                 if (temp != null)
                     temp.UpdateCorsoScadenzaAttestato(true);
-                else
+                if (_Lavoratore != null)
                     _Lavoratore.UpdateCorsoScadenzaAttestato(true);
             }
         }
@@ -172,7 +170,7 @@ namespace XPVisiteMediche.Module
         public AulaCorsi AulaCorsoFrequentata
         {
             get { return _AulaCorsoFrequentata; }
-            set { SetPropertyValue("AulaCorsiFrequentata", ref _AulaCorsoFrequentata, value); }
+            set { SetPropertyValue("AulaCorsoFrequentata", ref _AulaCorsoFrequentata, value); }
         }
         [Size(4096)]
         public string Note

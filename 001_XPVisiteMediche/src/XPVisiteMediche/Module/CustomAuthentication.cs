@@ -80,7 +80,7 @@ namespace XPVisiteMediche.Module
                     MyGlobalValues.UtenteWeb.Value = true;
                     if (!String.IsNullOrEmpty(currentLogonParameters.Password))
                     {
-                        UtenteEsternoWeb webU = objectSpace.FindObject<UtenteEsternoWeb>(new BinaryOperator("UserName", currentLogonParameters.Password));
+                        UtenteEsternoWeb webU = objectSpace.FindObject<UtenteEsternoWeb>(new BinaryOperator("NomeUtente", currentLogonParameters.Password));
                         if (webU == null)
                         {
                             currentLogonParameters.Password = "";

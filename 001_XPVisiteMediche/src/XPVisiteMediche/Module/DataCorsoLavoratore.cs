@@ -86,7 +86,7 @@ namespace XPVisiteMediche.Module {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeLicense() {
-            Bootstrap.ComponentBootstrap.ON8sZRSzaE85A();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.ON8sZRSzaE85A();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -121,7 +121,7 @@ namespace XPVisiteMediche.Module {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type ResolveType(System.RuntimeTypeHandle handle) {
-            return Type.GetTypeFromHandle(handle);
+            return System.Type.GetTypeFromHandle(handle);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -51,6 +51,8 @@ namespace XPVisiteMediche.Module {
       private System.DateTime _DataOblio;
       private string _NumeroDocumento;
       public Documenti(Session session, Guid currentUserOID, Guid codiceAzienda) : base(session, currentUserOID, codiceAzienda) { }
+      public Documenti(Session session) : base(session) { }
+      TipiDocumento _TipoDocumento;
 
       public override void AfterConstruction() {
          base.AfterConstruction();
@@ -341,11 +343,11 @@ namespace XPVisiteMediche.Module {
       /// file is then stored under FileNameOnly.
       /// </summary>
       public void AggiugiDocumentoSingoloZIP(string FileNameandPath, string FileNameOnly) {
-         File.Delete(FileNameandPath + "");
+         File.Delete(FileNameandPath + ".zip");
          FileSystemData.ZipCompressionLib.Compress(FileNameandPath);
          FileLista lf = new FileLista(this.Session);
          IFileData fileData = new FileSystemStoreObject(this.Session);
-         using (FileStream fs = new FileStream(FileNameandPath + "", FileMode.Open, FileAccess.Read)) {
+         using (FileStream fs = new FileStream(FileNameandPath + ".zip", FileMode.Open, FileAccess.Read)) {
             fileData.LoadFromStream(FileNameOnly, fs);
          }
          lf.File = (FileSystemStoreObject)fileData;

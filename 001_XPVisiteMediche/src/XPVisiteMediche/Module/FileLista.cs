@@ -22,6 +22,7 @@ namespace XPVisiteMediche.Module
     [ModelDefault("Caption", "File")]
     public class FileLista : MyFilterAziendaBaseObject, IConfiguraScanner, IImportaFileDaCartella, IApriFile
     {
+        public FileLista(Session session) : base(session) { }
         public override void AfterConstruction()
         {
             base.AfterConstruction();

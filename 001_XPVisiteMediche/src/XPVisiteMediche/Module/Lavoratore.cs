@@ -59,6 +59,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         [Persistent("Color")]
 	int _Color;
         private string _Caption;
+        public Lavoratore(Session session) : base(session) { }
         
         /// <summary>
         /// New workers default to in force, white colour, the current global company when one is
@@ -157,7 +158,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                     _ToDoCourses.LoadingEnabled = false;
                     foreach (TipoCorso c in CorsiObbligatoriDeiLavoratori)
                     {
-                        _ToDoCoursesTMP = new XPCollection<Corso>(Session, CriteriaOperator.Parse("Lavoratore= ? and TipoDelCorso=?", this, c));
+                        _ToDoCoursesTMP = new XPCollection<Corso>(Session, CriteriaOperator.Parse("Lavoratore= ? and TipoCorso=?", this, c));
                         // A mandatory type counts as "to do" only when this worker has no Corso of
                         // that type at all. Expired certificates are not included.
                         if (_ToDoCoursesTMP.Count == 0)
@@ -528,12 +529,12 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         /// True when at least one AulaCorsiLavoratori link points to the given classroom session.
         /// </summary>
         public bool ControllaSeFrequentatoAulaCorso(AulaCorsi aulaCorsi) {
-            if(Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("AulaCorsiLavoratori.Where(lp=>lp.CorsoPerLavoratoriInAula= ? ).Count()", aulaCorsi.Oid)))>0) return true; else return false;
+            if(Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("AulaCorsiLavoratori.Where(lp=>lp.AulaCorsi= ? ).Count()", aulaCorsi.Oid)))>0) return true; else return false;
         }
 
         /// <summary>
         /// Builds one message listing mandatory course types. Types with no course at all start
-        /// "Devi fare…". Types whose condition compares the visit expiry against today plus
+        /// "Devi fare…". Types whose condition compares the type's latest certificate expiry against today plus
         /// giorniPrima start "Corsi in scadenza". The first matching type picks the prefix, and
         /// later ones are appended after ", ". The result is empty when nothing matches.
         /// </summary>
@@ -543,11 +544,11 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
             foreach (TipoCorso tipoCorso in CorsiObbligatoriDeiLavoratori)
             {
                 _ToDoCoursesTMP1 = new XPCollection<Corso>(PersistentCriteriaEvaluationBehavior.InTransaction, Session,
-                        CriteriaOperator.Parse("Lavoratore= ? and TipoDelCorso=?", this, tipoCorso));
+                        CriteriaOperator.Parse("Lavoratore= ? and TipoCorso=?", this, tipoCorso));
               
                 if (_ToDoCoursesTMP1.Count>0 && Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("CorsiObbligatoriDeiLavoratori.Where(lp=>lp.TipoDelCorso= ? ).Count()")))==0)
                 {
-                    if (Convert.ToDateTime(this.Evaluate("ScadenzaVisitaMedica")) < DateTime.Today.AddDays(giorniPrima))
+                    if (Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("Corsi[TipoCorso = ?].Max(ScadenzaAttestato)", tipoCorso))) < DateTime.Today.AddDays(giorniPrima))
                     {
                         if (messaggio != string.Empty) messaggio = string.Format("{0}, {1}", messaggio, tipoCorso.TipoDelCorso); else
                             messaggio = string.Format("Corsi in scadenza: {0}", tipoCorso.TipoDelCorso);
@@ -587,10 +588,10 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         public bool CiSonoCorsiScaduti() {
             foreach (TipoCorso peggioTacco in CorsiObbligatoriDeiLavoratori)
             {
-                _ToDoCoursesTMP1 = new XPCollection<Corso>(PersistentCriteriaEvaluationBehavior.InTransaction, Session,CriteriaOperator.Parse("Lavoratore= ? and TipoDelCorso= ?",this,peggioTacco.Oid));
+                _ToDoCoursesTMP1 = new XPCollection<Corso>(PersistentCriteriaEvaluationBehavior.InTransaction, Session,CriteriaOperator.Parse("Lavoratore= ? and TipoCorso= ?",this,peggioTacco.Oid));
                 if (_ToDoCoursesTMP1.Count > 0 && Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("CorsiObbligatoriDeiLavoratori.Where(lp=>lp.TipoDelCorso= ? ).Count()")))==0)
                 {
-                    if (Convert.ToDateTime(this.Evaluate("ScadenzaVisitaMedica")) <= DateTime.Today) { return true; }
+                    if (Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("Corsi[TipoCorso = ?].Max(ScadenzaAttestato)", peggioTacco))) <= DateTime.Today) { return true; }
                 }
                 else if (_ToDoCoursesTMP1.Count == 0) { return true; }
             }
@@ -604,7 +605,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         /// </summary>
         public DateTime UltimoCorsoEseguito(TipoCorso tipoCorso) {
 
-            return Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("Corsi.Where(tf=> tf.TipoDelCorso=?).Max(DataEsecuzioneCorso)",tipoCorso.Oid)));
+            return Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("Corsi.Where(tf=> tf.TipoCorso=?).Max(DataEsecuzioneCorso)",tipoCorso.Oid)));
 
         }
 
@@ -699,10 +700,10 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
 
             foreach (TipoCorso peggioTacco in CorsiObbligatoriDeiLavoratori)
             {
-                _ToDoCoursesTMP1 = new XPCollection<Corso>(PersistentCriteriaEvaluationBehavior.InTransaction, Session, CriteriaOperator.Parse("Lavoratore= ? and TipoDelCorso=?", this, peggioTacco.Oid));
+                _ToDoCoursesTMP1 = new XPCollection<Corso>(PersistentCriteriaEvaluationBehavior.InTransaction, Session, CriteriaOperator.Parse("Lavoratore= ? and TipoCorso=?", this, peggioTacco.Oid));
                 if (_ToDoCoursesTMP1.Count > 0 && Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("CorsiObbligatoriDeiLavoratori.Where(lp=>lp.TipoDelCorso= ? ).Count()"))) == 0)
                 {
-                    tipoCorsoSaved = Convert.ToDateTime(this.Evaluate("ScadenzaVisitaMedica"));
+                    tipoCorsoSaved = Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("Corsi[TipoCorso = ?].Max(ScadenzaAttestato)", peggioTacco)));
                     if (tipoCorsoSaved < dt1)
                         fScadenzaAttestato2 = new DateTime?(dt1);
                     else if (fScadenzaAttestato2 == dt1 && tipoCorsoSaved > dt1)

@@ -372,10 +372,10 @@ namespace XPVisiteMediche.Module
                 if (MovimentoSuConto == null) return true;
 
                 if (MovimentoSuConto is Conti)
-                    if (((Conti)MovimentoSuConto).Mastri.CodiceMastro.PadRight(3) != MyGlobalValues.CodiceMastroFinanziario.Value.PadRight(3)) return true;
+                    if (((Conti)MovimentoSuConto).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.CodiceMastroFinanziario.Value.PadRight(3)) return true;
 
-                // A null account passes here. Any node that is not a Conti, or a Conti under the
-                // configured financial ledger, makes the rule return false.
+                // A null account passes here. Any node that is not a Conti, or a Conti under
+                // another ledger than the configured financial one, makes the rule return false.
                 return false;
             }
         }

@@ -162,7 +162,7 @@ namespace XPVisiteMediche.Module
                 // A default date (MinValue) or a missing worker skips the lookup and falls through
                 // to the department rate.
                 if (pData > DateTime.MinValue && Lavoratore != null)
-                    costo = Session.FindObject<CostoOrarioLavoratore>(CriteriaOperator.Parse("IndexPoint.Point<=? and IndexPoint.BaseClass.Lavoratore =? Order by IndexPoint ASC", pData, Lavoratore.Oid));
+                    costo = new XPCollection<CostoOrarioLavoratore>(Session, CriteriaOperator.Parse("DataInizioValidita<=? and Lavoratore =?", pData, Lavoratore.Oid), new SortProperty("DataInizioValidita", DevExpress.Xpo.DB.SortingDirection.Descending)).FirstOrDefault();
 
                 if (costo != null)
                     return costo.Ferie * (decimal)OreStandard;

@@ -324,15 +324,15 @@ namespace XPVisiteMediche.Module
             // Nothing is linked when the service date is unset.
             if (DataPrestazione > DateTime.MinValue)
             {
-                // Looks up standard hours for this worker dated on or before the service date.
-                oo = Session.FindObject<OreOrdinarie>(CriteriaOperator.Parse("Data<=? AND Lavoratore=?",
+                // Looks up the standard hours of this worker for the service date.
+                oo = Session.FindObject<OreOrdinarie>(CriteriaOperator.Parse("DataPrestazione=? AND Lavoratore=?",
                     DataPrestazione, Lavoratore.Oid));
                 if (oo == null)
                 {
                     // The message shows the month number only.
                     throw new UserFriendlyException(string.Format(
-                        "Ore ordinarie non caricate per il {0}, lavoratore: {1} {2}. Impossibile proseguire!",
-                        DataPrestazione.Month, Lavoratore.Nome, Lavoratore.Cognome));
+                        "Ore ordinarie non caricate per il {0}, lavoratore: {1}. Impossibile proseguire!",
+                        DataPrestazione.Month, Lavoratore.NomeLavoratore));
                 }
                 this.OreOrdinarie = oo;            
             }
@@ -356,14 +356,14 @@ namespace XPVisiteMediche.Module
             {
                 if (this.Lavoratore != null)
                 {
-                    oo = Session.FindObject<OreOrdinarie>(CriteriaOperator.Parse("Data<=? AND Lavoratore=?",
+                    oo = Session.FindObject<OreOrdinarie>(CriteriaOperator.Parse("DataPrestazione=? AND Lavoratore=?",
                    DataPrestazione, Lavoratore.Oid));
                 }
                 if (oo == null)
                 {
                     throw new UserFriendlyException(string.Format(
-                        "Ore ordinarie non caricate per il {0}, lavoratore: {1} {2}. Impossibile proseguire!",
-                            DataPrestazione.Month, Lavoratore.Nome, Lavoratore.Cognome));
+                        "Ore ordinarie non caricate per il {0}, lavoratore: {1}. Impossibile proseguire!",
+                            DataPrestazione.Month, Lavoratore.NomeLavoratore));
                 }
                 else
                 {

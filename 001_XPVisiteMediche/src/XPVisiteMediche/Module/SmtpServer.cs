@@ -50,7 +50,7 @@ namespace XPVisiteMediche.Module
         [Browsable(false)]
         public string MyDefaultProperty
         {
-            get { return _NomeServer + " (" + _SmtpProvider; }
+            get { return _NomeServer + " (" + _SmtpProvider + ")"; }
             
         }
         public override void AfterConstruction()

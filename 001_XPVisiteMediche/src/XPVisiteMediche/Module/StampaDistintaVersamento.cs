@@ -166,11 +166,11 @@ namespace XPVisiteMediche.Module
         [RuleRequiredField("", DefaultContexts.Save)]
         public DateTime DataChiusura
         {
-            // With at least one linked closing, the date is the latest DataOra among them and the
+            // With at least one linked closing, the date is the latest DataChiusura among them and the
             // stored value is ignored; the stored value is returned only while the collection is
             // empty. A value set here is therefore overwritten on display as soon as a closing is
             // linked.
-            get { if (this.ChiusureCassa.Count > 0) return Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Max(DataOra)"))); else return _DataChiusura; }
+            get { if (this.ChiusureCassa.Count > 0) return Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Max(DataChiusura)"))); else return _DataChiusura; }
             set { SetPropertyValue("DataChiusura", ref _DataChiusura, value); }
         }
 
@@ -181,7 +181,7 @@ namespace XPVisiteMediche.Module
                 // Each of these sums is evaluated fresh on every read across all linked closings.
                 // Convert.ToDecimal turns a null result into 0, so a slip with no closings shows
                 // zero totals.
-                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(Contanti)")));
+                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(TotaleBanconote)")));
             }
         }
 
@@ -189,7 +189,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(PagamentoBanconote)")));
+                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(TotaleBanconoteCarta)")));
             }
         }
 
@@ -255,7 +255,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(ValoreBuonoSconto)")));
+                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(BuoniSconto)")));
             }
         }
 
@@ -263,7 +263,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(AltriValoriSenzaResto)")));
+                return Convert.ToDecimal(this.Evaluate(CriteriaOperator.Parse("ChiusureCassa[][].Sum(AltriValori1 + AltriValori2)")));
             }
         }
 

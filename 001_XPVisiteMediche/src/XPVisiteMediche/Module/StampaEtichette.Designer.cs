@@ -25,7 +25,7 @@ namespace XPVisiteMediche.Module {
 		private string _Descrizione;
 		
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public StampaEtichette(Session session) {
+		public StampaEtichette(Session session) : base(session) {
 			this.InitializeComponent();
 			this.OnCreated(session);
 		}

@@ -132,7 +132,7 @@ namespace XPVisiteMediche.Module
 
                 // Keeps Lavoratori to a single worker that mirrors NomeLavoratore. Events are
                 // suspended so the list handler does not fire in the middle, and the ids and the
-                // "Employees" notification are refreshed once at the end. Lavoratori is not
+                // "ResourceId" notification are refreshed once at the end. Lavoratori is not
                 // touched while loading or saving.
                 if (this.IsSaving == false && this.IsLoading == false && _NomeLavoratore != value)
                 {
@@ -145,7 +145,7 @@ namespace XPVisiteMediche.Module
                     Lavoratori.ResumeChangedEvents();
 
                     UpdateEmployeeIds();
-                    OnChanged("Employees");
+                    OnChanged("ResourceId");
                 }
                 base.SetPropertyValue("NomeLavoratore", ref _NomeLavoratore, value);
                 if (this.IsSaving == false && this.IsLoading == false)
@@ -248,7 +248,7 @@ namespace XPVisiteMediche.Module
 
             if (StartOn.Date > DateTime.MinValue && NomeLavoratore != null)
             {
-                OreOrdinarieOld = Session.FindObject<OreOrdinarie>(CriteriaOperator.Parse("[DataImporto] = ? " +
+                OreOrdinarieOld = Session.FindObject<OreOrdinarie>(CriteriaOperator.Parse("[DataPrestazione] = ? " +
                     "AND ([Lavoratore.Oid] = ?)", StartOn.Date, NomeLavoratore.Oid));
             }
 
@@ -395,18 +395,18 @@ namespace XPVisiteMediche.Module
         }
 
         /// <summary>
-        /// Builds the scheduler resource XML, for example "&lt;root&gt;&lt;i t=\"System.Guid\"
-        /// v=\"...\" /&gt;&lt;/root&gt;" for one worker. With no workers it is just
-        /// "&lt;root&gt;&lt;/root&gt;".
+        /// Builds the scheduler resource XML, for example "&lt;ApptResourceList&gt;&lt;ApptResource
+        /// Type=\"System.Guid\" Id=\"...\"/&gt;&lt;/ApptResourceList&gt;" for one worker. With no
+        /// workers it is just "&lt;ApptResourceList&gt;&lt;/ApptResourceList&gt;".
         /// </summary>
         public void UpdateEmployeeIds()
         {
-            _EmployeeIds = "<root>";
+            _EmployeeIds = "<ApptResourceList>";
             foreach (Lavoratore employee in Lavoratori)
             {
-                _EmployeeIds += string.Format("<i t=\"{0}\" v=\"{1}\" />", employee.Id.GetType().FullName, employee.Id);
+                _EmployeeIds += string.Format("<ApptResource Type=\"{0}\" Id=\"{1}\"/>", employee.Id.GetType().FullName, employee.Id);
             }
-            _EmployeeIds += "</root>";
+            _EmployeeIds += "</ApptResourceList>";
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace XPVisiteMediche.Module
             if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)
             {
                 UpdateEmployeeIds();
-                OnChanged("Employees");
+                OnChanged("ResourceId");
             }
         }
 

@@ -13,6 +13,7 @@ namespace XPVisiteMediche.Module
         /// Starts at 1 and later values follow in order, so inserting a member renumbers every
         /// member after it.
         /// </summary>
+        Vuoto = 0,
         Lavoro = 1,
         Ferie,
         Permesso,

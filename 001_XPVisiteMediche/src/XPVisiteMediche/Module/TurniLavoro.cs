@@ -67,7 +67,7 @@ namespace XPVisiteMediche.Module
                     TurniLavoroRisorse2.Add(value);
                     TurniLavoroRisorse2.ResumeChangedEvents();
                     UpdateEmployeeIds();
-                    OnChanged(nameof(TurniLavoroRisorse2));
+                    OnChanged(nameof(ResourceId));
                     // A department chosen by the user is kept. It is filled from the resource's
                     // Reparto only when still empty.
                     if (LavoroInReparto == null)
@@ -117,7 +117,7 @@ namespace XPVisiteMediche.Module
         [ModelDefault("EditMask", "G")]
         [ModelDefault("PropertyEditorType", "XPVisiteMediche.Module.Win.CustomDateTimeEditor")]
         [Indexed]
-        [RuleRange("", DefaultContexts.Save, "CreateDateFunction()", "AddDays(CreateDateFunction(),28)", ParametersMode.Expression, CustomMessageTemplate = "La data deve essere nell' intervallo 1/1/2018 - 28/1/2018")]
+        [RuleRange("", DefaultContexts.Save, "MyCreateDate()", "AddDays(MyCreateDate(),28)", ParametersMode.Expression, CustomMessageTemplate = "La data deve essere nell' intervallo 1/1/2018 - 28/1/2018")]
         public DateTime StartOn
         {
             get { return _StartOn; }
@@ -143,7 +143,7 @@ namespace XPVisiteMediche.Module
         [ModelDefault("EditMask", "G")]
         [ModelDefault("PropertyEditorType", "XPVisiteMediche.Module.Win.CustomDateTimeEditor")]
         [Indexed]
-        [RuleRange("", DefaultContexts.Save, "CreateDateFunction()", "AddDays(CreateDateFunction(),28)", ParametersMode.Expression, CustomMessageTemplate = "La data deve essere nell' intervallo 1/1/2018 - 28/1/2018")]
+        [RuleRange("", DefaultContexts.Save, "MyCreateDate()", "AddDays(MyCreateDate(),28)", ParametersMode.Expression, CustomMessageTemplate = "La data deve essere nell' intervallo 1/1/2018 - 28/1/2018")]
         public DateTime EndOn { get => _EndOn; set => SetPropertyValue(nameof(EndOn), ref _EndOn, value); }
 
       
@@ -253,8 +253,8 @@ namespace XPVisiteMediche.Module
         /// <summary>
         /// Builds the scheduler's resource XML from the current collection. For one resource whose
         /// Id is a Guid g, the result is
-        /// "&lt;Dummy&gt;&lt;T&gt;System.Guid::g&lt;/T&gt;&lt;/Dummy&gt;". An empty collection
-        /// gives "&lt;Dummy&gt;&lt;/Dummy&gt;". Nothing is rebuilt while loading or saving, so the
+        /// "&lt;ApptResourceList&gt;&lt;ApptResource Type=\"System.Guid\" Id=\"g\"/&gt;&lt;/ApptResourceList&gt;".
+        /// An empty collection gives "&lt;ApptResourceList&gt;&lt;/ApptResourceList&gt;". Nothing is rebuilt while loading or saving, so the
         /// persisted value is left as read.
         /// </summary>
         public void UpdateEmployeeIds()
@@ -266,9 +266,9 @@ namespace XPVisiteMediche.Module
             _EmployeeIds = string.Empty;
             foreach (TurniLavoroRisorse obj in TurniLavoroRisorse2)
             {
-                _EmployeeIds += "<T>" + obj.Id.GetType().FullName + "::" + obj.Id + "</T>";
+                _EmployeeIds += string.Format("<ApptResource Type=\"{0}\" Id=\"{1}\"/>", obj.Id.GetType().FullName, obj.Id);
             }
-            _EmployeeIds = string.Format("<Dummy>{0}</Dummy>", _EmployeeIds);
+            _EmployeeIds = string.Format("<ApptResourceList>{0}</ApptResourceList>", _EmployeeIds);
         }
         /// <summary>
         /// This is the reverse of UpdateEmployeeIds. It clears the collection and refills it from
@@ -322,12 +322,12 @@ namespace XPVisiteMediche.Module
             if (e.ListChangedType == ListChangedType.ItemDeleted)
             {
                 UpdateEmployeeIds();
-                OnChanged(nameof(TurniLavoroRisorse2));
+                OnChanged(nameof(ResourceId));
             }
             else if (e.ListChangedType == ListChangedType.ItemAdded)
             {
                 UpdateEmployeeIds();
-                OnChanged(nameof(TurniLavoroRisorse2));
+                OnChanged(nameof(ResourceId));
             }
         }
         protected override void OnLoaded()

@@ -327,7 +327,7 @@ namespace XPVisiteMediche.Module {
 				// addition to reading.
 				DevExpress.ExpressApp.Security.PermissionSettingHelper.AddTypePermission<FileSystemLinkObject>(AnagraficheRole, "Create;Read;Write", SecurityPermissionState.Allow);
 				DevExpress.ExpressApp.Security.PermissionSettingHelper.AddTypePermission<FileSystemStoreObject>(AnagraficheRole, "Create;Read;Write", SecurityPermissionState.Allow);
-				DevExpress.ExpressApp.Security.PermissionSettingHelper.AddTypePermission<XpoSequencer>(AnagraficheRole, "Create;Read;Write", SecurityPermissionState.Allow);
+				DevExpress.ExpressApp.Security.PermissionSettingHelper.AddTypePermission<XpoServerId>(AnagraficheRole, "Create;Read;Write", SecurityPermissionState.Allow);
 
 				AnagraficheRole.Save();
 			}

@@ -84,11 +84,10 @@ namespace XPVisiteMediche.Module {
                     //Aggiorno il lavoratore
                     if (old != null)
                     {
-                        // When a previous worker exists only that worker is refreshed; the newly
-                        // assigned one is refreshed only if there was none before.
+                        // The previous worker and the newly assigned one are both refreshed.
                         old.UpdateVisitaMedicaScadenzaVisita(true);
                     }
-                    else if (_Lavoratore != null)
+                    if (_Lavoratore != null)
                     {
                         _Lavoratore.UpdateVisitaMedicaScadenzaVisita(true);
                     }

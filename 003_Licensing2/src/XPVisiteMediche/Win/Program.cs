@@ -61,11 +61,12 @@ namespace XPVisiteMediche.Win {
             // preparazione directory temporanee
             try
             {
-                // A missing temp folder only raises a notice and does not stop startup. The write
-                // test below then decides whether the folder can be used.
+                // A missing temp folder raises a notice and is created. The write test below then
+                // decides whether the folder can be used.
                 if (!CALHelperClass.CALDirectoryEsiste(CALHelperClass.CALMyTMPPAth))
                 {
                     XtraMessageBox.Show("La cartella temporanea non esiste - verrā indicizzata: " + CALHelperClass.CALMyTMPPAth);
+                    Directory.CreateDirectory(CALHelperClass.CALMyTMPPAth);
                 }
                 //testo se posso scrivere da qualche parte con contetto Using
                 using (var stream = File.Create(Path.Combine(CALHelperClass.CALMyTMPPAth, "test.txt"), 1, FileOptions.DeleteOnClose)) { }
@@ -182,10 +183,10 @@ namespace XPVisiteMediche.Win {
         }
 
         static void Instance_CustomizeAuditTrailSettings(object sender, CustomizeAuditTrailSettingsEventArgs e) {
-            // The default audited types are removed first. Only the listed properties of Documenti
+            // The default audited types are removed first. Only the document type and date of Documenti
             // are then audited, and changes to every other type go unrecorded.
             e.AuditTrailSettings.Clear();
-            e.AuditTrailSettings.AddType(typeof(XPVisiteMediche.Module.Documenti), new string[] {"Genere", "Data" });
+            e.AuditTrailSettings.AddType(typeof(XPVisiteMediche.Module.Documenti), new string[] {"TipoDocumento", "DataDocumento" });
         }
 
         /// <summary>

@@ -1,0 +1,7 @@
+using DevExpress.ExpressApp.Model;
+
+namespace BelbenoFramework.Module.Controllers.AuditTrail
+{
+    public enum AuditTrailOption { }
+    public interface IModelAuditTrailOptions : IModelNode { }
+}

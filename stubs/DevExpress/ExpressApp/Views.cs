@@ -1,0 +1,253 @@
+// Stand-in for the application framework's views (DevExpress.ExpressApp: View, ObjectView, ListView,
+// DetailView, DashboardView, CollectionSource; DevExpress.ExpressApp.Editors: ViewItem,
+// PropertyEditor). A stand-in: views read the application model; a list view is a grid over its
+// collection source, a detail view a caption and an editor row per property editor.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.Xpo;
+
+namespace DevExpress.ExpressApp
+{
+    public abstract class View : ISelectionContext, IDisposable
+    {
+        protected View(XafApplication application, IModelView model, string id, bool isRoot) { Application = application; Model = model; Id = id; IsRoot = isRoot; Caption = model?.Caption; }
+        public XafApplication Application { get; }
+        public IModelView Model { get; }
+        public string Id { get; }
+        public string Caption { get; set; }
+        public bool IsRoot { get; }
+        public Frame Frame { get; internal set; }
+        public Control Control { get; protected set; }
+        public bool IsControlCreated { get { return Control != null; } }
+        public BoolList AllowEdit { get; } = new BoolList();
+        public BoolList AllowNew { get; } = new BoolList();
+        public BoolList AllowDelete { get; } = new BoolList();
+        public virtual object CurrentObject { get; set; }
+        public virtual IList SelectedObjects { get { return CurrentObject == null ? new object[0] : new[] { CurrentObject }; } }
+        public event EventHandler ControlsCreated;
+        public event EventHandler CurrentObjectChanged;
+        public event EventHandler SelectionChanged;
+        public event EventHandler Closed;
+
+        internal void CreateControls() { if (Control != null) return; Control = CreateControlsCore(); ControlsCreated?.Invoke(this, EventArgs.Empty); }
+        protected abstract Control CreateControlsCore();
+        protected void OnCurrentObjectChanged() { CurrentObjectChanged?.Invoke(this, EventArgs.Empty); SelectionChanged?.Invoke(this, EventArgs.Empty); }
+        public virtual void Refresh() { }
+        public void Close() { Closed?.Invoke(this, EventArgs.Empty); (Frame as Window)?.Close(); }
+        public virtual void Dispose() { Control?.Dispose(); Control = null; }
+    }
+
+    public abstract class ObjectView : View
+    {
+        protected ObjectView(XafApplication application, IModelObjectView model, string id, IObjectSpace objectSpace, Type objectType, bool isRoot) : base(application, model, id, isRoot)
+        {
+            ObjectSpace = objectSpace;
+            ObjectTypeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
+            if (model != null) { AllowEdit["Model"] = model.AllowEdit; AllowNew["Model"] = model.AllowNew; AllowDelete["Model"] = model.AllowDelete; }
+        }
+        public IObjectSpace ObjectSpace { get; }
+        public ITypeInfo ObjectTypeInfo { get; }
+        public new IModelObjectView Model { get { return (IModelObjectView)base.Model; } }
+        public override void Dispose() { base.Dispose(); if (IsRoot) ObjectSpace?.Dispose(); }
+    }
+
+    public abstract class CollectionSourceBase
+    {
+        protected CollectionSourceBase(IObjectSpace objectSpace, Type objectType) { ObjectSpace = objectSpace; ObjectTypeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType); }
+        public IObjectSpace ObjectSpace { get; }
+        public ITypeInfo ObjectTypeInfo { get; }
+        /// <summary>Named criteria, joined with And.</summary>
+        public Dictionary<string, CriteriaOperator> Criteria { get; } = new Dictionary<string, CriteriaOperator>();
+        public abstract IList List { get; }
+        public virtual void Reload() { }
+    }
+
+    public class CollectionSource : CollectionSourceBase
+    {
+        public CollectionSource(IObjectSpace objectSpace, Type objectType) : base(objectSpace, objectType) { }
+        /// <summary>The objects of the type that meet every criterion, read afresh each time.</summary>
+        public override IList List
+        {
+            get
+            {
+                var all = Criteria.Values.Where(c => !ReferenceEquals(c, null)).ToArray();
+                return ObjectSpace.GetObjects(ObjectTypeInfo.Type, all.Length == 0 ? null : all.Aggregate((a, b) => a & b));
+            }
+        }
+    }
+
+    public class ListView : ObjectView
+    {
+        object current;
+        public ListView(XafApplication application, IModelListView model, string id, CollectionSourceBase collectionSource, bool isRoot)
+            : base(application, model, id, collectionSource.ObjectSpace, collectionSource.ObjectTypeInfo.Type, isRoot)
+        {
+            CollectionSource = collectionSource;
+            if (!string.IsNullOrEmpty(model?.Criteria)) collectionSource.Criteria["Model"] = CriteriaOperator.Parse(model.Criteria);
+            collectionSource.ObjectSpace.Committed += (s, e) => Refresh();
+        }
+        public CollectionSourceBase CollectionSource { get; }
+        public new IModelListView Model { get { return (IModelListView)base.Model; } }
+        public DataGridView Grid { get { return Control as DataGridView; } }
+        /// <summary>The columns the model shows, in their order.</summary>
+        public IList<IModelColumn> Columns { get { return Model == null ? new IModelColumn[0] : Model.Columns.ToList(); } }
+        public override object CurrentObject { get { return current; } set { current = value; OnCurrentObjectChanged(); } }
+        /// <summary>The objects shown, as read now.</summary>
+        public IList Objects { get { return CollectionSource.List; } }
+
+        protected override Control CreateControlsCore()
+        {
+            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            foreach (var c in Columns) grid.Columns.Add(c.PropertyName, c.Caption ?? c.PropertyName);
+            grid.SelectionChanged += (s, e) => CurrentObject = grid.CurrentRow?.Tag;
+            Fill(grid);
+            return grid;
+        }
+
+        void Fill(DataGridView grid)
+        {
+            grid.Rows.Clear();
+            foreach (var obj in Objects)
+            {
+                var row = grid.Rows[grid.Rows.Add(Columns.Select(c => (object)Convert.ToString(MemberValue(obj, c.PropertyName))).ToArray())];
+                row.Tag = obj;
+            }
+        }
+
+        internal static object MemberValue(object obj, string path)
+        {
+            foreach (var part in (path ?? "").Split('.'))
+            {
+                if (obj == null) return null;
+                obj = obj.GetType().GetProperty(part)?.GetValue(obj);
+            }
+            return obj;
+        }
+
+        public override void Refresh() { if (Grid != null) Fill(Grid); }
+    }
+
+    public class DetailView : ObjectView
+    {
+        object current;
+        readonly List<ViewItem> items = new List<ViewItem>();
+        public DetailView(XafApplication application, IModelDetailView model, string id, IObjectSpace objectSpace, object obj, bool isRoot)
+            : base(application, model, id, objectSpace, model?.ModelClass?.TypeInfo?.Type ?? obj?.GetType(), isRoot)
+        {
+            current = obj;
+            if (model != null) items.AddRange(model.Items.OfType<IModelPropertyEditor>().Select(m => (ViewItem)new PropertyEditor(this, m)));
+        }
+        public new IModelDetailView Model { get { return (IModelDetailView)base.Model; } }
+        public ViewEditMode ViewEditMode { get; set; } = ViewEditMode.Edit;
+        public override object CurrentObject { get { return current; } set { current = value; foreach (var p in GetItems<PropertyEditor>()) p.ReadValue(); OnCurrentObjectChanged(); } }
+        public IList<ViewItem> Items { get { return items; } }
+        public IEnumerable<T> GetItems<T>() { return items.OfType<T>(); }
+        public ViewItem FindItem(string id) { return items.FirstOrDefault(i => i.Id == id); }
+
+        protected override Control CreateControlsCore()
+        {
+            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+            table.Controls.Add(new Label { Text = Caption ?? Id, AutoSize = true, Font = new System.Drawing.Font(Control.DefaultFont, System.Drawing.FontStyle.Bold) }, 0, 0);
+            table.SetColumnSpan(table.GetControlFromPosition(0, 0), 2);
+            int row = 1;
+            foreach (var item in items)
+            {
+                table.Controls.Add(new Label { Text = item.Caption, AutoSize = true }, 0, row);
+                table.Controls.Add(item.CreateControl(), 1, row++);
+            }
+            return table;
+        }
+
+        public override void Refresh() { foreach (var p in GetItems<PropertyEditor>()) p.ReadValue(); }
+    }
+
+    public class DashboardView : View
+    {
+        readonly List<View> views = new List<View>();
+        public DashboardView(XafApplication application, IModelDashboardView model, string id, IObjectSpace objectSpace, bool isRoot) : base(application, model, id, isRoot) { ObjectSpace = objectSpace; }
+        public IObjectSpace ObjectSpace { get; }
+        public IList<View> Views { get { return views; } }
+        protected override Control CreateControlsCore()
+        {
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            foreach (var v in views) { v.CreateControls(); panel.Controls.Add(v.Control); }
+            return panel;
+        }
+    }
+}
+
+namespace DevExpress.ExpressApp.Editors
+{
+    public abstract class ViewItem
+    {
+        protected ViewItem(View view, string id) { View = view; Id = id; }
+        public View View { get; }
+        public string Id { get; }
+        public virtual string Caption { get { return Id; } }
+        public Control Control { get; protected set; }
+        internal Control CreateControl() { return Control ?? (Control = CreateControlCore()); }
+        protected abstract Control CreateControlCore();
+    }
+
+    /// <summary>Edits one property of the view's current object: a text box, a check box, or a list of the referenced class's objects.</summary>
+    public class PropertyEditor : ViewItem
+    {
+        public PropertyEditor(DetailView view, IModelPropertyEditor model) : base(view, model.Id) { Model = model; PropertyName = model.PropertyName; }
+        public IModelPropertyEditor Model { get; }
+        public string PropertyName { get; }
+        public override string Caption { get { return ((IModelViewItem)Model).Caption ?? PropertyName; } }
+        object Owner { get { return View.CurrentObject; } }
+        System.Reflection.PropertyInfo Property { get { return Owner?.GetType().GetProperty(PropertyName); } }
+        public object PropertyValue
+        {
+            get { return Property?.GetValue(Owner); }
+            set { if (Property?.CanWrite == true) Property.SetValue(Owner, value); }
+        }
+        public bool AllowEdit { get { return Property?.CanWrite == true && ((DetailView)View).ViewEditMode == ViewEditMode.Edit; } }
+
+        protected override Control CreateControlCore()
+        {
+            Type type = Property?.PropertyType ?? typeof(string);
+            Control c;
+            if (type == typeof(bool)) { var cb = new CheckBox(); cb.CheckedChanged += (s, e) => PropertyValue = cb.Checked; c = cb; }
+            else if (typeof(PersistentBase).IsAssignableFrom(type))
+            {
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                combo.Items.AddRange(((ObjectView)View).ObjectSpace.GetObjects(type, null).Cast<object>().ToArray());
+                combo.SelectedIndexChanged += (s, e) => PropertyValue = combo.SelectedItem;
+                c = combo;
+            }
+            else
+            {
+                var tb = new TextBox { UseSystemPasswordChar = Property?.GetCustomAttributes(typeof(System.ComponentModel.PasswordPropertyTextAttribute), true).Length > 0 };
+                tb.Validated += (s, e) => WriteText(tb.Text);
+                c = tb;
+            }
+            c.Enabled = AllowEdit;
+            Control = c;
+            ReadValue();
+            return c;
+        }
+
+        void WriteText(string text)
+        {
+            Type type = Nullable.GetUnderlyingType(Property.PropertyType) ?? Property.PropertyType;
+            PropertyValue = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type);
+        }
+
+        internal void ReadValue()
+        {
+            if (Control is CheckBox cb) cb.Checked = PropertyValue is bool b && b;
+            else if (Control is ComboBox combo) combo.SelectedItem = PropertyValue;
+            else if (Control != null) Control.Text = Convert.ToString(PropertyValue);
+        }
+    }
+}
