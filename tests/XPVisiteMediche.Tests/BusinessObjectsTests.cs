@@ -169,6 +169,29 @@ namespace XPVisiteMediche.Tests
             Assert.Equal("contenuto", File.ReadAllText(target));
         }
 
+        [Fact]
+        public void ArchivedMailIsKeptZippedAndRebuiltFromTheArchive()
+        {
+            Directory.CreateDirectory(CALHelperClass.CALMyTMPPAth);
+            string eml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".eml");
+            File.WriteAllText(eml, "From: a@b.it\r\nTo: c@d.it\r\nSubject: Prova\r\nContent-Type: text/html\r\n\r\n<p>Ordine confermato</p>\r\n");
+            var mail = new ArchivioEmail(uow);
+            mail.AggiugiDocumentoSingoloZIP(eml, "ArchivioEmail");
+            uow.CommitChanges();
+            mail.GeneraEmail();
+            Assert.Contains("Ordine confermato", mail.Body);
+        }
+
+        [Fact]
+        public void WorkerAddedToAClassroomHasAttendedItAndNoOther()
+        {
+            var aula = new AulaCorsi(uow);
+            aula.GestioneLavoratoriPartecipanti.Add(worker);
+            uow.CommitChanges();
+            Assert.True(worker.ControllaSeFrequentatoAulaCorso(aula));
+            Assert.False(worker.ControllaSeFrequentatoAulaCorso(new AulaCorsi(uow)));
+        }
+
         ImpostazioniGlobali Settings(int step, int tolerance)
         {
             ImpostazioniGlobali settings = ImpostazioniGlobali.GetInstance(new XPObjectSpace(uow));

@@ -190,6 +190,7 @@ namespace DevExpress.Xpo
         protected IList<T> GetList<T>(string propertyName) where T : class
         {
             object list;
+            if (ClassInfo.GetMember(propertyName).IsAssociationList) return GetCollection<T>(propertyName);
             if (!lists.TryGetValue(propertyName, out list)) lists[propertyName] = list = new ManyToManyAliasList<T>(this, ClassInfo.GetMember(propertyName));
             return (IList<T>)list;
         }

@@ -85,7 +85,8 @@ namespace DevExpress.Xpo.Metadata
                 bool infra = infrastructure.Contains(t);
                 foreach (var p in t.GetProperties(flags))
                 {
-                    if (p.GetIndexParameters().Length > 0 || members.ContainsKey(p.Name)) continue;
+                    XPMemberInfo hiding; // a 'new' property without [Association] keeps the association of the one it hides
+                    if (p.GetIndexParameters().Length > 0 || members.TryGetValue(p.Name, out hiding) && (hiding.IsAssociation || !p.IsDefined(typeof(AssociationAttribute), true))) continue;
                     bool marked = p.IsDefined(typeof(PersistentAttribute), true) || p.IsDefined(typeof(KeyAttribute), true);
                     if (infra && !marked) continue;
                     var getter = p.GetGetMethod(true);
@@ -101,7 +102,12 @@ namespace DevExpress.Xpo.Metadata
             KeyProperty = ordered.FirstOrDefault(m => m.IsKey);
         }
 
-        void Add(XPMemberInfo m) { members[m.Name] = m; ordered.Add(m); }
+        void Add(XPMemberInfo m)
+        {
+            XPMemberInfo old;
+            if (members.TryGetValue(m.Name, out old)) ordered[ordered.IndexOf(old)] = m; else ordered.Add(m);
+            members[m.Name] = m;
+        }
 
         public Type ClassType { get; private set; }
         public string FullName { get { return ClassType.FullName; } }
@@ -154,8 +160,8 @@ namespace DevExpress.Xpo.Metadata
             if (alias != null) AliasExpression = alias.AliasExpression;
             if (m2m != null) { ManyToManyAliasCollection = m2m.OneToManyCollectionName; ManyToManyAliasReference = m2m.ReferenceInTheIntermediateTableName; }
             if (conv != null) Converter = (ValueConverter)Activator.CreateInstance(conv.ConverterType);
-            if (assoc != null) { AssociationName = assoc.Name; UseAssociationNameAsIntermediateTableName = assoc.UseAssociationNameAsIntermediateTableName; }
-            if (typeof(XPBaseCollection).IsAssignableFrom(type))
+            if (assoc != null) { AssociationName = assoc.Name ?? ""; UseAssociationNameAsIntermediateTableName = assoc.UseAssociationNameAsIntermediateTableName; }
+            if (typeof(XPBaseCollection).IsAssignableFrom(type) || assoc != null && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IList<>))
             {
                 IsAssociationList = assoc != null;
                 var elementType = type.IsGenericType ? type.GetGenericArguments()[0] : assoc != null ? assoc.ElementType : null;
@@ -208,14 +214,15 @@ namespace DevExpress.Xpo.Metadata
             get { if (ReferenceEquals(aliasCriteria, null) && AliasExpression != null) aliasCriteria = CriteriaOperator.Parse(AliasExpression); return aliasCriteria; }
         }
 
-        /// <summary>The other end of the association: the reference (one-to-many) or the collection (many-to-many).</summary>
+        /// <summary>The other end of the association: the reference (one-to-many) or the collection (many-to-many).
+        /// An unnamed association pairs with the unnamed member of the other class whose type points back.</summary>
         public XPMemberInfo GetAssociatedMember()
         {
             if (AssociationName == null) return null;
             XPClassInfo other = IsAssociationList ? CollectionElementType : ReferenceType;
             if (other == null) return null;
             foreach (var m in other.Members)
-                if (m.AssociationName == AssociationName && m != this) return m;
+                if (m.AssociationName == AssociationName && m != this && (AssociationName != "" || (m.collectionElementType ?? m.referenceType ?? typeof(void)).IsAssignableFrom(Owner.ClassType))) return m;
             return null;
         }
 

@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.Persistent.AuditTrail;
+using TrialLicensing;
+using XPVisiteMediche.Module;
+using XPVisiteMediche.Win;
+
+namespace XPVisiteMediche.Tests
+{
+    /// <summary>
+    /// The program's start behind the licence check, on a new in-memory store: the application with
+    /// Program's audit and logon handlers attached as Main attaches them, Setup, logon as the seeded
+    /// Admin of the seeded company, and the main window; helpers open views as the main window does.
+    /// Like the program, the tests run one application per process: every fixture shares it.
+    /// </summary>
+    public class AppFixture
+    {
+        static AppFixture started;
+
+        public XPVisiteMedicheWindowsFormsApplication App { get; }
+        public Window MainWindow { get; }
+
+        public AppFixture()
+        {
+            LicenseManager2.WriteActivated(true);
+            if (started != null) { App = started.App; MainWindow = started.MainWindow; return; }
+            started = this;
+            App = new XPVisiteMedicheWindowsFormsApplication { ConnectionString = "XpoProvider=InMemoryDataStore" };
+            AuditTrailService.Instance.CustomizeAuditTrailSettings += (CustomizeAuditSettingsEventHandler)Delegate.CreateDelegate(typeof(CustomizeAuditSettingsEventHandler),
+                typeof(Program).GetMethod("Instance_CustomizeAuditTrailSettings", BindingFlags.Static | BindingFlags.NonPublic));
+            App.LoggedOn += (EventHandler<LogonEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<LogonEventArgs>),
+                typeof(Program).GetMethod("winApplication_LoggedOn", BindingFlags.Static | BindingFlags.NonPublic));
+            App.Setup();
+            string refused = Logon("Admin", "", "AGENZIA GENERICA");
+            if (refused != null) throw new InvalidOperationException(refused);
+            MainWindow = App.ShowStartupWindow();
+        }
+
+        /// <summary>Fills the logon window and presses OK: null when logged on, else the message the window shows.</summary>
+        public string Logon(string userName, string password, string companyName)
+        {
+            Window window = App.CreateLogonWindow();
+            var parameters = (CustomLogonParameters)window.View.CurrentObject;
+            parameters.UserName = userName;
+            parameters.Password = password;
+            parameters.Company = parameters.ObjectSpace.FindObject<Aziende>(new BinaryOperator("Name", companyName));
+            window.GetController<DialogController>().AcceptAction.DoExecute();
+            return window.LogonError;
+        }
+
+        /// <summary>Runs the main window's navigation item that opens the given view; the view shown.</summary>
+        public ListView Navigate(string viewId)
+        {
+            var navigation = MainWindow.GetController<ShowNavigationItemController>();
+            navigation.ShowNavigationItemAction.DoExecute(navigation.AllItems.First(i => i.Id == viewId));
+            return (ListView)MainWindow.View;
+        }
+
+        /// <summary>The list view's New: the detail view it opens.</summary>
+        public DetailView New(ListView listView)
+        {
+            SingleChoiceAction action = MainWindow.GetController<NewObjectViewController>().NewObjectAction;
+            action.DoExecute(action.Items[0]);
+            return (DetailView)App.ShowViewStrategy.Windows.Last().View;
+        }
+
+        public static void SetValue(DetailView view, string propertyName, object value)
+        {
+            view.GetItems<PropertyEditor>().First(p => p.PropertyName == propertyName).PropertyValue = value;
+        }
+
+        public static void Save(DetailView view)
+        {
+            view.Frame.GetController<ModificationsController>().SaveAction.DoExecute();
+        }
+    }
+}
