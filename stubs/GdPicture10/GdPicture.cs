@@ -117,7 +117,7 @@ namespace GdPicture10
         public void Dispose() { CloseDocument(); }
     }
 
-    public class GdPictureImaging : IDisposable
+    public partial class GdPictureImaging : IDisposable
     {
         // Image ids are shared by every imaging and PDF object of the process (a rendered PDF page is released through an imaging object).
         static readonly ConcurrentDictionary<int, Bitmap> images = new ConcurrentDictionary<int, Bitmap>();

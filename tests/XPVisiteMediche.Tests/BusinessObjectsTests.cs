@@ -183,10 +183,13 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void WorkerAddedToAClassroomHasAttendedItAndNoOther()
+        public void WorkerHasAttendedAClassroomOnceItsCourseIsRegisteredAndNoOther()
         {
             var aula = new AulaCorsi(uow);
             aula.GestioneLavoratoriPartecipanti.Add(worker);
+            uow.CommitChanges();
+            Assert.False(worker.ControllaSeFrequentatoAulaCorso(aula));
+            new Corso(uow) { Lavoratore = worker, AulaCorsoFrequentata = aula };
             uow.CommitChanges();
             Assert.True(worker.ControllaSeFrequentatoAulaCorso(aula));
             Assert.False(worker.ControllaSeFrequentatoAulaCorso(new AulaCorsi(uow)));
@@ -405,6 +408,10 @@ namespace XPVisiteMediche.Tests
                 new GruppoAziende(first) { Descrizione = "Salvato" };
                 first.CommitChanges();
             }
+            // A store is kept per file for the process: a copy of the file stands for the next start.
+            string copy = file + ".copy.xml";
+            File.Copy(file, copy);
+            cs = "XpoProvider=InMemoryDataStore;Data Source=" + copy;
             using (var second = new UnitOfWork(new SimpleDataLayer(XpoDefault.GetConnectionProvider(cs, AutoCreateOption.DatabaseAndSchema))))
                 Assert.Equal("Salvato", second.FindObject<GruppoAziende>(null).Descrizione);
         }

@@ -45,7 +45,7 @@ namespace CALUtilities
 
         public static bool CALCompareFileExtension(string fileName, string extension)
         {
-            return string.Equals(CALGetFileExtension(fileName), extension, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(CALGetFileExtension(fileName).TrimStart('.'), extension.TrimStart('.'), StringComparison.OrdinalIgnoreCase);
         }
 
         public static string Truncate(string value, int maxLength)
@@ -164,8 +164,8 @@ namespace CALUtilities
                 return Encoding.UTF8.GetString(dec.TransformFinalBlock(data, 0, data.Length));
         }
 
-        /// <summary>Base64 of CALEncrypt; null stays null.</summary>
+        /// <summary>Base64 of CALEncrypt; null stays null, and an empty text (a setting never saved) decrypts to itself.</summary>
         public static string CALEncryptSimple(string text) { return text == null ? null : Convert.ToBase64String(CALEncrypt(text)); }
-        public static string CALDecryptSimple(string text) { return text == null ? null : CALDecrypt(Convert.FromBase64String(text)); }
+        public static string CALDecryptSimple(string text) { return string.IsNullOrEmpty(text) ? text : CALDecrypt(Convert.FromBase64String(text)); }
     }
 }

@@ -54,6 +54,13 @@ namespace CALUtilities
         }
 
         public void WriteValue(string section, string key, bool value) { WriteValue(section, key, value ? "1" : "0"); }
+        public void WriteValue(string section, string key, DateTime value) { WriteValue(section, key, value.ToString("o", CultureInfo.InvariantCulture)); }
+
+        public DateTime GetDateTime(string section, string key, DateTime defaultValue)
+        {
+            return DateTime.TryParse(GetString(section, key, null), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out DateTime v) ? v : defaultValue;
+        }
+        public void WriteValue(string section, string key, int value) { WriteValue(section, key, value.ToString()); }
 
         public void WriteValue(string section, string key, string value)
         {

@@ -39,7 +39,7 @@ namespace DevExpress.ExpressApp
     }
 
     /// <summary>A splash screen shown while the application sets up.</summary>
-    public interface ISplash
+    public partial interface ISplash
     {
         void Start();
         void Stop();

@@ -18,7 +18,7 @@ namespace DevExpress.ExpressApp
     public enum ViewEditMode { View, Edit }
 
     /// <summary>Named reasons, each true or false; the list is true when every reason is true.</summary>
-    public class BoolList
+    public partial class BoolList
     {
         readonly Dictionary<string, bool> items = new Dictionary<string, bool>();
         readonly bool emptyValue;
@@ -105,7 +105,7 @@ namespace DevExpress.ExpressApp
 
     public class ActionList : List<ActionBase> { }
 
-    public abstract class Controller : Component
+    public abstract partial class Controller : Component
     {
         protected Controller() { Active.ResultValueChanged += (s, e) => { if (Active) OnActivatedCore(); else OnDeactivatedCore(); }; Active["Frame"] = false; }
         public XafApplication Application { get; set; }
@@ -148,7 +148,7 @@ namespace DevExpress.ExpressApp
 
     public enum WindowType { Any, Main, Child }
 
-    public class ViewController : Controller
+    public partial class ViewController : Controller
     {
         public ViewController() { Active["View"] = false; }
         public View View { get; private set; }
@@ -213,7 +213,7 @@ namespace DevExpress.ExpressApp
     }
 
     /// <summary>Shows a view where the parameters ask: in the main window, or in a new (popup) window.</summary>
-    public class ShowViewStrategyBase
+    public partial class ShowViewStrategyBase
     {
         readonly XafApplication application;
         public ShowViewStrategyBase(XafApplication application) { this.application = application; }

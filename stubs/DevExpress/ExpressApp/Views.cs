@@ -16,7 +16,7 @@ using DevExpress.Xpo;
 
 namespace DevExpress.ExpressApp
 {
-    public abstract class View : ISelectionContext, IDisposable
+    public abstract partial class View : ISelectionContext, IDisposable
     {
         protected View(XafApplication application, IModelView model, string id, bool isRoot) { Application = application; Model = model; Id = id; IsRoot = isRoot; Caption = model?.Caption; }
         public XafApplication Application { get; }
@@ -51,6 +51,7 @@ namespace DevExpress.ExpressApp
         {
             ObjectSpace = objectSpace;
             ObjectTypeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
+            if (objectSpace != null && objectSpace.Owner == null) objectSpace.Owner = this;
             if (model != null) { AllowEdit["Model"] = model.AllowEdit; AllowNew["Model"] = model.AllowNew; AllowDelete["Model"] = model.AllowDelete; }
         }
         public IObjectSpace ObjectSpace { get; }
@@ -59,7 +60,7 @@ namespace DevExpress.ExpressApp
         public override void Dispose() { base.Dispose(); if (IsRoot) ObjectSpace?.Dispose(); }
     }
 
-    public abstract class CollectionSourceBase
+    public abstract partial class CollectionSourceBase
     {
         protected CollectionSourceBase(IObjectSpace objectSpace, Type objectType) { ObjectSpace = objectSpace; ObjectTypeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType); }
         public IObjectSpace ObjectSpace { get; }
@@ -84,7 +85,7 @@ namespace DevExpress.ExpressApp
         }
     }
 
-    public class ListView : ObjectView
+    public partial class ListView : ObjectView
     {
         object current;
         public ListView(XafApplication application, IModelListView model, string id, CollectionSourceBase collectionSource, bool isRoot)
@@ -117,7 +118,7 @@ namespace DevExpress.ExpressApp
             grid.Rows.Clear();
             foreach (var obj in Objects)
             {
-                var row = grid.Rows[grid.Rows.Add(Columns.Select(c => (object)Convert.ToString(MemberValue(obj, c.PropertyName))).ToArray())];
+                var row = grid.Rows[grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)Convert.ToString(MemberValue(obj, c.Name))).ToArray())];
                 row.Tag = obj;
             }
         }
@@ -143,7 +144,7 @@ namespace DevExpress.ExpressApp
             : base(application, model, id, objectSpace, model?.ModelClass?.TypeInfo?.Type ?? obj?.GetType(), isRoot)
         {
             current = obj;
-            if (model != null) items.AddRange(model.Items.OfType<IModelPropertyEditor>().Select(m => (ViewItem)new PropertyEditor(this, m)));
+            if (model != null) items.AddRange(model.Items.OfType<IModelPropertyEditor>().Select(m => PropertyEditor.Create(this, m)));
         }
         public new IModelDetailView Model { get { return (IModelDetailView)base.Model; } }
         public ViewEditMode ViewEditMode { get; set; } = ViewEditMode.Edit;
@@ -186,7 +187,7 @@ namespace DevExpress.ExpressApp
 
 namespace DevExpress.ExpressApp.Editors
 {
-    public abstract class ViewItem
+    public abstract partial class ViewItem
     {
         protected ViewItem(View view, string id) { View = view; Id = id; }
         public View View { get; }
@@ -198,7 +199,7 @@ namespace DevExpress.ExpressApp.Editors
     }
 
     /// <summary>Edits one property of the view's current object: a text box, a check box, or a list of the referenced class's objects.</summary>
-    public class PropertyEditor : ViewItem
+    public partial class PropertyEditor : ViewItem
     {
         public PropertyEditor(DetailView view, IModelPropertyEditor model) : base(view, model.Id) { Model = model; PropertyName = model.PropertyName; }
         public IModelPropertyEditor Model { get; }
@@ -211,7 +212,16 @@ namespace DevExpress.ExpressApp.Editors
             get { return Property?.GetValue(Owner); }
             set { if (Property?.CanWrite == true) Property.SetValue(Owner, value); }
         }
-        public bool AllowEdit { get { return Property?.CanWrite == true && ((DetailView)View).ViewEditMode == ViewEditMode.Edit; } }
+        readonly BoolList allowEdit = new BoolList();
+        /// <summary>Editable while the property can be written and the view is in edit mode, unless a named reason says otherwise.</summary>
+        public BoolList AllowEdit
+        {
+            get
+            {
+                allowEdit["Property"] = Property?.CanWrite == true && ((DetailView)View).ViewEditMode == ViewEditMode.Edit;
+                return allowEdit;
+            }
+        }
 
         protected override Control CreateControlCore()
         {

@@ -12,7 +12,7 @@ namespace DevExpress.Spreadsheet
 {
     public enum DocumentFormat { Undefined, OpenXml, Xlsm, Xls, Csv, Text }
 
-    public class Workbook : IDisposable
+    public partial class Workbook : IDisposable
     {
         readonly StringBuilder text = new StringBuilder();
 

@@ -11,7 +11,7 @@ using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
 {
-    public class Session : IDisposable
+    public partial class Session : IDisposable
     {
         readonly IDataLayer dataLayer;
         // identity map: table (root class) -> key -> object

@@ -310,7 +310,7 @@ namespace DevExpress.Xpo
         void IList<T>.Insert(int index, T item) { Add(item); }
         void IList<T>.RemoveAt(int index) { Remove(this[index]); }
         void ICollection<T>.Clear() { foreach (var o in this.ToList()) Remove(o); }
-        void ICollection<T>.CopyTo(T[] array, int arrayIndex) { this.ToList().CopyTo(array, arrayIndex); }
+        void ICollection<T>.CopyTo(T[] array, int arrayIndex) { ((IEnumerable)this).OfType<T>().ToList().CopyTo(array, arrayIndex); }
         bool ICollection<T>.IsReadOnly { get { return false; } }
         IEnumerator<T> IEnumerable<T>.GetEnumerator() { return GetEnumerator(); }
     }

@@ -36,6 +36,8 @@ namespace DevExpress.Xpo
         /// <summary>
         /// "XpoProvider=InMemoryDataStore;Data Source=file.xml": an in-memory store, kept in the XML file when one is named.
         /// </summary>
+        static readonly Dictionary<string, IDataStore> storesByFile = new Dictionary<string, IDataStore>(StringComparer.OrdinalIgnoreCase);
+
         public static IDataStore GetConnectionProvider(string connectionString, AutoCreateOption autoCreateOption)
         {
             var parts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -49,7 +51,16 @@ namespace DevExpress.Xpo
             if (!string.Equals(provider, "InMemoryDataStore", StringComparison.OrdinalIgnoreCase))
                 throw new NotSupportedException("Data store provider '" + provider + "' is not available; use XpoProvider=InMemoryDataStore");
             parts.TryGetValue("Data Source", out file);
-            return new InMemoryDataStore(autoCreateOption, file);
+            if (string.IsNullOrEmpty(file))
+                return new InMemoryDataStore(autoCreateOption, file);
+            // One store per Data Source file, so every data layer of the process sees the same rows.
+            lock (storesByFile)
+            {
+                IDataStore store;
+                if (!storesByFile.TryGetValue(file, out store))
+                    storesByFile[file] = store = new InMemoryDataStore(autoCreateOption, file);
+                return store;
+            }
         }
     }
 }

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public static class XtraMessageBox
+    public static partial class XtraMessageBox
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(string text) { return Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None); }
     }
 
     public static class WindowsFormsSettings

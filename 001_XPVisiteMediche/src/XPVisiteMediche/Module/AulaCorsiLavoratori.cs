@@ -69,7 +69,7 @@ namespace XPVisiteMediche.Module
         }
 
         /// <summary>
-        /// True only when the Score aggregate, evaluated with the course Oid, is above zero. It
+        /// True only when the worker's course from this classroom has been registered. It
         /// returns false when no course is linked.
         /// </summary>
         public bool RegistrazioneEsecuzioneAulaCorso
@@ -79,8 +79,7 @@ namespace XPVisiteMediche.Module
 
                 if (this.AulaCorsi != null)
                 {
-                    // Convert.ToInt16 throws if the evaluated value is outside the Int16 range.
-                    if (Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("Score(?)", this.AulaCorsi.Oid))) > 0)
+                    if (this.Lavoratore != null && this.Lavoratore.ControllaSeFrequentatoAulaCorso(this.AulaCorsi))
                         return true;
                     else return false;
                 }

@@ -18,7 +18,7 @@ namespace XPVisiteMediche.Module
     [ImageName("causaliregistrazione")]
     [DefaultProperty("DescrizioneCausaleRegistrazione")]
     [DefaultClassOptions]
-    public class CausaliRegistrazionePN : MyFilterAziendaBaseObject
+    public partial class CausaliRegistrazionePN : MyFilterAziendaBaseObject
     {
         bool _ObbligoDataIncassoPagamento;
         bool _ObbligoContoFinanziario;

@@ -56,9 +56,8 @@ namespace XPVisiteMediche.Module
 
             XafApplication xpApplication = Application;
             IObjectSpace objectSpace = xpApplication.CreateObjectSpace();
-            // Only closures whose stored DataChiusura equals the midnight of the selected
-            // closure's date match, so a closure stored with a time of day is left out.
-            myCollChiusuraCasse = objectSpace.GetObjects<ChiusuraCasse>(CriteriaOperator.Parse("DataChiusura = ?", ((ChiusuraCasse)e.CurrentObject).DataChiusura.Date)) as XPCollection<ChiusuraCasse>;
+            // Every closure of the selected closure's day, whatever its time of day.
+            myCollChiusuraCasse = objectSpace.GetObjects<ChiusuraCasse>(CriteriaOperator.Parse("DataChiusura >= ? And DataChiusura < ?", ((ChiusuraCasse)e.CurrentObject).DataChiusura.Date, ((ChiusuraCasse)e.CurrentObject).DataChiusura.Date.AddDays(1))) as XPCollection<ChiusuraCasse>;
 
             StampaDistintaVersamento stampaDistintaVersamento = null;
             // With no closure for that day, the new object space is disposed and no view opens.
@@ -117,7 +116,7 @@ namespace XPVisiteMediche.Module
                     {
                         Messaggi mess = objectSpace.CreateObject<Messaggi>();
                         mess.Messaggio.Add(lavor);
-                        mess.TestoMessaggio = string.Format("In data - {0} - La Chiusura di  : {1} : per importo : {2} : è : {3}", ((ChiusuraCasse)e.CurrentObject).DataChiusura.ToShortDateString(), ((ChiusuraCasse)e.CurrentObject).DifferenzaCassa);
+                        mess.TestoMessaggio = string.Format("In data - {0} - La Chiusura di  : {1} : per importo : {2} : è : {3}", ((ChiusuraCasse)e.CurrentObject).DataChiusura.ToShortDateString(), ((ChiusuraCasse)e.CurrentObject).Cassetto, ((ChiusuraCasse)e.CurrentObject).TotaleCassaQuadratura, ((ChiusuraCasse)e.CurrentObject).DifferenzaCassa);
 
                         mess.Save();
                         options.Message = string.Format("{0}: {1}", lavor.NomeLavoratore, mess.TestoMessaggio);

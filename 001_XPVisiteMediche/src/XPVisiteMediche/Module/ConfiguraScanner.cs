@@ -24,9 +24,8 @@ namespace XPVisiteMediche.Module
         /// </summary>
         public static ConfiguraScanner GetInstance(DevExpress.Xpo.Session session)
         {
-            // The file name is joined to VALMENEXMyINIPath with a backslash, so that path is
-            // expected to have no trailing separator.
-            VALMENEXUtilities.IniFile myConfig = new VALMENEXUtilities.IniFile(VALMENEXHelperClass.VALMENEXMyINIPath + @"\OCXZoom.ini");
+            // The same file, section and keys that ConfiguraScannerController writes on save.
+            VALMENEXUtilities.IniFile myConfig = new VALMENEXUtilities.IniFile(System.IO.Path.Combine(VALMENEXHelperClass.VALMENEXMyINIPath, "OCXZoom.ini"));
             ConfiguraScanner conf = new ConfiguraScanner(session);
             conf.Resolution = myConfig.GetInt32(@"SCANNER", "Resolution", 150);
             conf.HideUI = myConfig.GetBool(@"SCANNER", "HideUI", false);

@@ -28,25 +28,25 @@ namespace XPVisiteMediche.Module
 {
     public partial class ConfiguraScannerController : ViewController
     {
-        private const string IniFileName = "Telnevan.ini";
-        private const string TwainSection = "Twain";
+        private const string IniFileName = "OCXZoom.ini";
+        private const string TwainSection = "SCANNER";
         private const string NewObjectActiveKey = "ModelValidatorRule";
-        private const string KeyResolution = "TipoImmagineScanner";
-        private const string KeyHideUI = "Compressione JPEG 1..100";
-        private const string KeyCropBlackBorders = "Compressione JPEG2000 1..512";
-        private const string KeyValueCropBlackBorders = "Dimensioni massime pagina";
-        private const string KeyTwainSetContrast = "Esegue Crop bordi neri";
-        private const string KeyTwainSetBrightness = "Esegue Converti a Grayscale (0-255)";
-        private const string KeyBitDepth = "Grayscale Threshold (0-255)";
-        private const string KeySetAutoBrightness = "Imposta luminosita (-1000..1000)";
-        private const string KeySetIndicators = "Imposta ContrastoLuminosita (-1000..1000)";
-        private const string KeyPixelType = "Profondità bit (1,2,3,4, 8, 16, 24)";
-        private const string KeyPaperSize = "Imposta Colori Automatico";
-        private const string KeyTipoImmagine = "Mostra Indicatori";
-        private const string KeyCompressioneJPG = "Nasconde la UI della sorgente";
-        private const string KeyCompressioneJPG2000 = "Tipo di pixel true color usato durante la scansione";
-        private const string KeyEseguiOCRsuPDF = "Risoluzione (DPI)";
-        private const string KeyDizionarioOCR = "Sorgente predefinita";
+        private const string KeyResolution = "Resolution";
+        private const string KeyHideUI = "HideUI";
+        private const string KeyCropBlackBorders = "CropBlackBorders";
+        private const string KeyValueCropBlackBorders = "ValueCropBlackBorders";
+        private const string KeyTwainSetContrast = "TwainSetContrast";
+        private const string KeyTwainSetBrightness = "TwainSetBrightness";
+        private const string KeyBitDepth = "BitDepth";
+        private const string KeySetAutoBrightness = "SetAutoBrightness";
+        private const string KeySetIndicators = "SetIndicators";
+        private const string KeyPixelType = "PixelType";
+        private const string KeyPaperSize = "PaperSize";
+        private const string KeyTipoImmagine = "TipoImmagine";
+        private const string KeyCompressioneJPG = "CompressioneJPG_1_100";
+        private const string KeyCompressioneJPG2000 = "CompressioneJPG2000_1_512";
+        private const string KeyEseguiOCRsuPDF = "EseguiOCRsuPDF";
+        private const string KeyDizionarioOCR = "DizionarioOCR";
 
         public GdPicture10.GdPictureImaging oGdPictureImaging;
 

@@ -29,7 +29,7 @@ namespace XPVisiteMediche.Module {
    [DefaultProperty("DescrizioneDocumento")]
    [Appearance("DeleteDocumenti", AppearanceItemType = "Action", TargetItems = "Delete", Visibility = ViewItemVisibility.Show, Context = "Lavoratore_Documenti_ListView")]
    [Appearance("DeleteDocumenti1", AppearanceItemType = "Action", TargetItems = "Delete", Visibility = ViewItemVisibility.Show, Context = "Lavoratore_DocumentiPropri_ListView")]
-   [RuleCombinationOfPropertiesIsUnique("Protocollo1", DefaultContexts.Save, "Protocollo", TargetCriteria = "IsNullOrEmpty(Trim(CodiceAzienda))")]
+   [RuleCombinationOfPropertiesIsUnique("Protocollo1", DefaultContexts.Save, "Protocollo", TargetCriteria = "CodiceAzienda Is Null")]
    [RuleCombinationOfPropertiesIsUnique("Protocollo", DefaultContexts.Save, "Protocollo, CodiceAzienda")]
    public class Documenti : MyFilterAziendaBaseObject, IGestioneAccesso, IFilterReparti, IMyRefreshListViewEvent, IFilteringCriterion {
       public bool indicizzazioneFatta = false;

@@ -14,15 +14,15 @@ namespace XPVisiteMediche.Module {
             // owner filter is added.
             if (!(((Lavoratore)SecuritySystem.CurrentUser)?.IsAdministrator() ?? true))
             {
-                // Only a level above zero also adds the protocol secrecy condition; zero or below
-                // filters by ownership or sharing alone.
+                // Only a level above zero also hides the documents secreted above the user's level;
+                // zero or below filters by ownership alone.
                 if (MyGlobalValues.LivelloSecretazione.Value > 0)
                 {
-                    ((ListView)View).CollectionSource.Criteria[CriteriaController.OwnerCriteriaName] = DevExpress.Data.Filtering.CriteriaOperator.Parse("Protocollo.Segretezza>=? and Owner=?|Estensione=?", (object)MyGlobalValues.LivelloSecretazione.Value, SecuritySystem.CurrentUserId);
+                    ((ListView)View).CollectionSource.Criteria[CriteriaController.OwnerCriteriaName] = DevExpress.Data.Filtering.CriteriaOperator.Parse("(LivelloSecretazione Is Null Or LivelloSecretazione.Livello<=?) And Owners[Oid=?]", (object)MyGlobalValues.LivelloSecretazione.Value, SecuritySystem.CurrentUserId);
                 }
                 else
                 {
-                    ((ListView)View).CollectionSource.Criteria[CriteriaController.OwnerCriteriaName] = DevExpress.Data.Filtering.CriteriaOperator.Parse("Owner=?|Estensione=?", SecuritySystem.CurrentUserId);
+                    ((ListView)View).CollectionSource.Criteria[CriteriaController.OwnerCriteriaName] = DevExpress.Data.Filtering.CriteriaOperator.Parse("Owners[Oid=?]", SecuritySystem.CurrentUserId);
                 }
             }
         }

@@ -13,7 +13,13 @@ namespace XPVisiteMediche.Module
         [DevExpress.Persistent.Base.ImageName("sospeso")]
         Sospeso = 2,
         [DevExpress.Persistent.Base.ImageName("archiviato")]
-        Archiviato = 3
+        Archiviato = 3,
+        Nuovo = 4,
+        Letto = 5,
+        InScrittura = 6,
+        Definitivo = 7,
+        Completato = 8,
+        Approvato = 9
     }
 
     public enum DocumentType

@@ -8,6 +8,7 @@ using CommonBusinessObjects.Filters;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
+using ListView = DevExpress.ExpressApp.ListView;
 
 namespace XPVisiteMediche.Module {
     public partial class FilterCriteriaController : ViewController {

@@ -34,7 +34,7 @@ namespace XPVisiteMediche.Module
             if (MyGlobalValues.GruppoAzienda.Value != Guid.Empty)
             {
                 ((ListView) View).CollectionSource.Criteria["Filter"] =
-                    CriteriaOperator.Parse("Gruppo = ?", MyGlobalValues.GruppoAzienda.Value);
+                    CriteriaOperator.Parse("CodiceGruppo = ?", MyGlobalValues.GruppoAzienda.Value);
             }
         }
     }

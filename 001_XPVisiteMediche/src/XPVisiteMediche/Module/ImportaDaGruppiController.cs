@@ -31,10 +31,11 @@ namespace XPVisiteMediche.Module
 
         void View_ControlsCreated(object sender, EventArgs e)
         {
-            // Guid.Empty means no group is selected; the picker is then left unfiltered.
+            // Guid.Empty means no group is selected; the picker is then left unfiltered. Otherwise,
+            // under the group filter's key, the picker lists the records of the other groups.
             if (MyGlobalValues.GruppoAzienda.Value != Guid.Empty)
             {
-                ((ListView)sender).CollectionSource.Criteria["filterAziendaSelezionata"] = CriteriaOperator.Parse("CodiceAzienda.CodiceGruppo=?", MyGlobalValues.GruppoAzienda.Value);
+                ((ListView)sender).CollectionSource.Criteria["Filter"] = CriteriaOperator.Parse("CodiceGruppo.Oid<>?", MyGlobalValues.GruppoAzienda.Value);
             }
             ((ListView)sender).ControlsCreated -= View_ControlsCreated;
         }

@@ -526,10 +526,10 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         
 
         /// <summary>
-        /// True when at least one AulaCorsiLavoratori link points to the given classroom session.
+        /// True when one of the worker's courses was registered from the given classroom session.
         /// </summary>
         public bool ControllaSeFrequentatoAulaCorso(AulaCorsi aulaCorsi) {
-            if(Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("AulaCorsiLavoratori.Where(lp=>lp.AulaCorsi= ? ).Count()", aulaCorsi.Oid)))>0) return true; else return false;
+            if(Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("Corsi.Where(lp=>lp.AulaCorsoFrequentata= ? ).Count()", aulaCorsi.Oid)))>0) return true; else return false;
         }
 
         /// <summary>

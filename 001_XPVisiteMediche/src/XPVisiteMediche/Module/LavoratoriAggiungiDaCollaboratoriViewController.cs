@@ -53,7 +53,7 @@ namespace XPVisiteMediche.Module {
       private void dc_Accepting(object sender, DialogControllerAcceptingEventArgs e) {
          Session CurrentSession = ((XPObjectSpace)ObjectSpace).Session;
          EmployeeRole workerRole = ObjectSpace.FindObject<EmployeeRole>(new BinaryOperator(
-            "RoleLavoratore", "NomeRuolo"));
+            "Name", "RoleLavoratore"));
          if (workerRole == null) {
             return;
          }

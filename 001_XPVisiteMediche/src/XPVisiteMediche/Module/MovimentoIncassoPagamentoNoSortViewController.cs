@@ -23,6 +23,7 @@ namespace XPVisiteMediche.Module {
     /// group them.
     /// </summary>
     public class MovimentoIncassoPagamentoNoSortViewController : ViewControllerListView {
+        public MovimentoIncassoPagamentoNoSortViewController() { TargetObjectType = typeof(MovimentoIncassoPagamento); }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnActivated() {

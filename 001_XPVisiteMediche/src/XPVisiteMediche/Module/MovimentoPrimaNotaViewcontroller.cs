@@ -22,6 +22,7 @@ namespace XPVisiteMediche.Module {
     /// Tells collection/payment views whenever a journal entry is saved from its detail view.
     /// </summary>
     public class MovimentoPrimaNotaViewcontroller : ViewControllerDetailView {
+        public MovimentoPrimaNotaViewcontroller() { TargetObjectType = typeof(MovimentoPrimaNota); }
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnViewControlsCreated() {
             

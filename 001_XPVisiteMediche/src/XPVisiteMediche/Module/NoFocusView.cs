@@ -17,6 +17,7 @@ namespace XPVisiteMediche.Module
     public class PianoDeiContiNoFocusViewController : ViewControllerListView
     {
         NewObjectViewController novc;
+        public PianoDeiContiNoFocusViewController() { TargetObjectType = typeof(PianoDeiConti); }
 
         protected override void OnActivated()
         {

@@ -10,7 +10,7 @@ using DevExpress.ExpressApp.Actions;
 
 namespace XPVisiteMediche.Module {
     public class PresenzeGiornoCommitViewController : ViewControllerDetailView {
-
+        public PresenzeGiornoCommitViewController() { TargetObjectType = typeof(PresenzeGiorno); }
         protected override void OnViewControlsCreated() { // Access and customize the target View control.
             base.OnViewControlsCreated();
             View.ObjectSpace.Committed += new EventHandler(ObjectSpace_Committed);

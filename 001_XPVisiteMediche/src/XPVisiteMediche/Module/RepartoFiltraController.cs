@@ -33,7 +33,7 @@ namespace XPVisiteMediche.Module {
 				{
 					// An empty group value adds no criteria, so every Reparto is listed.
 					if (MyGlobalValues.GruppoAzienda.Value != Guid.Empty)
-						RetRep.Criteria = CriteriaOperator.Parse("Oid = ?", MyGlobalValues.GruppoAzienda.Value);
+						RetRep.Criteria = CriteriaOperator.Parse("CodiceGruppo = ?", MyGlobalValues.GruppoAzienda.Value);
 
 					RetRep.Sorting = new SortingCollection(new SortProperty("Nome", DevExpress.Xpo.DB.SortingDirection.Ascending));
 					foreach (Reparto rp in RetRep)  // aggiungo alla combo
@@ -66,7 +66,7 @@ namespace XPVisiteMediche.Module {
 				(this.View as ListView).CollectionSource.Criteria["RepartoFiltra"] =	null;
 				return;
 			}
-			(this.View as ListView).CollectionSource.Criteria["RepartoFiltra"] = new BinaryOperator("Oid", e.SelectedChoiceActionItem.Data);
+			(this.View as ListView).CollectionSource.Criteria["RepartoFiltra"] = new BinaryOperator("Reparto.Oid", e.SelectedChoiceActionItem.Data);
 		}
 	}
 }

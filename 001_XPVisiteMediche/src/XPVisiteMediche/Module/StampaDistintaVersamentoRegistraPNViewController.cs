@@ -103,11 +103,11 @@ namespace XPVisiteMediche.Module {
                             }
                         }
                     }
-                    else if ((oMovIncPag.DettaglioConto.Collegamento == CollegamentoContiPN.QuatarenCard))
+                    else if ((oMovIncPag.DettaglioConto.Collegamento == CollegamentoContiPN.ConadCard))
                     {
-                        if ((((StampaDistintaVersamento)(e.CurrentObject)).TotaleQuatarenCardChiusureSingole != decimal.Zero))
+                        if ((((StampaDistintaVersamento)(e.CurrentObject)).TotaleConadCardChiusureSingole != decimal.Zero))
                         {
-                            oMovIncPag.ImportoEntrata = ((StampaDistintaVersamento)(e.CurrentObject)).TotaleQuatarenCardChiusureSingole;
+                            oMovIncPag.ImportoEntrata = ((StampaDistintaVersamento)(e.CurrentObject)).TotaleConadCardChiusureSingole;
                         }
                         else
                         {

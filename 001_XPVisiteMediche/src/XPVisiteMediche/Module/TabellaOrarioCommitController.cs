@@ -22,7 +22,7 @@ using DevExpress.ExpressApp.DC;
 
 namespace XPVisiteMediche.Module {
     public class TabellaOrarioCommitController : ViewControllerDetailView {
-
+        public TabellaOrarioCommitController() { TargetObjectType = typeof(TabellaOrario); }
         protected override void OnViewControlsCreated() {
             base.OnViewControlsCreated();
             // Subscribed each time the controls are created and removed on deactivation, so each

@@ -47,6 +47,7 @@ namespace XPVisiteMediche.Module {
             List<MappingBase> mappings = new List<MappingBase>();
             mappings.Add(new AppointmentCustomFieldMapping("AziendaProperty", "AziendaProperty"));
             mappings.Add(new AppointmentCustomFieldMapping("Lavoratore", "Lavoratore"));
+            mappings.Add(new AppointmentCustomFieldMapping("LavoroInReparto", "LavoroInReparto"));
             return mappings;
         }
         protected abstract void AddCustomFieldMappings(List<MappingBase> mappings);

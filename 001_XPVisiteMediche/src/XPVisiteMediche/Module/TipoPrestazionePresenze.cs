@@ -26,7 +26,9 @@ namespace XPVisiteMediche.Module
         RecupDomen,
         Art104,
         PermSindac,
-        AssenzaRetribuita
+        AssenzaRetribuita,
+        Assente,
+        FerieSolari
     }
     #endregion Valori prestazioni caricare conti in pn
 

@@ -9,13 +9,15 @@ namespace XPVisiteMediche.Module
 {
     /// <summary>
     /// The program's module: its business classes and controllers (found in this assembly), the
-    /// audit trail it uses, its database updater and the show-detail-view model option.
+    /// framework modules it uses, its database updater and the show-detail-view model option.
     /// </summary>
     public sealed class XPVisiteMedicheModule : ModuleBase
     {
         public XPVisiteMedicheModule()
         {
             RequiredModuleTypes.Add(typeof(AuditTrailModule));
+            RequiredModuleTypes.AddRange(new[] { typeof(global::DevExpress.ExpressApp.Validation.ValidationModule), typeof(global::DevExpress.ExpressApp.ConditionalAppearance.ConditionalAppearanceModule), typeof(global::DevExpress.ExpressApp.StateMachine.StateMachineModule), typeof(global::DevExpress.ExpressApp.Notifications.NotificationsModule), typeof(global::DevExpress.ExpressApp.CloneObject.CloneObjectModule) });
+            MyCreateDateFunction.Register();
         }
 
         public override IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)

@@ -29,6 +29,7 @@ namespace XPVisiteMediche.Win
                 MyCodiceMastroFinanziarioFunction.Register();
                 MyCodiceMastroCostiFunction.Register();
                 MyCodiceMastroRicaviFunction.Register();
+                MyCreateDateFunction.Register();
 
                 Lavoratore user = objectSpace.FindObject<Lavoratore>(new DevExpress.Data.Filtering.BinaryOperator("UserName", GetUserName(parameters)));
                 if (user != null)

@@ -9,7 +9,7 @@ using XPVisiteMediche.Module.Win;
 namespace XPVisiteMediche.Win
 {
     /// <summary>
-    /// The program's application: its two modules, logon through the company-aware authentication
+    /// The program's application: the Windows Forms system module and its two modules, logon through the company-aware authentication
     /// (workers are the users, employee roles their roles), objects kept through the object store
     /// on the connection string, and a database brought up to date by the modules' updaters.
     /// </summary>
@@ -18,6 +18,7 @@ namespace XPVisiteMediche.Win
         public XPVisiteMedicheWindowsFormsApplication()
         {
             ApplicationName = "XPVisiteMediche";
+            Modules.Add(new DevExpress.ExpressApp.Win.SystemModule.SystemWindowsFormsModule());
             Modules.Add(new XPVisiteMedicheModule());
             Modules.Add(new XPVisiteMedicheWindowsFormsModule());
             Security = new SecurityStrategyComplex(typeof(Lavoratore), typeof(EmployeeRole), new CustomAuthentication());

@@ -15,7 +15,6 @@ using DevExpress.ExpressApp.SystemModule;
 namespace DevExpress.ExpressApp.Actions
 {
     public enum SelectionDependencyType { Independent, RequireSingleObject, RequireMultipleObjects }
-    public enum ActionItemPaintStyle { Default, Caption, Image, CaptionAndImage }
     public enum SingleChoiceActionItemType { ItemIsOperation, ItemIsMode }
     public enum EmptyItemsBehavior { None, Deactivate, Disable }
     public enum PredefinedCategory { Unspecified, Edit, View, Reports, Export, Filters, RecordEdit, ObjectsCreation, Tools, Search, Save, Options, PopupActions }
@@ -81,7 +80,7 @@ namespace DevExpress.ExpressApp.Actions
         IList SelectedObjects { get; }
     }
 
-    public abstract class ActionBase : Component
+    public abstract partial class ActionBase : Component
     {
         protected ActionBase() { }
         protected ActionBase(IContainer container) { container?.Add(this); }
@@ -96,7 +95,7 @@ namespace DevExpress.ExpressApp.Actions
         public string ConfirmationMessage { get; set; }
         public object Tag { get; set; }
         public string Shortcut { get; set; }
-        public ActionItemPaintStyle PaintStyle { get; set; }
+        public Templates.ActionItemPaintStyle PaintStyle { get; set; }
         public Type TargetObjectType { get; set; }
         public ViewType TargetViewType { get; set; }
         public Nesting TargetViewNesting { get; set; }
@@ -153,7 +152,7 @@ namespace DevExpress.ExpressApp.Actions
         }
     }
 
-    public class ChoiceActionItem
+    public partial class ChoiceActionItem
     {
         public ChoiceActionItem() { }
         public ChoiceActionItem(string caption, object data) : this(caption, caption, data) { }
@@ -171,7 +170,7 @@ namespace DevExpress.ExpressApp.Actions
 
     public class ChoiceActionItemCollection : List<ChoiceActionItem> { }
 
-    public class SingleChoiceAction : ActionBase
+    public partial class SingleChoiceAction : ActionBase
     {
         public SingleChoiceAction() { }
         public SingleChoiceAction(IContainer container) : base(container) { }
@@ -255,7 +254,7 @@ namespace DevExpress.ExpressApp.Actions
         }
     }
 
-    public class DialogControllerAcceptingEventArgs : CancelEventArgs
+    public partial class DialogControllerAcceptingEventArgs : CancelEventArgs
     {
         public DialogControllerAcceptingEventArgs(ShowViewParameters parameters) { ShowViewParameters = parameters; }
         public ShowViewParameters ShowViewParameters { get; }
@@ -267,13 +266,13 @@ namespace DevExpress.ExpressApp.SystemModule
     using DevExpress.ExpressApp.Actions;
 
     /// <summary>The OK and Cancel of a popup window: OK saves the popup's object space (when it is its own) and closes the window.</summary>
-    public class DialogController : WindowController
+    public partial class DialogController : WindowController
     {
         public DialogController()
         {
             AcceptAction = new SimpleAction(this, "DialogOK", PredefinedCategory.PopupActions) { Caption = "OK" };
             CancelAction = new SimpleAction(this, "DialogCancel", PredefinedCategory.PopupActions) { Caption = "Cancel" };
-            AcceptAction.Execute += (s, e) => Accept();
+            AcceptAction.Execute += (s, e) => Accept(e);
             CancelAction.Execute += (s, e) => { Cancelling?.Invoke(this, EventArgs.Empty); Window?.Close(); };
         }
         public SimpleAction AcceptAction { get; }
@@ -281,9 +280,9 @@ namespace DevExpress.ExpressApp.SystemModule
         public event EventHandler<DialogControllerAcceptingEventArgs> Accepting;
         public event EventHandler Cancelling;
 
-        void Accept()
+        void Accept(SimpleActionExecuteEventArgs args)
         {
-            var e = new DialogControllerAcceptingEventArgs(new ShowViewParameters());
+            var e = new DialogControllerAcceptingEventArgs(new ShowViewParameters()) { AcceptActionArgs = args };
             Accepting?.Invoke(this, e);
             if (e.Cancel) return;
             Window?.Close();

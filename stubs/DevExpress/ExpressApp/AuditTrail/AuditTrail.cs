@@ -39,7 +39,7 @@ namespace DevExpress.Persistent.AuditTrail
 
     public delegate void CustomizeAuditSettingsEventHandler(object sender, CustomizeAuditTrailSettingsEventArgs e);
 
-    public class AuditTrailService
+    public partial class AuditTrailService
     {
         public static AuditTrailService Instance { get; } = new AuditTrailService();
         public AuditTrailSettings Settings { get; } = new AuditTrailSettings();
@@ -57,7 +57,7 @@ namespace DevExpress.Persistent.AuditTrail
 
 namespace DevExpress.ExpressApp.AuditTrail
 {
-    public sealed class AuditTrailModule : ModuleBase
+    public sealed partial class AuditTrailModule : ModuleBase
     {
         public override void Setup(XafApplication application)
         {

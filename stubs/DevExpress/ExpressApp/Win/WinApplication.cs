@@ -19,7 +19,7 @@ namespace DevExpress.ExpressApp.Templates
 
 namespace DevExpress.ExpressApp.Win
 {
-    public class WinApplication : XafApplication
+    public partial class WinApplication : XafApplication
     {
         public bool UseLightStyle { get; set; }
         public bool UseOldTemplates { get; set; }
@@ -137,7 +137,7 @@ namespace DevExpress.ExpressApp.Win
 namespace DevExpress.ExpressApp.Win.Utils
 {
     /// <summary>Shows a form of the given type while the application sets up.</summary>
-    public class DXSplashScreen : ISplash
+    public partial class DXSplashScreen : ISplash
     {
         readonly Type formType;
         Form form;

@@ -90,7 +90,7 @@ namespace DevExpress.ExpressApp.Xpo
         }
 
         public IList<T> GetObjects<T>() { return GetObjects<T>(null); }
-        public IList<T> GetObjects<T>(CriteriaOperator criteria) { return GetObjects(typeof(T), criteria).Cast<T>().ToList(); }
+        public IList<T> GetObjects<T>(CriteriaOperator criteria) { Hook(); return (IList<T>)Activator.CreateInstance(typeof(XPCollection<>).MakeGenericType(typeof(T)), Session, criteria, new SortProperty[0]); }
         public IList GetObjects(Type type, CriteriaOperator criteria)
         {
             Hook();

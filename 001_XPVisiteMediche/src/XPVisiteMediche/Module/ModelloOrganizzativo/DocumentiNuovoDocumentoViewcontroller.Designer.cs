@@ -20,6 +20,8 @@ namespace XPVisiteMediche.Module.ModelloOrganizzativo
         private PropertyCollectionSource collectionSource;
         private IContainer components;
 
+        public DocumentiNuovoDocumentoViewcontroller() { InitializeComponent(); }
+
         static DocumentiNuovoDocumentoViewcontroller()
         {
             LicenseManager.Validate(typeof(DocumentiNuovoDocumentoViewcontroller));
@@ -157,7 +159,7 @@ namespace XPVisiteMediche.Module.ModelloOrganizzativo
                                     ((Documenti)(e.CreatedObject)).Lavoratore = Master_Lavoratore;
                                 }
 
-                                ((Documenti)(e.CreatedObject)).DescrizioneDocumento = string.Format("{0}", ((Documenti)(e.CreatedObject)).Lavoratore.NomeLavoratore);
+                                ((Documenti)(e.CreatedObject)).DescrizioneDocumento = string.Format("{0}", ((Documenti)(e.CreatedObject)).Lavoratore?.NomeLavoratore);
                             }
                             return;
                         }

@@ -22,10 +22,9 @@ namespace XPVisiteMediche.Module.Win
         public AllegatiArchivioEmailCaricaAllegatoController()
         {
             InitializeComponent();
-            // Generic argument says ListView but TargetViewType restricts activation to detail
-            // views of AllegatiArchivio.
+            // Active on list views of AllegatiArchivio.
             TargetObjectType = typeof(AllegatiArchivio);
-            TargetViewType = ViewType.DetailView;
+            TargetViewType = ViewType.ListView;
         }
 
         protected override void OnActivated()

@@ -67,9 +67,9 @@ namespace XPVisiteMediche.Module.Win
         {
             // Perform various tasks depending on the target View.
 			base.OnViewControlsCreated();
-            // Looked up by the item id "ViewerItem"; if the detail view has no such item, or it is
-            // not a MyGdPictureViewer, editor stays null and no picture is ever displayed.
-            editor = ((DetailView)base.Frame.View).FindItem("ViewerItem") as MyGdPictureViewer;
+            // Looked up by the item id "Self", the property the viewer shows; if the detail view has
+            // no such item, or it is not a MyGdPictureViewer, editor stays null and no picture is shown.
+            editor = ((DetailView)base.Frame.View).FindItem("Self") as MyGdPictureViewer;
             // Called by hand because the view already holds its first record when controls are
             // created, and CurrentObjectChanged fires only on later changes.
             View_CurrentObjectChanged(base.View, new EventArgs());

@@ -34,7 +34,7 @@ namespace XPVisiteMediche.Module.Win
                 return;
             }
             DevExpress.ExpressApp.Utils.ImageInfo image;
-            image = ImageLoader.Instance.GetLargeImageInfo(View.Model.ImageName);
+            image = DevExpress.ExpressApp.Utils.ImageLoader.Instance.GetLargeImageInfo(View.Model.ImageName);
             e.HintPanel.Image = image.Image;
             // TrimEnd with an empty array trims trailing white space, so padding on the company
             // description stays out of the caption.

@@ -48,7 +48,7 @@ namespace XPVisiteMediche.Module.Win{
                 FiltraRepartiInAppuntamentiAction.Items.Add(new ChoiceActionItem("Tutti", "Reparti", null));
                 // An empty group Guid means no group is set, and then all departments are listed.
                 if (MyGlobalValues.GruppoAzienda.Value != Guid.Empty){
-                    reparti.Criteria = CriteriaOperator.Parse("GruppoAzienda=?", MyGlobalValues.GruppoAzienda.Value);
+                    reparti.Criteria = CriteriaOperator.Parse("CodiceGruppo=?", MyGlobalValues.GruppoAzienda.Value);
                 }
                 reparti.Sorting = new SortingCollection(new SortProperty("Nome", DevExpress.Xpo.DB.SortingDirection.Ascending));
                 // The counter starts at 1 and is incremented before use, so the first department
@@ -87,7 +87,7 @@ namespace XPVisiteMediche.Module.Win{
         protected override void OnDeactivated() {
             base.OnDeactivated();
             if (SchedulerEditor != null) {
-                SchedulerEditor.ResourceDataSourceCreated -= new EventHandler<ResourceDataSourceCreatedEventArgs>(SchedulerEditor_ControlsCreated);
+                SchedulerEditor.ControlsCreated -= new EventHandler(SchedulerEditor_ControlsCreated);
             }
         }
         private void FiltraStatoAppuntamentoAction_Execute(object sender, SingleChoiceActionExecuteEventArgs e) {

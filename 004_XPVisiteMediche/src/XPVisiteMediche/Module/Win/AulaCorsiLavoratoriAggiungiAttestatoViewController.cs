@@ -90,7 +90,7 @@ namespace XPVisiteMediche.Module.Win
                 // Finds the course record in the new object space that belongs to this worker,
                 // this course type and this classroom, so the certificate can be attached to it on
                 // save.
-                myobj = os.FindObject<Corso>(CriteriaOperator.Parse("LavoratoriCorsi[Lavoratore.Oid = ?]" + " And AulaCorsi.TipoCorso.Oid = ? AND AulaCorsi.Oid = ?",
+                myobj = os.FindObject<Corso>(CriteriaOperator.Parse("Lavoratore.Oid = ?" + " And TipoCorso.Oid = ? AND AulaCorsoFrequentata.Oid = ?",
                     CorsoLavoratore.Lavoratore.Oid, myTipoCorso.Oid, CorsoLavoratore.AulaCorsi.Oid));
                 if (myobj == null)
                 {
@@ -182,7 +182,7 @@ namespace XPVisiteMediche.Module.Win
             this.Actions.Add(this.AggiungiAttestatoAction1);
             this.TargetObjectType = typeof(AulaCorsiLavoratori);
             this.TargetViewType = ViewType.ListView;
-            this.TypeOfView = typeof(ListView);
+            this.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
         }
 
         private System.ComponentModel.IContainer components;

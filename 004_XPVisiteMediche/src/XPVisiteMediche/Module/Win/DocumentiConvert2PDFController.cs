@@ -84,8 +84,8 @@ namespace XPVisiteMediche.Module.Win
             EmailSpedizione i = objectSpace.CreateObject<EmailSpedizione>();
 
             AllegatiEmailSpedizione allegati = objectSpace.CreateObject<AllegatiEmailSpedizione>();
-            // Attachment names are cut to at most 260 characters. "Doc" stays unchanged.
-            allegati.NomeAllegato = CALHelperClass.Truncate("Doc", 260);
+            // Attachment names are cut to at most 260 characters. "Doc.pdf" stays unchanged.
+            allegati.NomeAllegato = CALHelperClass.Truncate("Doc.pdf", 260);
             using (FileStream fs = new FileStream(System.IO.Path.Combine(CALHelperClass.CALMyTMPPAth, "Doc.pdf"), FileMode.Open,
                 FileAccess.Read))
             {

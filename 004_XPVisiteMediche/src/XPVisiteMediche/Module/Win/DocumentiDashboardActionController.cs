@@ -227,11 +227,11 @@ namespace XPVisiteMediche.Module.Win {
             gridListView.CollectionSource.Criteria["SearchFilter"] = CreaCriteriaRicerca();
 
             // With content search on, no field is passed and Lucene searches document content as
-            // well; otherwise the search is limited to the "Name" field.
+            // well; otherwise the search is limited to the "strRicerca" field.
             if (filter.RicercaContenutoDocumenti == true)
                 primaryKeys = (ArrayList)XPVisiteMediche.Module.LuceneNet.LuceneSearch.Search(((DocumentiDashboardFilterLW)MyDetailView.CurrentObject).Name, null);
             else
-                primaryKeys = (ArrayList)XPVisiteMediche.Module.LuceneNet.LuceneSearch.Search(((DocumentiDashboardFilterLW)MyDetailView.CurrentObject).Name, "Name");
+                primaryKeys = (ArrayList)XPVisiteMediche.Module.LuceneNet.LuceneSearch.Search(((DocumentiDashboardFilterLW)MyDetailView.CurrentObject).Name, "strRicerca");
 
             // Create the filter criteria
             CriteriaOperator filterCriteria = new InOperator("Oid", primaryKeys);
@@ -254,15 +254,15 @@ namespace XPVisiteMediche.Module.Win {
             {
                 // Each record type is matched through the persisted [Class] value, which holds the
                 // full type name.
-                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = '{0}'", typeof(Documenti).FullName));
+                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = ?", typeof(Documenti).FullName));
             }
             if (filter.IncludiEmailRicevute == true)
             {
-                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = '{0}'", typeof(ArchivioEmail).FullName));
+                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = ?", typeof(ArchivioEmail).FullName));
             }
             if (filter.IncludiEmailSpedite == true)
             {
-                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = '{0}'", typeof(ArchivioEmailSpedite).FullName));
+                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = ?", typeof(ArchivioEmailSpedite).FullName));
             }
             return filterCriteria;
         }

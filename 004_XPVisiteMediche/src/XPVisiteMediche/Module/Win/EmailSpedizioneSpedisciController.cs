@@ -32,9 +32,10 @@ namespace XPVisiteMediche.Module.Win
 		private LongOperation myLongOperation = null;
 		private bool EmailSentOK = false;
         private string messaggioErrore = "";
-        private MessageOptions options;
+        private MessageOptions options = new MessageOptions();
         private System.ComponentModel.IContainer components;
         private DevExpress.ExpressApp.Actions.SimpleAction InviaEmailAction;
+        public EmailSpedizioneSpedisciController() { InitializeComponent(); RegisterActions(components); }
 		protected override void OnActivated() {
 			base.OnActivated();
 			ObjectSpace.Committing += new EventHandler<CancelEventArgs>(ObjectSpace_Committing);
@@ -231,7 +232,7 @@ namespace XPVisiteMediche.Module.Win
                     }
                 }
                 finally {
-                    messaggioErrore = result.ToString();
+                    if (String.IsNullOrEmpty(messaggioErrore)) messaggioErrore = result.ToString();
                     oMailer.MessageDataChunkSent -= new SmtpMessageDataChunkSentEventHandler(OnDataChunkSent);
                 }
 			}

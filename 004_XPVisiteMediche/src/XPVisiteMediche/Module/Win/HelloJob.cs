@@ -30,7 +30,7 @@ namespace XPVisiteMediche.Module.Win
                 MailBee.Pop3Mail.Pop3 imap = new MailBee.Pop3Mail.Pop3();
 
                 // ini File
-                CALUtilities.IniFile ini = new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + @"\BelviTor.ini");
+                CALUtilities.IniFile ini = new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + "SyvoLia.ini");
                 // Logon to mail server
                 imap.Connect("pop.aruba.it");
                 imap.Login("info@mailbox.example", "YOUR_PASSWORD");
@@ -46,19 +46,19 @@ namespace XPVisiteMediche.Module.Win
                 {
                     string[] numbers = new string[] { "3330000001" };
                     Hashtable result = new Hashtable();
-                    result = CALHelperClass.skebbyGatewaySendSMSZERO(ini.GetString("ALERT", "user", ""), CALHelperClass.CALDecryptSimple(ini.GetString("ALERT", "token", "")), numbers, @"SEDE: server partito " + DateTime.Now.ToString(), "3330000001");
+                    result = CALHelperClass.skebbyGatewaySendSMSZERO(ini.GetString("INVIO_SMS", "UtenteSMS", ""), CALHelperClass.CALDecryptSimple(ini.GetString("INVIO_SMS", "PasswordSMS", "")), numbers, @"SEDE: server partito " + DateTime.Now.ToString(), "3330000001");
                     // Only the "failed" and "success" statuses are logged; any other status is
                     // passed over silently.
-                    if ((string)result["status"] == "failed")
+                    if ((string)result["skebbyStatusResult"] == "failed")
                     {
                       DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS Failed");
                     }
 
-                    if ((string)result["status"] == "success")
+                    if ((string)result["skebbyStatusResult"] == "success")
                     {
                         DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS sent");
-                        DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits left: " + result["credits_left"]);
-                        DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits used, total: " + result["credits_used"]);
+                        DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits left: " + result["skebbyCreditCostResult"]);
+                        DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits used, total: " + result["skebbyTotalSentResult"]);
                     }
                 }
                 else
@@ -99,7 +99,7 @@ namespace XPVisiteMediche.Module.Win
                                     // if EAC exception (mime type)
                                     mailtmp = new MailBee.Mime.MailMessage();
                                     string[] numberstmp = new string[] { "3330000002", "3330000001" };
-                                    CALHelperClass.skebbyGatewaySendSMS(ini.GetString("ALERT", "user", ""), CALHelperClass.CALDecryptSimple(ini.GetString("ALERT", "token", "")), numberstmp, string.Format(@"Errore EAC. Mail: {0}", m.DateReceived), "3330000001", "", "", "");
+                                    CALHelperClass.skebbyGatewaySendSMS(ini.GetString("INVIO_SMS", "UtenteSMS", ""), CALHelperClass.CALDecryptSimple(ini.GetString("INVIO_SMS", "PasswordSMS", "")), numberstmp, string.Format(@"Errore EAC. Mail: {0}", m.DateReceived), "3330000001", "", "", "");
                                 }
                             }
                             else
@@ -122,24 +122,24 @@ namespace XPVisiteMediche.Module.Win
                             string[] numbers = new string[] { "3330000002", "3330000001" };
                             // Carriage returns, line feeds and colons are removed from the body so
                             // the SMS is one line; the receive time is labelled as the sender.
-                            Hashtable resulttmp = CALHelperClass.skebbyGatewaySendSMS(ini.GetString("ALERT", "user", ""), CALHelperClass.CALDecryptSimple(ini.GetString("ALERT", "token", "")), numbers, string.Format(@"Arrivata email da: {0} Oggetto: {1}", mailtmp.DateReceived, mailtmp.BodyPlainText.ToString().Replace("\r", "").Replace("\n", "").Replace(":", "")), "3330000001", "", "", "");
+                            Hashtable resulttmp = CALHelperClass.skebbyGatewaySendSMS(ini.GetString("INVIO_SMS", "UtenteSMS", ""), CALHelperClass.CALDecryptSimple(ini.GetString("INVIO_SMS", "PasswordSMS", "")), numbers, string.Format(@"Arrivata email da: {0} Oggetto: {1}", mailtmp.DateReceived, mailtmp.BodyPlainText.ToString().Replace("\r", "").Replace("\n", "").Replace(":", "")), "3330000001", "", "", "");
 
-                            if ((string)resulttmp["status"] == "failed")
+                            if ((string)resulttmp["skebbyStatusResult"] == "failed")
                             {
                                 DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS Failed");
-                                DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits used, total: " + resulttmp["credits_used"]);
+                                DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits used, total: " + resulttmp["skebbyTotalSentResult"]);
                                 // On failure the gateway result may lack credits_left, so it is
                                 // logged only when present; credits_used is logged regardless.
-                                if (resulttmp.ContainsKey("credits_left"))
+                                if (resulttmp.ContainsKey("skebbyCreditCostResult"))
                                 {
-                                    DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits left: " + resulttmp["credits_left"]);
+                                    DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits left: " + resulttmp["skebbyCreditCostResult"]);
                                 }
                             }
-                            if ((string)resulttmp["status"] == "success")
+                            if ((string)resulttmp["skebbyStatusResult"] == "success")
                             {
                                 DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS sent");
-                                DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits left: " + resulttmp["credits_left"]);
-                                DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits used, total: " + resulttmp["credits_used"]);
+                                DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits left: " + resulttmp["skebbyCreditCostResult"]);
+                                DevExpress.Persistent.Base.Tracing.Tracer.LogText("SMS credits used, total: " + resulttmp["skebbyTotalSentResult"]);
                             }
                         }
                     }

@@ -28,9 +28,9 @@ namespace XPVisiteMediche.Module.Win
             base.OnActivated();
             #endregion
             #region Allarme Globale
-            // The tray icon and schedule exist only when the ini flag is true; a missing key
-            // counts as disabled.
-            if (CALHelperClass.CALIniFile.GetBool(CALHelperClass.CALIniFileSection, "isAllarmeAbilitato", false) == true)
+            // The tray icon and schedule exist only when the settings' alarm switch is on; a
+            // missing key counts as disabled.
+            if (CALHelperClass.CALIniFile.GetBool(CALHelperClass.CALIniFileSection, "AttivaMonitoraggioAllarmi", false) == true)
             {
                 icon = new NotifyIcon();
                 DevExpress.ExpressApp.Utils.ImageInfo imageInfo = DevExpress.ExpressApp.Utils.ImageLoader.Instance.GetImageInfo("QualeRo_LetturaErrore16x16");

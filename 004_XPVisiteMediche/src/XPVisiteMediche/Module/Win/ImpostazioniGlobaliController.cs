@@ -39,6 +39,7 @@ using DevExpress.Spreadsheet;
 using XPVisiteMediche.Module.Win.Sicurezza;
 using XPVisiteMediche.Module.Win.Report;
 using System.ComponentModel;
+using XPVisiteMediche.Module.BusinessObjects;
 
 namespace XPVisiteMediche.Module.Win
 {
@@ -65,36 +66,36 @@ namespace XPVisiteMediche.Module.Win
         }
         /// <summary>
         /// Settings are not read from the database. Every time the detail view's controls are
-        /// built, they are overwritten from Freedom.ini in the CALMyINIPath folder, and a missing
-        /// key falls back to an empty string or false.
+        /// built, they are overwritten from SyvoLia.ini in the CALMyINIPath folder (the file and
+        /// sections ImpostazioniGlobali saves to), and a missing key falls back to an empty string or false.
         /// </summary>
         protected override void OnViewControlsCreated()
         {
             base.OnViewControlsCreated();
 
-            CALUtilities.IniFile MyIniFile = new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + @"\Freedom.ini");
+            CALUtilities.IniFile MyIniFile = new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + "SyvoLia.ini");
             // The as-cast gives null for any other object type, and the next line would then
             // throw. The controller's TargetObjectType limits it to ImpostazioniGlobali detail
             // views.
             ImpostazioniGlobali _ImpostazioniGlobali = View.CurrentObject as ImpostazioniGlobali;
-            // Most keys sit in a section named after the application. The sender and reply-to
-            // addresses come from the shared FreedomUtilities section instead.
-            _ImpostazioniGlobali.TempPath = MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "TempPath", "");
-            _ImpostazioniGlobali.EMAIL_Mittente = MyIniFile.GetString("FreedomUtilities", "email", "");
-            _ImpostazioniGlobali.EMAIL_ReplayTo = MyIniFile.GetString("FreedomUtilities", "replayTo", "");
+            // Folders sit in GENERAL, e-mail addresses in EMAIL_AVVISI, monitoring flags in
+            // MONITORAGGIO and the SMS account in INVIO_SMS.
+            _ImpostazioniGlobali.TempPath = MyIniFile.GetString("GENERAL", "TempPath", "");
+            _ImpostazioniGlobali.EMAIL_Mittente = MyIniFile.GetString("EMAIL_AVVISI", "EMAIL_Mittente", "");
+            _ImpostazioniGlobali.EMAIL_ReplayTo = MyIniFile.GetString("EMAIL_AVVISI", "EMAIL_ReplayTo", "");
 
-            _ImpostazioniGlobali.CartellaImportFileManuale = MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "CartellaImportFileManuale", "");
-            _ImpostazioniGlobali.CartellaImmagini = MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "CartellaImmagini", "");
-            _ImpostazioniGlobali.CartellaImmaginiRilievi = MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "CartellaImmaginiRilievi", "");
-            _ImpostazioniGlobali.CartellaDaMonitorare = MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "CartellaDaMonitorare", "");
-            _ImpostazioniGlobali.AttivaMonitoraggio = MyIniFile.GetBool(CALHelperClass.CALGetApplicationName(), "AttivaMonitoraggio", false);
-            _ImpostazioniGlobali.AttivaMonitoraggioAllarmi = MyIniFile.GetBool(CALHelperClass.CALGetApplicationName(), "AttivaMonitoraggioAllarmi", false);
-            _ImpostazioniGlobali.AttivaControlloMonitoraggioAllarmi = MyIniFile.GetBool(CALHelperClass.CALGetApplicationName(), "AttivaControlloMonitoraggioAllarmi", false);
-            _ImpostazioniGlobali.AttivaInvioPromemoriaSMS = MyIniFile.GetBool(CALHelperClass.CALGetApplicationName(), "AttivaInvioPromemoriaSMS", false);
-            _ImpostazioniGlobali.UtenteSMS = MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "UtenteSMS", "");
+            _ImpostazioniGlobali.CartellaImportFileManuale = MyIniFile.GetString("GENERAL", "CartellaImportFileManuale", "");
+            _ImpostazioniGlobali.CartellaImmagini = MyIniFile.GetString("GENERAL", "CartellaImmagini", "");
+            _ImpostazioniGlobali.CartellaImmaginiRilievi = MyIniFile.GetString("GENERAL", "CartellaImmaginiRilievi", "");
+            _ImpostazioniGlobali.CartellaDaMonitorare = MyIniFile.GetString("MONITORAGGIO", "CartellaDaMonitorare", "");
+            _ImpostazioniGlobali.AttivaMonitoraggio = MyIniFile.GetBool("MONITORAGGIO", "AttivaMonitoraggio", false);
+            _ImpostazioniGlobali.AttivaMonitoraggioAllarmi = MyIniFile.GetBool("MONITORAGGIO", "AttivaMonitoraggioAllarmi", false);
+            _ImpostazioniGlobali.AttivaControlloMonitoraggioAllarmi = MyIniFile.GetBool("MONITORAGGIO", "AttivaControlloMonitoraggioAllarmi", false);
+            _ImpostazioniGlobali.AttivaInvioPromemoriaSMS = MyIniFile.GetBool("MONITORAGGIO", "AttivaInvioPromemoriaSMS", false);
+            _ImpostazioniGlobali.UtenteSMS = MyIniFile.GetString("INVIO_SMS", "UtenteSMS", "");
             // The SMS password is stored encoded in the INI and decoded with CALDecryptSimple
             // before being placed on the object.
-            _ImpostazioniGlobali.PasswordSMS = CALHelperClass.CALDecryptSimple(MyIniFile.GetString(CALHelperClass.CALGetApplicationName(), "PasswordSMS", ""));
+            _ImpostazioniGlobali.PasswordSMS = CALHelperClass.CALDecryptSimple(MyIniFile.GetString("INVIO_SMS", "PasswordSMS", ""));
 
         }
         /// <summary>
@@ -603,10 +604,10 @@ namespace XPVisiteMediche.Module.Win
                         if (range8.Value.TextValue != null)
                             _Aziende.Provincia = range8.Value.TextValue.Trim();
                         _Aziende.Fornitore = true;
-                        // The group with Codice "A" is looked up again for every imported row. If
+                        // The group with Descrizione "A" is looked up again for every imported row. If
                         // it does not exist, the supplier is saved without a group rather than
                         // failing.
-                        GruppoAziende _GruppoAziende = TmpObjectSpace.FindObject<GruppoAziende>(new BinaryOperator("Codice", "A"));
+                        GruppoAziende _GruppoAziende = TmpObjectSpace.FindObject<GruppoAziende>(new BinaryOperator("Descrizione", "A"));
                         if (_GruppoAziende != null)
                             _Aziende.GruppoAzienda = _GruppoAziende;
                         _Aziende.Save();
@@ -691,7 +692,7 @@ namespace XPVisiteMediche.Module.Win
             this.Actions.Add(this.AggiornaLavoratorisimpleAction1);
             this.Actions.Add(this.CreaPianoDeiContiAction1);
             this.Actions.Add(this.ImportaAziendepopupWindowShowAction1);
-            this.TargetObjectType = typeof(XPVisiteMediche.Module.Win.ImpostazioniGlobali);
+            this.TargetObjectType = typeof(XPVisiteMediche.Module.ImpostazioniGlobali);
             this.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
             this.TypeOfView = typeof(DevExpress.ExpressApp.DetailView);
 

@@ -40,7 +40,7 @@ namespace XPVisiteMediche.Module.Win
             this.IndicizzaFileDocumentiAction.Shortcut = null;
             this.IndicizzaFileDocumentiAction.Tag = null;
             this.IndicizzaFileDocumentiAction.TargetObjectsCriteria = null;
-            this.IndicizzaFileDocumentiAction.TargetObjectType = typeof(XPVisiteMediche.Module.BusinessObjects.Indicizza.ImpostazioniGlobali);
+            this.IndicizzaFileDocumentiAction.TargetObjectType = typeof(XPVisiteMediche.Module.ImpostazioniGlobali);
             this.IndicizzaFileDocumentiAction.TargetViewId = null;
             this.IndicizzaFileDocumentiAction.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
             this.IndicizzaFileDocumentiAction.ToolTip = null;
@@ -49,7 +49,7 @@ namespace XPVisiteMediche.Module.Win
             // 
             // ImpostazioniGlobaliIndicizzaDocumentiViewController
             // 
-            this.TargetObjectType = typeof(XPVisiteMediche.Module.BusinessObjects.Indicizza.ImpostazioniGlobali);
+            this.TargetObjectType = typeof(XPVisiteMediche.Module.ImpostazioniGlobali);
             this.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
             this.TypeOfView = typeof(DevExpress.ExpressApp.DetailView);
 

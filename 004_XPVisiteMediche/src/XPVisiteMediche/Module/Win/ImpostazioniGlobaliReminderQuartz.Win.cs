@@ -38,8 +38,8 @@ namespace XPVisiteMediche.Module.Win
         {
             base.OnActivated();
 
-            IniFile ini = new IniFile(CALHelperClass.CALMyINIPath + "<ini-file>");
-            if (ini.GetBool("<section>", "<key>", false))
+            IniFile ini = new IniFile(CALHelperClass.CALMyINIPath + "SyvoLia.ini");
+            if (ini.GetBool("MONITORAGGIO", "AttivaInvioPromemoriaSMS", false))
             {
                 icon = new NotifyIcon();
                 icon.Text = "Jenny il tuo Assistente Personale";
@@ -92,7 +92,7 @@ namespace XPVisiteMediche.Module.Win
             sf = new StdSchedulerFactory();
             sched = sf.GetScheduler();
 
-            IJobDetail job = JobBuilder.Create<JenniferJob>()
+            IJobDetail job = JobBuilder.Create<JobReminder>()
                             .WithIdentity("job1", "group1")
                             .Build();
 

@@ -36,7 +36,7 @@ namespace XPVisiteMediche.Module.Win
 
 		protected override void OnViewControlsCreated() {
             base.OnViewControlsCreated();
-            new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + "Alrovan.ini"); 
+            new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + "SyvoLia.ini"); 
 		}
 
         private void InvioSMSAction_Execute(object sender, SimpleActionExecuteEventArgs e)
@@ -62,7 +62,7 @@ namespace XPVisiteMediche.Module.Win
             InvioSMS currentObject = (InvioSMS)this.View.CurrentObject;
             try
             {
-                CALUtilities.IniFile MyIniFile = new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + "Alrovan.ini");
+                CALUtilities.IniFile MyIniFile = new CALUtilities.IniFile(CALHelperClass.CALMyINIPath + "SyvoLia.ini");
 
                 Hashtable MyRetVals = new Hashtable();
 
@@ -70,32 +70,32 @@ namespace XPVisiteMediche.Module.Win
                 // one number.
                 string[] SMSDestinationArr = new string[] { currentObject.NumeroDestinatario };
 
-                // The password is stored encrypted in the "SkebbySettings" section and decrypted
+                // The password is stored encrypted in the "INVIO_SMS" section and decrypted
                 // just before the call; missing keys fall back to empty strings.
-                MyRetVals = CALHelperClass.skebbyGatewaySendSMS(MyIniFile.GetString("SkebbySettings", "SkebbyUser", ""),
-                                                                CALHelperClass.CALDecryptSimple(MyIniFile.GetString("SkebbySettings", "SkebbyPassword", "")),
+                MyRetVals = CALHelperClass.skebbyGatewaySendSMS(MyIniFile.GetString("INVIO_SMS", "UtenteSMS", ""),
+                                                                CALHelperClass.CALDecryptSimple(MyIniFile.GetString("INVIO_SMS", "PasswordSMS", "")),
                                                                 SMSDestinationArr, currentObject.TestoMessagio, currentObject.MittenteNumero, "", "", "");
 
-                // The gateway result is read only through the "success" key; a value other than
-                // "true" or "false" leaves SMSSentOK false and messaggioErrore empty, so
+                // The gateway result is read through the "skebbyStatusResult" key; a value other than
+                // "success" or "failed" leaves SMSSentOK false and messaggioErrore empty, so
                 // completion shows an empty error box.
-                if ((string)MyRetVals["success"] == "true")
+                if ((string)MyRetVals["skebbyStatusResult"] == "success")
                 {
                     SMSSentOK = true;
                     Tracing.Tracer.LogText("SMS INVIATO");
-                    Tracing.Tracer.LogText("MyRetVals[response_body]:" + MyRetVals["response_body"]);
-                    if (MyRetVals.ContainsKey("spentpoints"))
-                        Tracing.Tracer.LogText("MyRetVals[spentpoints]:" + MyRetVals["spentpoints"]);
+                    Tracing.Tracer.LogText("MyRetVals[skebbyMessageResult]:" + MyRetVals["skebbyMessageResult"]);
+                    if (MyRetVals.ContainsKey("skebbyCreditCostResult"))
+                        Tracing.Tracer.LogText("MyRetVals[skebbyCreditCostResult]:" + MyRetVals["skebbyCreditCostResult"]);
                 }
                 // The error text is shown here in the dialog and again in OnOperationCompleted,
                 // since SMSSentOK stays false.
-                if ((string)MyRetVals["success"] == "false")
+                if ((string)MyRetVals["skebbyStatusResult"] == "failed")
                 {
                     Tracing.Tracer.LogText("Errore inedito");
-                    Tracing.Tracer.LogText("MyRetVals[error_message]:" + MyRetVals["error_message"]);
-                    Tracing.Tracer.LogText("MyRetVals[error_type]:" + MyRetVals["error_type"]);
-                    XtraMessageBox.Show(String.Format("Errore nell'invio SMS: {0}, tipo errore: {1}", MyRetVals["error_message"], MyRetVals["error_type"]));
-                    messaggioErrore = String.Format("Errore nell'invio SMS: {0}, tipo errore: {1}", MyRetVals["error_message"], MyRetVals["error_type"]);
+                    Tracing.Tracer.LogText("MyRetVals[skebbyMessageResult]:" + MyRetVals["skebbyMessageResult"]);
+                    Tracing.Tracer.LogText("MyRetVals[skebbyCodeResult]:" + MyRetVals["skebbyCodeResult"]);
+                    XtraMessageBox.Show(String.Format("Errore nell'invio SMS: {0}, tipo errore: {1}", MyRetVals["skebbyMessageResult"], MyRetVals["skebbyCodeResult"]));
+                    messaggioErrore = String.Format("Errore nell'invio SMS: {0}, tipo errore: {1}", MyRetVals["skebbyMessageResult"], MyRetVals["skebbyCodeResult"]);
                 }
             }
             catch (LongOperationTerminateException)

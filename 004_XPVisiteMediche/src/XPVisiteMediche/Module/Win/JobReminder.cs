@@ -36,16 +36,16 @@ namespace XPVisiteMediche.Module.Win
             {
                 using (IObjectSpace _objspace = (IObjectSpace)CALHelperClass.CALApplication.CreateObjectSpace())
                 {
-                    IniFile _Myini = new IniFile(CALHelperClass.CALMyINIPath + "Config\\SETUP.ini");
+                    IniFile _Myini = new IniFile(CALHelperClass.CALMyINIPath + "SyvoLia.ini");
 
                     string[] smsrecipient;
                     Hashtable risultatoskebby = new Hashtable();
 
                     Tracing.Tracer.LogText(string.Format("INIZIO ESECUZIONE THREAD PER INVIO PROMEMORIA SMS {0}", DateTime.Now.ToString("dd/MM/yyyy hh:mm")));
 
-                    // Only reminders whose AttivaPromemoriaSMS is 0 are picked up; the flag is set
-                    // to false once the SMS is sent.
-                    XPCollection<Promemoria> colPromemoria = _objspace.GetObjects<Promemoria>(CriteriaOperator.Parse("AttivaPromemoriaSMS = 0")) as XPCollection<Promemoria>;
+                    // Only active reminders are picked up; the flag is set to false once the SMS
+                    // is sent.
+                    XPCollection<Promemoria> colPromemoria = _objspace.GetObjects<Promemoria>(CriteriaOperator.Parse("AttivaPromemoriaSMS = True")) as XPCollection<Promemoria>;
 
                     // When VerificaConfigurazione is true, one test SMS goes to SMS_DEFAULT before
                     // the reminders; its outcome is only logged and never stops the reminder loop.
@@ -53,8 +53,8 @@ namespace XPVisiteMediche.Module.Win
                     {
                         string[] recipientverifica = new string[1] { "SMS_DEFAULT" };
                         Hashtable risultatoverifica = new Hashtable();
-                        risultatoverifica = CALHelperClass.skebbyGatewaySendSMSZERO(_Myini.GetString("Skebby", "username", ""),
-                                                         CALHelperClass.CALDecryptSimple(_Myini.GetString("Skebby", "password", "")),
+                        risultatoverifica = CALHelperClass.skebbyGatewaySendSMSZERO(_Myini.GetString("INVIO_SMS", "UtenteSMS", ""),
+                                                         CALHelperClass.CALDecryptSimple(_Myini.GetString("INVIO_SMS", "PasswordSMS", "")),
                                                          recipientverifica,
                                                          "Verifica Configurazione SKEBBY " + DateTime.Now.ToString("dd/MM/yyyy hh:mm"),
                                                          "SMS_DEFAULT");
@@ -85,8 +85,8 @@ namespace XPVisiteMediche.Module.Win
                         // the catch below.
                         smsrecipient = new string[1] { rowpromemoria.NumeroInvioPromemoriaSMS.Trim() };
                         risultatoskebby = new Hashtable();
-                        risultatoskebby = CALHelperClass.skebbyGatewaySendSMS(_Myini.GetString("Skebby", "username", ""),
-                                     CALHelperClass.CALDecryptSimple(_Myini.GetString("Skebby", "password", "")),
+                        risultatoskebby = CALHelperClass.skebbyGatewaySendSMS(_Myini.GetString("INVIO_SMS", "UtenteSMS", ""),
+                                     CALHelperClass.CALDecryptSimple(_Myini.GetString("INVIO_SMS", "PasswordSMS", "")),
                                      smsrecipient,
                                      rowpromemoria.TestoPromemoriaSMS,
                                      "SMS_DEFAULT",

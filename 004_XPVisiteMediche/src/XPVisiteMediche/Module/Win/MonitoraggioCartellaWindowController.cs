@@ -132,9 +132,8 @@ namespace XPVisiteMediche.Module.Win {
 
             ((Form)Application.MainWindow.Template).TopMost = false;
 
-            // The source file is deleted only after the document has been built from it and its
-            // view shown.
-            CALHelperClass.CALCancellaFileSeEsiste(myFullPath);
+            // The source file is deleted once the new document has been saved.
+            os.Committed += (s, e) => CALHelperClass.CALCancellaFileSeEsiste(myFullPath);
         }
     }
 }

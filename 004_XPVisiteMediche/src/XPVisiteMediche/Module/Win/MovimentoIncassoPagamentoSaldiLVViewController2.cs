@@ -260,8 +260,8 @@ namespace XPVisiteMediche.Module.Win
         private void FiltraClientiAction1_CustomizePopupWindowParams(object sender, CustomizePopupWindowParamsEventArgs e)
         {
             CollectionSource cs = new CollectionSource(Application.CreateObjectSpace(), typeof(Aziende));
-            // Only companies with a customer code are offered in the popup.
-            cs.Criteria["NascondiConto"] = CriteriaOperator.Parse("IsNotNull(CodiceCliente)");
+            // Only customers are offered in the popup.
+            cs.Criteria["NascondiConto"] = CriteriaOperator.Parse("Cliente = True");
             e.View = Application.CreateListView(Application.FindListViewId(typeof(Aziende)), cs, true);
 
         }
@@ -270,9 +270,9 @@ namespace XPVisiteMediche.Module.Win
         {
             if (e.PopupWindowViewCurrentObject is Aziende)
             {
-                // The chosen company is resolved to its Conti through Proxy. If the popup returns
+                // The chosen company is resolved to its Conti through ClientiFornitori. If the popup returns
                 // something other than an Aziende, the previous account stays selected.
-                ContoScelto = ((IObjectSpace)this.View.ObjectSpace).FindObject<Conti>(CriteriaOperator.Parse("Proxy = ?", ((Aziende)e.PopupWindowViewCurrentObject).Oid));
+                ContoScelto = ((IObjectSpace)this.View.ObjectSpace).FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ?", ((Aziende)e.PopupWindowViewCurrentObject).Oid));
             }
             MostraSaldi();
         }
@@ -280,8 +280,8 @@ namespace XPVisiteMediche.Module.Win
         private void FiltraFornitoriAction1_CustomizePopupWindowParams(object sender, CustomizePopupWindowParamsEventArgs e)
         {
             CollectionSource cs = new CollectionSource(Application.CreateObjectSpace(), typeof(Aziende));
-            // Only companies with a supplier code are offered in the popup.
-            cs.Criteria["NascondiConto"] = CriteriaOperator.Parse("IsNotNull(CodiceFornitore)");
+            // Only suppliers are offered in the popup.
+            cs.Criteria["NascondiConto"] = CriteriaOperator.Parse("Fornitore = True");
             e.View = Application.CreateListView(Application.FindListViewId(typeof(Aziende)), cs, true);
         }
 
@@ -289,7 +289,7 @@ namespace XPVisiteMediche.Module.Win
         {
             if (e.PopupWindowViewCurrentObject is Aziende)
             {
-                ContoScelto = ((IObjectSpace)this.View.ObjectSpace).FindObject<Conti>(CriteriaOperator.Parse("Proxy = ?", ((Aziende)e.PopupWindowViewCurrentObject).Oid));
+                ContoScelto = ((IObjectSpace)this.View.ObjectSpace).FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ?", ((Aziende)e.PopupWindowViewCurrentObject).Oid));
             }
             MostraSaldi();
         }
@@ -306,7 +306,7 @@ namespace XPVisiteMediche.Module.Win
         {
             if (e.PopupWindowViewCurrentObject is Aziende)
             {
-                ContoScelto = ((IObjectSpace)this.View.ObjectSpace).FindObject<Conti>(CriteriaOperator.Parse("Proxy = ?", ((Aziende)e.PopupWindowViewCurrentObject).Oid));
+                ContoScelto = ((IObjectSpace)this.View.ObjectSpace).FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ?", ((Aziende)e.PopupWindowViewCurrentObject).Oid));
             }
             MostraSaldi();
         }

@@ -248,7 +248,7 @@ namespace XPVisiteMediche.Module.Win
                             // When the first attendance entry of the day is not a plain presence,
                             // its non-working hours follow the standard hours just set, so they
                             // stay in step after a schedule change.
-                            if ((PresGG != null) && (PresGG.TipoPrestazione != TipoPrestazionePresenze.Presenza))
+                            if ((PresGG != null) && (PresGG.TipoPrestazione != TipoPrestazionePresenze.Lavoro))
                             {
                                 PresGG.OreInputNoLavoro = OreOrd.OreStandard;
                             }
@@ -343,7 +343,8 @@ namespace XPVisiteMediche.Module.Win
 
         private void CancellaMese1_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-
+            foreach (object ore in new System.Collections.ArrayList(View.CollectionSource.List)) View.ObjectSpace.Delete(ore);
+            View.ObjectSpace.CommitChanges();
         }
 
 

@@ -9,6 +9,7 @@ using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
+using ListView = DevExpress.ExpressApp.ListView;
 
 namespace XPVisiteMediche.Module.Win {
     public partial class PresenzeGionoPopUpNormalizzaDataViewController : ViewController {

@@ -57,7 +57,7 @@ namespace XPVisiteMediche.Module.Win {
                     // 
                     // Periodo
                     // 
-                    this.legajo = new PivotGridField("Periodo", PivotArea.FilterArea);
+                    this.legajo = new PivotGridField("PeriodoProduttivita", PivotArea.FilterArea);
                     this.legajo.Caption = "Periodo";
                     this.legajo.FilterValues.Clear();
                     this.legajo.FilterValues.Add((PeriodoProduttivita)1);
@@ -96,7 +96,7 @@ namespace XPVisiteMediche.Module.Win {
                     // 
                     // Periodo
                     // 
-                    this.legajo6 = new PivotGridField("Periodo", PivotArea.FilterArea);
+                    this.legajo6 = new PivotGridField("PeriodoProduttivita", PivotArea.FilterArea);
                     this.legajo6.AreaIndex = 0;
                     this.legajo6.Caption = "Periodo";
                     this.legajo6.ValueFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

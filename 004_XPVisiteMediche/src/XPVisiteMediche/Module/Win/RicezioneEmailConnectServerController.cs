@@ -43,7 +43,7 @@ namespace XPVisiteMediche.Module.Win {
         RicezioneEmail record; IObjectSpace AllegatiobjectSpace;
         MailMessage message;
         int statusDocumentoScelto;
-        private WindowHintController controller;
+        private WindowApplicationCaptionController controller;
         ChoiceActionItem setStatusItem;
         Guid MyCurrentObjectID;
 
@@ -90,10 +90,10 @@ namespace XPVisiteMediche.Module.Win {
             }
 
             if (View is DevExpress.ExpressApp.ListView) {
-                controller = Frame.GetController<WindowHintController>();
+                controller = Frame.GetController<WindowApplicationCaptionController>();
             }
             if (controller != null) {
-                controller.HintPanelReady += new EventHandler<HintPanelReadyEventArgs>(ViewHintController_HintPanelReady);
+                controller.HintPanelReady += new EventHandler<HintPanelReadyEventArgs1>(ViewHintController_HintPanelReady);
             }
 
             // Messages come from the server, so creating or deleting rows by hand is disabled
@@ -124,7 +124,7 @@ namespace XPVisiteMediche.Module.Win {
             }
         }
 
-        void ViewHintController_HintPanelReady(object sender, HintPanelReadyEventArgs e) {
+        void ViewHintController_HintPanelReady(object sender, HintPanelReadyEventArgs1 e) {
             e.HintPanel.Text = "Connesso al server";
             e.HintPanel.Visible = true;
         }
@@ -139,12 +139,12 @@ namespace XPVisiteMediche.Module.Win {
             CancellaRecordListView();
             if (View is DevExpress.ExpressApp.ListView) {
                 if (controller != null) {
-                    controller.HintPanelReady -= new EventHandler<HintPanelReadyEventArgs>(ViewHintController_HintPanelReady);
+                    controller.HintPanelReady -= new EventHandler<HintPanelReadyEventArgs1>(ViewHintController_HintPanelReady);
                 }
             }
             processCurrentObjectController = Frame.GetController<ListViewProcessCurrentObjectController>();
             if (processCurrentObjectController != null) {
-                processCurrentObjectController.CustomizeShowViewParameters -= new EventHandler<CustomizeShowViewParametersEventArgs>(processCurrentObjectController_CustomProcessSelectedItem);
+                processCurrentObjectController.CustomProcessSelectedItem -= new EventHandler<CustomProcessListViewSelectedItemEventArgs>(processCurrentObjectController_CustomProcessSelectedItem);
             }
         }
 

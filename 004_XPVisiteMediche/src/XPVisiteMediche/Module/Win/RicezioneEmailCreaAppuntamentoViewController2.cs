@@ -91,7 +91,7 @@ namespace XPVisiteMediche.Module.Win {
             this.CreaAppuntamentosimpleAction1.ImageName = "Actions_ListView";
             this.CreaAppuntamentosimpleAction1.PaintStyle = DevExpress.ExpressApp.Templates.ActionItemPaintStyle.Image;
             this.CreaAppuntamentosimpleAction1.SelectionDependencyType = DevExpress.ExpressApp.Actions.SelectionDependencyType.RequireSingleObject;
-            this.CreaAppuntamentosimpleAction1.TargetObjectType = typeof(XPVisiteMediche.Module.Win.RicezioneEmail);
+            this.CreaAppuntamentosimpleAction1.TargetObjectType = typeof(XPVisiteMediche.Module.RicezioneEmail);
             this.CreaAppuntamentosimpleAction1.TargetViewNesting = DevExpress.ExpressApp.Nesting.Root;
             this.CreaAppuntamentosimpleAction1.ToolTip = "Zoccolonizza Massivo";
             this.CreaAppuntamentosimpleAction1.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.CreaAppuntamentosimpleAction1_Execute);
@@ -99,7 +99,7 @@ namespace XPVisiteMediche.Module.Win {
             // RicezioneEmailCreaAppuntamentoViewController
             // 
             this.Actions.Add(this.CreaAppuntamentosimpleAction1);
-            this.TargetObjectType = typeof(XPVisiteMediche.Module.Win.RicezioneEmail);
+            this.TargetObjectType = typeof(XPVisiteMediche.Module.RicezioneEmail);
         }
 
         #endregion

@@ -167,7 +167,7 @@ namespace XPVisiteMediche.Module.Win
             sb.AppendLine("");
             sb.AppendLine("-----------------------------");
             sb.AppendLine("Messaggio:");
-            sb.AppendLine(string.Format("Mittente: {0}", msg.From.Email, msg.From.DisplayName));
+            sb.AppendLine(string.Format("Mittente: {0} {1}", msg.From.Email, msg.From.DisplayName));
             sb.AppendLine(string.Format("Data invio: {0}", msg.DateReceived));
             sb.AppendLine(string.Format("Destinatario: {0}", msg.To));
             sb.AppendLine(string.Format("Oggetto: {0}", msg.Subject));

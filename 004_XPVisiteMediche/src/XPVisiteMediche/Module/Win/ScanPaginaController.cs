@@ -26,6 +26,8 @@ namespace XPVisiteMediche.Module.Win
     {
         public ScanPaginaController()
         {
+            InitializeComponent();
+            RegisterActions(components);
         }
 
         private System.ComponentModel.IContainer components;
@@ -197,7 +199,7 @@ namespace XPVisiteMediche.Module.Win
             this.ScanPaginaAction.ConfirmationMessage = null;
             this.ScanPaginaAction.Id = "ScanPaginaAction";
             this.ScanPaginaAction.TargetObjectType = typeof(FileLista);
-            this.ScanPaginaAction.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
+            this.ScanPaginaAction.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.ScanPaginaAction.ToolTip = null;
             this.ScanPaginaAction.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
             this.ScanPaginaAction.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.ScanPaginaAction_Execute);
@@ -209,7 +211,7 @@ namespace XPVisiteMediche.Module.Win
             this.SostituisciPaginaAction.ConfirmationMessage = null;
             this.SostituisciPaginaAction.Id = "SostituisciPaginaAction";
             this.SostituisciPaginaAction.TargetObjectType = typeof(FileLista);
-            this.SostituisciPaginaAction.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
+            this.SostituisciPaginaAction.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.SostituisciPaginaAction.ToolTip = null;
             this.SostituisciPaginaAction.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
             this.SostituisciPaginaAction.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.SostituisciPaginaAction_Execute);
@@ -221,7 +223,7 @@ namespace XPVisiteMediche.Module.Win
             this.ScanPDFAction1.ConfirmationMessage = null;
             this.ScanPDFAction1.Id = "ScanPDFAction1";
             this.ScanPDFAction1.TargetObjectType = typeof(FileLista);
-            this.ScanPDFAction1.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
+            this.ScanPDFAction1.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.ScanPDFAction1.ToolTip = "Rimuove le decorazioni della scansione eliminando le macchie e le bordature";
             this.ScanPDFAction1.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
             this.ScanPDFAction1.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.ScanPDFAction1_Execute);

@@ -13,7 +13,7 @@ namespace XPVisiteMediche.Module.Win {
   /// Classe per la scansione dei documenti
   /// </summary>
   [LicenseProvider(typeof(Devkit_COM_v10_LicenseProvider))]
-  public class ScannerEseguiScan : IDisposable
+  public partial class ScannerEseguiScan : IDisposable
   {
     GdPictureImaging oGdPictureImaging;
     private int ImageID;

@@ -36,17 +36,17 @@ namespace XPVisiteMediche.Module.Win
             {
                 userChoiceAction.Items.Add(new ChoiceActionItem("None",
                     SecuritySystem.CurrentUserId));
-                // Null Data marks "All". SetResourcesFilter then filters by company group, or
+                // Null Data marks "All". SetResourcesFilter then filters by company, or
                 // removes the filter when no company is set.
                 userChoiceAction.Items.Add(new ChoiceActionItem("All", null));
 
                 // Guid.Empty means no current company, so every worker is listed.
                 if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty)
                 {
-                    listLavoratori.Criteria = CriteriaOperator.Parse("GruppoAzienda.Oid = ?",
+                    listLavoratori.Criteria = CriteriaOperator.Parse("CodiceAzienda.Oid = ?",
                         MyGlobalValues.CodiceAzienda.Value);
                 }
-                listLavoratori.Sorting = new SortingCollection(new SortProperty("Descrizione", DevExpress.Xpo.DB.SortingDirection.Ascending));
+                listLavoratori.Sorting = new SortingCollection(new SortProperty("NomeLavoratore", DevExpress.Xpo.DB.SortingDirection.Ascending));
                 foreach (Lavoratore pers in listLavoratori)
                 {
                     userChoiceAction.Items.Add(new ChoiceActionItem(pers.Caption, pers.Oid));
@@ -58,7 +58,7 @@ namespace XPVisiteMediche.Module.Win
                 // Guid.Empty for the group leaves departments unfiltered.
                 if (MyGlobalValues.GruppoAzienda.Value != Guid.Empty)
                 {
-                    listReparti.Criteria = CriteriaOperator.Parse("Azienda.GruppoAzienda.Oid=?",
+                    listReparti.Criteria = CriteriaOperator.Parse("CodiceGruppo.Oid=?",
                         MyGlobalValues.GruppoAzienda.Value);
                 }
 
@@ -138,14 +138,14 @@ namespace XPVisiteMediche.Module.Win
                     {
                         if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty)
                         {
-                            listLavoratori.Criteria = CriteriaOperator.Parse("Oid= ? and Azienda.Oid = ? ",
+                            listLavoratori.Criteria = CriteriaOperator.Parse("Reparto.Oid= ? and CodiceAzienda.Oid = ? ",
                                 resourceId,
                                 MyGlobalValues.CodiceAzienda.Value
                                 );
                         }
                         else
                         {
-                            listLavoratori.Criteria = CriteriaOperator.Parse("Oid= ?", resourceId);
+                            listLavoratori.Criteria = CriteriaOperator.Parse("Reparto.Oid= ?", resourceId);
                         }
 
                         foreach (Lavoratore pers in listLavoratori)
@@ -164,7 +164,7 @@ namespace XPVisiteMediche.Module.Win
             {
                 resourceCollection.Criteria =
                     CriteriaOperator.Parse(
-                        "GruppoAzienda.Oid = ?",
+                        "CodiceAzienda.Oid = ?",
                         MyGlobalValues.CodiceAzienda.Value
                     );
             }

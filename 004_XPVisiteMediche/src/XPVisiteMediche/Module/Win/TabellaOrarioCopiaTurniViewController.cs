@@ -65,7 +65,7 @@ namespace XPVisiteMediche.Module.Win {
                 // built on it.
                 objectSpace = Application.CreateObjectSpace();
                 newTurno = objectSpace.CreateObject<TabellaOrarioPopUp>();
-                newTurno.NumeroSettimana = NumeroSettimana.Settimana1;
+                newTurno.NumeroSettimana = NumeroSettimana.UNO;
                 objectSpace.CommitChanges();
             }
             e.View = Application.CreateDetailView(objectSpace, newTurno);
@@ -86,11 +86,11 @@ namespace XPVisiteMediche.Module.Win {
                     // Monday, so the day of the month equals the weekday number: a Wednesday
                     // selection reads 2018-01-03 and Sunday reads 2018-01-07.
                     DateTime weeknow = new DateTime(2018, 1, dayBack, 0, 0, 0);
-                    var Xpv = CriteriaOperator.Parse("[LavoroInReparto] = ? and [StartOn] >= ? and [StartOn] < ? and [TurnoInLavoro.TabellaSettimane]=?", new object[] { weeknow, weeknow.AddDays(1), ((TabellaOrarioPopUp)e.PopupWindowViewCurrentObject).TipoTurnoLavoro.Oid });
+                    var Xpv = CriteriaOperator.Parse("[StartOn] >= ? and [StartOn] < ? and [TipoTurno]=?", new object[] { weeknow, weeknow.AddDays(1), ((TabellaOrarioPopUp)e.PopupWindowViewCurrentObject).TipoTurnoLavoro.Oid });
                     XPCollection<TurniLavoro> turniLavoro = new XPCollection<TurniLavoro>(session, Xpv, new SortProperty[] { });
                     try {
                         if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty)
-                            turniLavoro.Criteria = CriteriaOperator.Parse("[Azienda]=?", new object[] { MyGlobalValues.CodiceAzienda.Value });
+                            turniLavoro.Criteria = Xpv & CriteriaOperator.Parse("[CodiceAzienda]=?", new object[] { MyGlobalValues.CodiceAzienda.Value });
                         foreach (TurniLavoro TurnoLav in turniLavoro) {
                             // Shifts with no assigned worker are skipped and produce no timetable
                             // row.

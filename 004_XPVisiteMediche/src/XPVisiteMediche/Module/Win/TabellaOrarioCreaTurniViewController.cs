@@ -226,10 +226,10 @@ namespace XPVisiteMediche.Module.Win {
                 DateTime dataInizio = ((TabellaOrarioCopiaGiornodaTimbraturePopUp)e.PopupWindowViewCurrentObject).DataInizioGiorno;
 
                 if (MyGlobalValues.CodiceAzienda.Value != new Guid()) // Multiaziendale
-                    criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Inizio >= ? and Inizio < ? and Lavoratore.Reparto = ? and Lavoratore.Azienda=?",
+                    criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("StartOn >= ? and StartOn < ? and Lavoratore.Reparto = ? and Lavoratore.CodiceAzienda=?",
                             dataInizio, dataInizio.AddDays(1), ((TabellaOrarioCopiaGiornodaTimbraturePopUp)e.PopupWindowViewCurrentObject).Reparto.Oid, MyGlobalValues.CodiceAzienda.Value);
                 else
-                    criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Inizio >= ? and Inizio < ? and Lavoratore.Reparto = ?",
+                    criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("StartOn >= ? and StartOn < ? and Lavoratore.Reparto = ?",
                             dataInizio, dataInizio.AddDays(1), ((TabellaOrarioCopiaGiornodaTimbraturePopUp)e.PopupWindowViewCurrentObject).Reparto.Oid);
 
 
@@ -298,9 +298,9 @@ namespace XPVisiteMediche.Module.Win {
                             // Both the resource and the worker lookup use the selected resource's
                             // Id as the Lavoratore key.
                             a.ResourceId = scheduler.SelectedResource.Id;
-                            // The "Lavoratore" custom field receives the worker's Reparto, not the
-                            // worker.
-                            a.CustomFields["Lavoratore"] = ((Lavoratore)View.ObjectSpace.GetObjectByKey(typeof(Lavoratore), scheduler.SelectedResource.Id)).Reparto;
+                            // The "LavoroInReparto" custom field receives the worker's Reparto, the
+                            // department of the shift.
+                            a.CustomFields["LavoroInReparto"] = ((Lavoratore)View.ObjectSpace.GetObjectByKey(typeof(Lavoratore), scheduler.SelectedResource.Id)).Reparto;
 
                             scheduler.Storage.Appointments.Add(a);
                         }
@@ -318,7 +318,7 @@ namespace XPVisiteMediche.Module.Win {
                             a2.Start = new DateTime(d2.Year, d2.Month, d2.Day, 13, 30, 0);
                             a2.End = new DateTime(d2.Year, d2.Month, d2.Day, 20, 0, 0);
                             a2.ResourceId = scheduler.SelectedResource.Id;
-                            a2.CustomFields["Lavoratore"] = ((Lavoratore)View.ObjectSpace.GetObjectByKey(typeof(Lavoratore), scheduler.SelectedResource.Id)).Reparto;
+                            a2.CustomFields["LavoroInReparto"] = ((Lavoratore)View.ObjectSpace.GetObjectByKey(typeof(Lavoratore), scheduler.SelectedResource.Id)).Reparto;
 
                             scheduler.Storage.Appointments.Add(a2);
                         }
@@ -338,7 +338,7 @@ namespace XPVisiteMediche.Module.Win {
                             a.ResourceId = scheduler.SelectedResource.Id;
                             // The worker is fetched once here and reused for both appointments.
                             Lavoratore lavoratore = (Lavoratore)View.ObjectSpace.GetObjectByKey(typeof(Lavoratore), scheduler.SelectedResource.Id);
-                            a.CustomFields["Lavoratore"] = lavoratore.Reparto;
+                            a.CustomFields["LavoroInReparto"] = lavoratore.Reparto;
 
                             scheduler.Storage.Appointments.Add(a);
 
@@ -347,7 +347,7 @@ namespace XPVisiteMediche.Module.Win {
                             a2.Start = new DateTime(d.Year, d.Month, d.Day, 15, 0, 0);
                             a2.End = new DateTime(d.Year, d.Month, d.Day, 19, 0, 0);
                             a2.ResourceId = scheduler.SelectedResource.Id;
-                            a2.CustomFields["Lavoratore"] = lavoratore.Reparto;
+                            a2.CustomFields["LavoroInReparto"] = lavoratore.Reparto;
 
                             scheduler.Storage.Appointments.Add(a2);
 
@@ -381,7 +381,7 @@ namespace XPVisiteMediche.Module.Win {
                     // The query window is [dataInizio, dataInizio + giorni). With giorni = 0
                     // nothing matches and nothing is created.
                     int giorni = ((TabellaOrarioCopiaGiornoPopUp)e.PopupWindowViewCurrentObject).NumeroGiorni;
-                    criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Inizio >= ? and Inizio < ? and Lavoratore.Reparto = ? and Lavoratore.Azienda=?",
+                    criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("StartOn >= ? and StartOn < ? and LavoroInReparto = ? and NomeLavoratore.CodiceAzienda=?",
                         dataInizio, dataInizio.AddDays(giorni), ((TabellaOrarioCopiaGiornoPopUp)e.PopupWindowViewCurrentObject).Reparto.Oid, MyGlobalValues.CodiceAzienda.Value);
 
                     DevExpress.Xpo.XPCollection<TabellaOrario> filedettaglioOrario = new DevExpress.Xpo.XPCollection<TabellaOrario>(session, criteria);
@@ -389,7 +389,7 @@ namespace XPVisiteMediche.Module.Win {
                     {
                         // Sorting by worker name only sets the order in which the copies are
                         // created.
-                        dettaglioOrario.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("Lavoratore.NomeCompleto ", DevExpress.Xpo.DB.SortingDirection.Ascending));
+                        dettaglioOrario.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("NomeLavoratore.NomeLavoratore", DevExpress.Xpo.DB.SortingDirection.Ascending));
                         // This is the whole-day offset from the source start day to the selected
                         // day. For example, with source 3rd and selected 10th the offset is 7.0,
                         // so a shift on the 4th from 08:00 to 13:00 lands on the 11th. Each shift

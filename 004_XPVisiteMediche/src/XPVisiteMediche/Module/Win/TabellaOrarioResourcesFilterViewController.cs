@@ -49,7 +49,7 @@ namespace XPVisiteMediche.Module.Win {
                 // by the company itself.
                 if(MyGlobalValues.GruppoAzienda.Value != Guid.Empty) {
 
-                    repartoCollection.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("[CodiceAzienda]=?", new object[] { MyGlobalValues.GruppoAzienda.Value });
+                    repartoCollection.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("[CodiceGruppo]=?", new object[] { MyGlobalValues.GruppoAzienda.Value });
                 }
 
                 repartoCollection.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("Nome", DevExpress.Xpo.DB.SortingDirection.Ascending));
@@ -71,7 +71,7 @@ namespace XPVisiteMediche.Module.Win {
                     lavoratori.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("[CodiceAzienda]=?", new object[] { MyGlobalValues.CodiceAzienda.Value });
                 }
 
-                lavoratori.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("Cognome", DevExpress.Xpo.DB.SortingDirection.Ascending));
+                lavoratori.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("NomeLavoratore", DevExpress.Xpo.DB.SortingDirection.Ascending));
 
                 // This item's Data is the id of the logged-in user, so it filters like a single
                 // worker.
@@ -232,7 +232,7 @@ namespace XPVisiteMediche.Module.Win {
 
                 if(MyGlobalValues.CodiceAzienda.Value != Guid.Empty) {
 
-                    collection.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("[Reparto.CodiceAzienda]=?", new object[] { MyGlobalValues.CodiceAzienda.Value });
+                    collection.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("[CodiceAzienda]=?", new object[] { MyGlobalValues.CodiceAzienda.Value });
 
                 } else {
 
@@ -245,7 +245,7 @@ namespace XPVisiteMediche.Module.Win {
             // For the current user or a single worker, the resources are filtered to that one id.
             if(id != "Colora per reparto") {
 
-                collection.Criteria = new DevExpress.Data.Filtering.BinaryOperator("CustomXpBrokenField", resourceId);
+                collection.Criteria = new DevExpress.Data.Filtering.BinaryOperator("Oid", resourceId);
                 return;
             }
 
@@ -311,7 +311,7 @@ namespace XPVisiteMediche.Module.Win {
 
                 // The resource collection is limited to the gathered worker Oids. An empty list
                 // leaves no resources shown.
-                collection.Criteria = new DevExpress.Data.Filtering.InOperator("CustomXpBrokenField", lavIdInReparto);
+                collection.Criteria = new DevExpress.Data.Filtering.InOperator("Oid", lavIdInReparto);
             }
         }
 
@@ -333,24 +333,24 @@ namespace XPVisiteMediche.Module.Win {
 
                 if(MyGlobalValues.CodiceAzienda.Value != Guid.Empty) {
                     
-                    // With a company set, only shifts whose worker's department belongs to that
+                    // With a company set, only shifts whose worker belongs to that
                     // company are counted.
-                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[Start] >= ? And [Start] <= ? And [Lavoratore.Reparto.CodiceAzienda]=? And [LavoroInReparto.Oid]=?", control.Start, control.Start.AddDays(1d), MyGlobalValues.CodiceAzienda.Value, ResourceID);
+                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[StartOn] >= ? And [StartOn] <= ? And [NomeLavoratore.CodiceAzienda]=? And [LavoroInReparto.Oid]=?", control.Start, control.Start.AddDays(1d), MyGlobalValues.CodiceAzienda.Value, ResourceID);
                 
                 } else {
 
-                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[Start] >= ? And [Start] <= ? And [LavoroInReparto.Oid]=?", control.Start, control.Start.AddDays(1d), ResourceID);
+                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[StartOn] >= ? And [StartOn] <= ? And [LavoroInReparto.Oid]=?", control.Start, control.Start.AddDays(1d), ResourceID);
                 }
 
             } else {
 
                 if(MyGlobalValues.CodiceAzienda.Value != Guid.Empty) {
 
-                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[Start] >= ? And [Start] <= ? And [Lavoratore.Reparto.CodiceAzienda]=? And [LavoroInReparto.Oid]=?", control.Start, control.Start.AddDays(7d), MyGlobalValues.CodiceAzienda.Value, ResourceID);
+                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[StartOn] >= ? And [StartOn] <= ? And [NomeLavoratore.CodiceAzienda]=? And [LavoroInReparto.Oid]=?", control.Start, control.Start.AddDays(7d), MyGlobalValues.CodiceAzienda.Value, ResourceID);
                 
                 } else {
 
-                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[Start] >= ? And [Start] <= ? And [LavoroInReparto.Oid]=?",control.Start, control.Start.AddDays(7d), ResourceID);
+                    criteriaAppuntamentoProprieta = DevExpress.Data.Filtering.CriteriaOperator.Parse("[StartOn] >= ? And [StartOn] <= ? And [LavoroInReparto.Oid]=?",control.Start, control.Start.AddDays(7d), ResourceID);
                 }
             }
 

@@ -110,7 +110,7 @@ namespace XPVisiteMediche.Module.Win {
             }
             // All-day appointments get a short label without the weekly count.
             if (appointment.AllDay) {
-				e.Text = String.Format("% {0} del {1}", appointment.CustomFields["NomeLavoratore"], e.Text);
+				e.Text = String.Format("% {0} del {1}", appointment.CustomFields["Lavoratore"], e.Text);
 				return;
             }
 			decimal result = 0;
@@ -131,7 +131,7 @@ namespace XPVisiteMediche.Module.Win {
 				}
 			}
             e.Text = String.Format("{0} {1}h - {2}h -> {3}h  {4}%",
-                appointment.CustomFields["NomeLavoratore"], appointment.Start, appointment.End, appointment.Duration.TotalHours, result);
+                appointment.CustomFields["Lavoratore"], appointment.Start, appointment.End, appointment.Duration.TotalHours, result);
         }
 	}
 }

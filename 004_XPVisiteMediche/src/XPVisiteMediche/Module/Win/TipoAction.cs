@@ -4,7 +4,6 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.FileAttachments;
 using DevExpress.Persistent.BaseImpl;
-using DocumentFormat.OpenXml.Packaging;
 
 namespace XPVisiteMediche.Module.Win
 {

@@ -39,7 +39,7 @@ namespace XPVisiteMediche.Module.Win {
             // The cast assumes a detail view, which the target view type set in
             // InitializeComponent enforces. Nothing is hooked when the item is missing or is not a
             // list property editor.
-            editor = ((DetailView)Frame.View).FindItem("CorsoColumns") as ListPropertyEditor;
+            editor = ((DetailView)Frame.View).FindItem("CorsiObbligatoriDeiLavoratori") as ListPropertyEditor;
             if(editor != null) {
                 editor.ControlCreated += new EventHandler<EventArgs>(editor_ControlCreated);
             }

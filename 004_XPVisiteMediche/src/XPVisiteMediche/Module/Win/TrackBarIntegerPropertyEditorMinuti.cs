@@ -12,6 +12,7 @@ namespace XPVisiteMediche.Module.Win {
     /// </summary>
     [PropertyEditor(typeof(System.Int32), false)]
     public class TrackBarIntegerPropertyEditorMinuti : DXPropertyEditor {
+        public TrackBarIntegerPropertyEditorMinuti(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
         /// <summary>
         /// Builds the slider for a minutes field. The range and steps set here are the control's
         /// own; the repository item set up below carries the minute range, 0–59.
@@ -61,7 +62,7 @@ namespace XPVisiteMediche.Module.Win {
             ((RepositoryItemTrackBar)item).Labels.Add(new TrackBarLabel("15", 15));
             ((RepositoryItemTrackBar)item).Labels.Add(new TrackBarLabel("30", 30));
             ((RepositoryItemTrackBar)item).Labels.Add(new TrackBarLabel("45", 45));
-            ((RepositoryItemTrackBar)item).Labels.Add(new TrackBarLabel("59", 50));
+            ((RepositoryItemTrackBar)item).Labels.Add(new TrackBarLabel("59", 59));
 
             //the value for changed the tick step
             ((RepositoryItemTrackBar)item).TickFrequency = 5;

@@ -12,6 +12,7 @@ namespace XPVisiteMediche.Module.Win {
     /// </summary>
     [PropertyEditor(typeof(System.Int32), false)]
     public class TrackBarIntegerPropertyEditorOre : DXPropertyEditor {
+        public TrackBarIntegerPropertyEditorOre(Type objectType, IModelMemberViewItem model) : base(objectType, model) { }
         /// <summary>
         /// Builds the slider for an hours field. The range and steps set here are the control's
         /// own; the repository item set up below carries the hour range, 5–22.

@@ -28,7 +28,7 @@ namespace XPVisiteMediche.Module.GestioneOrari.Controllers {
                 // An empty company code lists workers of every company; otherwise only workers of
                 // the current company are offered.
                 if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty)
-                    impiegati.Criteria = CriteriaOperator.Parse("Azienda=?", MyGlobalValues.CodiceAzienda.Value);
+                    impiegati.Criteria = CriteriaOperator.Parse("CodiceAzienda.Oid=?", MyGlobalValues.CodiceAzienda.Value);
                 impiegati.Sorting = new SortingCollection(new SortProperty[] { new SortProperty("Caption", DevExpress.Xpo.DB.SortingDirection.Ascending) });
                 // This item is added before the loop, so it always sits right after "Mostra tutti"
                 // and ahead of the sorted workers.
@@ -58,7 +58,7 @@ namespace XPVisiteMediche.Module.GestioneOrari.Controllers {
                 View.Refresh();
                 return;
             }
-            CriteriaOperator manager = CriteriaOperator.Parse("GruppoPuntoCritico=?",
+            CriteriaOperator manager = CriteriaOperator.Parse("GruppiPuntiCritici[Oid=?]",
             singleChoiceAction1.SelectedItem.Data);
             View.CollectionSource.Criteria["Filtro1"] = manager;
             View.Refresh();
@@ -74,7 +74,7 @@ namespace XPVisiteMediche.Module.GestioneOrari.Controllers {
                 View.Refresh();
                 return;
             }
-            CriteriaOperator manager = CriteriaOperator.Parse("LavoratoreSegnalante=?",
+            CriteriaOperator manager = CriteriaOperator.Parse("SoggettiIncaricati[Oid=?]",
             userChoiceAction.SelectedItem.Data);
             View.CollectionSource.Criteria["Filtro2"] = manager;
             View.Refresh();

@@ -54,7 +54,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
           	// pending edits.
           	cs= new CollectionSource(Application.CreateObjectSpace(), typeof(Aziende));
           	
-          	cs.Criteria["Filter"]= DevExpress.Data.Filtering.CriteriaOperator.Parse("TipoRapportoIsAzienda=@p");
+          	cs.Criteria["Filter"]= DevExpress.Data.Filtering.CriteriaOperator.Parse("Cliente = True");
           	
           	e.View= Application.CreateListView(
                 Application.FindListViewId(typeof(Aziende)), cs, true);
@@ -68,7 +68,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 			Conti CC=null;
 			// Uses the Oid of the company chosen in the popup. If no account matches, the entry is
 			// left unchanged and no message is shown.
-			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("TipoRapportoIsAzienda=@p",((Aziende)e.PopupWindowViewCurrentObject).Oid));
+			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ? And PadRight(Mastri.CodiceMastro,3) == MastroClienti()",((Aziende)e.PopupWindowViewCurrentObject).Oid));
 			if(CC!=null)			
 			((MovimentoPrimaNota)View.CurrentObject).SoggettoClienteFornit= CC;
 		}
@@ -78,7 +78,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
           	
           	csf= new CollectionSource(Application.CreateObjectSpace(), typeof(Aziende));
           	
-          	csf.Criteria["Filter"]= DevExpress.Data.Filtering.CriteriaOperator.Parse("TipoRapportoIsAzienda=@p");
+          	csf.Criteria["Filter"]= DevExpress.Data.Filtering.CriteriaOperator.Parse("Fornitore = True");
           	
           	e.View= Application.CreateListView(
                 Application.FindListViewId(typeof(Aziende)), csf, true);			
@@ -86,7 +86,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 		private void RicercaFornitoreAction_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
 		{
 			Conti CC=null;
-			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("TipoRapportoIsAzienda=@p",((Aziende)e.PopupWindowViewCurrentObject).Oid));
+			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ? And PadRight(Mastri.CodiceMastro,3) == MastroFornitori()",((Aziende)e.PopupWindowViewCurrentObject).Oid));
 			if(CC!=null)			
 			((MovimentoPrimaNota)View.CurrentObject).SoggettoClienteFornit= CC;
 		}
@@ -95,7 +95,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 			CollectionSource csf;
           	
           	csf= new CollectionSource(Application.CreateObjectSpace(), typeof(Aziende));
-          	csf.Criteria["Filter"]= DevExpress.Data.Filtering.CriteriaOperator.Parse("TipoRapportoIsAzienda=@p");
+          	csf.Criteria["Filter"]= DevExpress.Data.Filtering.CriteriaOperator.Parse("AltriSoggetti = True");
           	
           	e.View= Application.CreateListView(
                 Application.FindListViewId(typeof(Aziende)), csf, true);
@@ -103,7 +103,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 		private void RicercaAltriAction1_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
 		{
 			Conti CC=null;
-			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("TipoRapportoIsAzienda=@p",((Aziende)e.PopupWindowViewCurrentObject).Oid));
+			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ? And PadRight(Mastri.CodiceMastro,3) == MastroAltri()",((Aziende)e.PopupWindowViewCurrentObject).Oid));
 			if(CC!=null)			
 			((MovimentoPrimaNota)View.CurrentObject).SoggettoClienteFornit= CC;
 		}
@@ -118,7 +118,7 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 			Conti CCx=null;
 			// The lookup runs in the entry's object space, so the account assigned belongs to the
 			// same session as the entry being edited.
-			CCx= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("TipoRapportoIsAzienda=@p",((Aziende)e.PopupWindowViewCurrentObject).Oid));
+			CCx= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ?",((Aziende)e.PopupWindowViewCurrentObject).Oid));
 			if(CCx!=null)			
 			((MovimentoPrimaNota)View.CurrentObject).SoggettoClienteFornit= CCx;
 		}

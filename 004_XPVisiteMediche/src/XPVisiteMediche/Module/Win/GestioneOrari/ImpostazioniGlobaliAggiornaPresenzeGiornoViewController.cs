@@ -57,7 +57,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari
                         // gives 25 and the last item gives 100. Count is at least 1 inside the
                         // loop, so the division never hits zero.
                         i = i + 1;
-                        if (myLongOperation.Status == DevExpress.ExpressApp.Demos.LongOperationStatus.Cancelling)
+                        if (myLongOperation.Status != DevExpress.ExpressApp.Demos.LongOperationStatus.Cancelling)
                             myLongOperation.RaiseProgressChanged((i * 100) / a.Count, "AggiornaPresenzeGiorno: " + i.ToString());
                     }
                 }

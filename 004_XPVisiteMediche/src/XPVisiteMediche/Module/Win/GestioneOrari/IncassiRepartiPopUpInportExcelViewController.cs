@@ -71,7 +71,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari
 							// The mapping is looked up through the import's own session, so only
 							// mappings already in the database are found; with no match
 							// RepartoEsterno stays unset.
-							RaccordoReparti _raccReparto = session.FindObject<RaccordoReparti>(new BinaryOperator("CodiceReparto", lavori.CodiceReparto));
+							RaccordoReparti _raccReparto = session.FindObject<RaccordoReparti>(new BinaryOperator("RepartoEsterno", lavori.CodiceReparto));
 							if (_raccReparto != null)
 							{
 								lavori.RepartoEsterno = _raccReparto;

@@ -49,7 +49,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
             // 
             this.Actions.Add(this.AggiungiAssenzePopupWindowShowAction1);
             this.Actions.Add(this.InserisciVelocePopupWindowShowAction1);
-            this.TargetObjectType = typeof(XPVisiteMediche.Module.BusinessObjects.OreOrdinarie);
+            this.TargetObjectType = typeof(XPVisiteMediche.Module.OreOrdinarie);
             this.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
 

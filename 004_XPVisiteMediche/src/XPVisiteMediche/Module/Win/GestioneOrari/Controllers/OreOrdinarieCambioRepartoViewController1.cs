@@ -70,23 +70,19 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
                 Reparto nuovo = ((OreOrdinariePopUpCambioRepartoLavoro)e.PopupWindowViewCurrentObject).RepartoNuovo;
 
 
-                // The loop runs once per day, but each lookup returns a whole month. A range of 1
-                // to 31 March finds the same March record 31 times. If DataInizio is after
-                // DataFine, nothing changes.
+                // The loop runs once per day of the range. If DataInizio is after DataFine,
+                // nothing changes.
                 for (DateTime j = dal; j <= al; j = j.AddDays(1))
                 {
                    
 
 
-                    // Finds at most one monthly record per year, month and worker. Months with no
-                    // record are skipped.
-                    OreOrdinarie mese = (os.FindObject<OreOrdinarie>(CriteriaOperator.Parse("Anno == ?", j.Year)
-                        && new BinaryOperator("Mese", (int)j.Month) &&
+                    // Finds the worker's record of that day. Days with no record are skipped.
+                    OreOrdinarie mese = (os.FindObject<OreOrdinarie>(CriteriaOperator.Parse("DataPrestazione == ?", j.Date) &&
                         new BinaryOperator("Lavoratore", ((OreOrdinariePopUpCambioRepartoLavoro)e.PopupWindowViewCurrentObject).Lavoratore.Oid)));
                     if (mese != null)
                     {
-                        // Every daily attendance in the found month is checked, including days
-                        // outside the chosen range.
+                        // Every attendance of the found day is checked.
                         foreach (PresenzeGiorno presenze in mese.PresenzeGiorno)
                         {
 
@@ -153,8 +149,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
 
 
 
-                    OreOrdinarie mese = (os.FindObject<OreOrdinarie>(CriteriaOperator.Parse("Anno == ?", j.Year)
-                        && new BinaryOperator("Mese", (int)j.Month) &&
+                    OreOrdinarie mese = (os.FindObject<OreOrdinarie>(CriteriaOperator.Parse("DataPrestazione == ?", j.Date) &&
                         new BinaryOperator("Lavoratore", ((OreOrdinareImpostaLavoroAltraFiliale)e.PopupWindowViewCurrentObject).Lavoratore.Oid)));
                     if (mese != null)
                     {
@@ -163,7 +158,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
 
                             // Only days marked Presente are changed. Other attendance types keep
                             // their current flag.
-                            if (presenze.TipoPrestazione == TipoPrestazionePresenze.Presente)
+                            if (presenze.TipoPrestazione == TipoPrestazionePresenze.Lavoro)
                             {
                                 
                                  // The flag is set to the popup's value, so the same action can
@@ -236,7 +231,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
             // 
             this.Actions.Add(this.CambioRepartopopupAction1);
             this.Actions.Add(this.ImpostaLavoroAltraFilialeShowAction1);
-            this.TargetObjectType = typeof(XPVisiteMediche.Module.BusinessObjects.CalcoloOreOrdinarie.OreOrdinarie);
+            this.TargetObjectType = typeof(XPVisiteMediche.Module.OreOrdinarie);
             this.TargetViewNesting = DevExpress.ExpressApp.Nesting.Root;
             this.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.TypeOfView = typeof(DevExpress.ExpressApp.ListView);

@@ -138,7 +138,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
             this.DateInputPopupWindowShowAction1.Id = "69063d7c-bd89-4b04-8597-596fea8ee412";
             this.DateInputPopupWindowShowAction1.ImageName = "DateInputControl";
             this.DateInputPopupWindowShowAction1.PaintStyle = DevExpress.ExpressApp.Templates.ActionItemPaintStyle.Image;
-            this.DateInputPopupWindowShowAction1.TargetObjectType = typeof(XPVisiteMediche.Module.Win.GestioneOrari.ProduttivitaReparti);
+            this.DateInputPopupWindowShowAction1.TargetObjectType = typeof(XPVisiteMediche.Module.ProduttivitaReparti);
             this.DateInputPopupWindowShowAction1.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.DateInputPopupWindowShowAction1.ToolTip = null;
             this.DateInputPopupWindowShowAction1.TypeOfView = typeof(DevExpress.ExpressApp.ListView);

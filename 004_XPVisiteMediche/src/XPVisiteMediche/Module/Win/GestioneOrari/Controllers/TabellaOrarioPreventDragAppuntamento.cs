@@ -17,7 +17,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
     /// Guards the scheduler list view of TabellaOrario: an appointment may not be dropped across
     /// the boundary between the all-day area and timed slots.
     /// </summary>
-    public class TabellaOrarioPreventDragAppuntamento : ViewController<ListView> {
+    public class TabellaOrarioPreventDragAppuntamento : ViewController<DevExpress.ExpressApp.ListView> {
 
         private MessageOptions options;
         private SchedulerControl scheduler;

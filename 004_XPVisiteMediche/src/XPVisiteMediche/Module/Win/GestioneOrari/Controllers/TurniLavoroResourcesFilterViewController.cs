@@ -48,12 +48,12 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
                 // An empty CodiceAzienda Guid means no company restriction, so every resource with
                 // OptimisticLockField 0 or any value is listed.
                 if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty) {
-                    myColectRisorse.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [IdGruppoAzienda]! = ?", MyGlobalValues.CodiceAzienda.Value);
+                    myColectRisorse.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [CodiceAzienda] = ?", MyGlobalValues.CodiceAzienda.Value);
                 }
                 myColectRisorse.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("Caption", DevExpress.Xpo.DB.SortingDirection.Ascending));
                 foreach (TurniLavoroRisorse eResourceSorgente in myColectRisorse) {
                     // The two-argument item keeps the resource Oid in Data, which
-                    // SetResourcesFilter later matches against the resources' "Nome" member.
+                    // SetResourcesFilter later matches against the resources' key (Oid).
                     setRisorsaItem.Items.Add(new ChoiceActionItem(eResourceSorgente.Caption, eResourceSorgente.Oid));
                 }
             } finally {
@@ -67,7 +67,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
                 // The department list is narrowed by GruppoAzienda, while resources and shift
                 // types are narrowed by CodiceAzienda.
                 if (MyGlobalValues.GruppoAzienda.Value != Guid.Empty) {
-                    myColectReparto.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [Gruppo]! = ?", MyGlobalValues.GruppoAzienda.Value);
+                    myColectReparto.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [CodiceGruppo] = ?", MyGlobalValues.GruppoAzienda.Value);
                 }
                 myColectReparto.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("Nome", DevExpress.Xpo.DB.SortingDirection.Ascending));
                 foreach (Reparto eReparto in myColectReparto) {
@@ -88,9 +88,9 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
             XPCollection<TipiTurnoLavoro> myCollectTipiTurnoLavoro = new XPCollection<TipiTurnoLavoro>(currentSession);
             try {
                 if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty) {
-                    myCollectTipiTurnoLavoro.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [IdGruppoAzienda]! = ? And [Reparto]! = ?", MyGlobalValues.CodiceAzienda.Value, myRepartoObject.Oid);
+                    myCollectTipiTurnoLavoro.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [CodiceAzienda] = ? And [Reparto] = ?", MyGlobalValues.CodiceAzienda.Value, myRepartoObject.Oid);
                 } else {
-                    myCollectTipiTurnoLavoro.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [Reparto]! = ?", myRepartoObject.Oid);
+                    myCollectTipiTurnoLavoro.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [Reparto] = ?", myRepartoObject.Oid);
                 }
                 myCollectTipiTurnoLavoro.Sorting = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("NomeTipoTurno", DevExpress.Xpo.DB.SortingDirection.Ascending));
                 foreach (TipiTurnoLavoro eTipoTurno in myCollectTipiTurnoLavoro) {
@@ -151,11 +151,11 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
                     return;
                 }
                 // Shading applies only while a shift type is chosen. Shifts of that type
-                // (LavoroInReparto equal to the chosen Oid) turn SkyBlue and all others turn
+                // (TipoTurno equal to the chosen Oid) turn SkyBlue and all others turn
                 // White, so the two sets stand apart.
                 if ((string)this.userChoiceAction.SelectedItem.Id == "TipiTurnoLavoro") {
                     // Colora
-                    if (this.userChoiceAction.SelectedItem.Data.ToString() == currentSourceObject.LavoroInReparto.Oid.ToString()) {
+                    if (this.userChoiceAction.SelectedItem.Data.ToString() == currentSourceObject.TipoTurno.Oid.ToString()) {
                         e.ViewInfo.Appearance.BackColor = Color.SkyBlue;
                     } else {
                         e.ViewInfo.Appearance.BackColor = Color.White;
@@ -188,7 +188,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
             // CodiceAzienda is empty.
             if (resourceId == null) {
                 if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty) {
-                    xpco.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [IdGruppoAzienda]! = ?", MyGlobalValues.CodiceAzienda.Value);
+                    xpco.Criteria = CriteriaOperator.Parse("[OptimisticLockField] = 0 And [CodiceAzienda] = ?", MyGlobalValues.CodiceAzienda.Value);
                 } else {
                     xpco.Criteria = null;
                 }
@@ -203,9 +203,9 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
                     List<Guid> myResourceIds = new List<Guid>();
                     XPCollection<TurniLavoro> myCollectTurniLavoroObject = new XPCollection<TurniLavoro>(currentSession);
                     try {
-                        // LavoroInReparto is compared with the shift-type Oid from the item's
+                        // TipoTurno is compared with the shift-type Oid from the item's
                         // Data.
-                        myCollectTurniLavoroObject.Criteria = CriteriaOperator.Parse("[LavoroInReparto] = ?", resourceId);
+                        myCollectTurniLavoroObject.Criteria = CriteriaOperator.Parse("[TipoTurno] = ?", resourceId);
                         foreach (TurniLavoro eTurnoLavoro in myCollectTurniLavoroObject) {
                             myResourceIds.Add(eTurnoLavoro.Nome.Oid);
                         }
@@ -214,12 +214,12 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
                             ((IDisposable)myCollectTurniLavoroObject).Dispose();
                         }
                     }
-                    xpco.Criteria = new InOperator("Nome", myResourceIds);
+                    xpco.Criteria = new InOperator("Oid", myResourceIds);
                     return;
                 } else {
-                    // Any other non-null choice filters resources by direct equality of "Nome"
+                    // Any other non-null choice filters resources by direct equality of "Oid"
                     // with the item's Data.
-                    xpco.Criteria = new BinaryOperator("Nome", resourceId);
+                    xpco.Criteria = new BinaryOperator("Oid", resourceId);
                     return;
                 }
             }
@@ -276,7 +276,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
             // start and EndOn at or before the next midnight. A shift running past midnight is not
             // copied.
             CriteriaOperator myCriteria = CriteriaOperator.Parse(
-                "[StartOn] >= ? And [EndOn] <= ? And [Nome] = ?"
+                "[StartOn] >= ? And [EndOn] <= ? And [TipoTurno] = ?"
                 , currentScheduler.Start
                 , currentScheduler.Start.AddDays(1)
                 , this.userChoiceAction.SelectedItem.Data
@@ -332,7 +332,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
             this.userChoiceAction.ConfirmationMessage = null;
             this.userChoiceAction.Id = "ScelteUtenteSchedulerTurni";
             this.userChoiceAction.ItemType = DevExpress.ExpressApp.Actions.SingleChoiceActionItemType.ItemIsMode;
-            this.userChoiceAction.TargetObjectType = typeof(XPVisiteMediche.Module.GestioneEventi.Controllers.XPObject.TurniLavoro);
+            this.userChoiceAction.TargetObjectType = typeof(XPVisiteMediche.Module.TurniLavoro);
             this.userChoiceAction.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.userChoiceAction.ToolTip = null;
             this.userChoiceAction.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
@@ -346,7 +346,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
             this.ClonaGiornoPopUp.Category = "View";
             this.ClonaGiornoPopUp.ConfirmationMessage = null;
             this.ClonaGiornoPopUp.Id = "ClonaGiornoPopUp";
-            this.ClonaGiornoPopUp.TargetObjectType = typeof(XPVisiteMediche.Module.GestioneEventi.Controllers.XPObject.TurniLavoro);
+            this.ClonaGiornoPopUp.TargetObjectType = typeof(XPVisiteMediche.Module.TurniLavoro);
             this.ClonaGiornoPopUp.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.ClonaGiornoPopUp.ToolTip = null;
             this.ClonaGiornoPopUp.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
@@ -355,7 +355,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
             // 
             // TurniLavoroResourcesFilterViewController
             // 
-            this.TargetObjectType = typeof(XPVisiteMediche.Module.GestioneEventi.Controllers.XPObject.TurniLavoro);
+            this.TargetObjectType = typeof(XPVisiteMediche.Module.TurniLavoro);
             this.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
         }

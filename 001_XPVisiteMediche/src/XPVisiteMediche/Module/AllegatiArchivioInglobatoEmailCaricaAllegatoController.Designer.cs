@@ -1,0 +1,7 @@
+namespace XPVisiteMediche.Module
+{
+    public partial class AllegatiArchivioInglobatoEmailCaricaAllegatoController
+    {
+        private void InitializeComponent() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace XPVisiteMediche.Module.GestioneOrari.Controllers {
+    public partial class PuntiCriticiFiltraViewController {
+        public PuntiCriticiFiltraViewController() {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace XPVisiteMediche.Module.Win
+{
+    public partial class ArchivioEmailGeneraDatiMSGController
+    {
+        private void InitializeComponent() { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace XPVisiteMediche.Module.Win
+{
+    partial class PianoDeiContiDisabilitaSelezioneViewController
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
