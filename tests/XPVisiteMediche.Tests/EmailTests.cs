@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.Persistent.BaseImpl;
 using TrialLicensing;
@@ -26,7 +27,7 @@ namespace XPVisiteMediche.Tests
     /// The e-mail jobs against the local mail servers of stubs/mailserver/start.sh (POP3 127.0.0.1:2110,
     /// SMTP 127.0.0.1:2525, user test/test), started here when they are not running.
     /// </summary>
-    public class EmailTests : IClassFixture<AppFixture>
+    public partial class EmailTests : IClassFixture<AppFixture>
     {
         const string Maildir = "/tmp/xpvm-mail/Maildir";
         static readonly Lazy<bool> servers = new Lazy<bool>(StartServers);
@@ -37,6 +38,7 @@ namespace XPVisiteMediche.Tests
             LicenseManager2.WriteActivated(true);
             this.app = app;
             Assert.True(servers.Value);
+            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
             Directory.CreateDirectory(CALUtilities.CALHelperClass.CALMyTMPPAth);
         }
 
@@ -156,11 +158,9 @@ namespace XPVisiteMediche.Tests
 
             IObjectSpace space = app.App.CreateObjectSpace();
             var archived = space.FindObject<ArchivioEmail>(new BinaryOperator("Oggetto", subject));
-            archived.GeneraEmail();   // as the archived e-mail's detail view does before showing its attachments
-            ListView attachments = app.App.CreateListView(space, typeof(AllegatiArchivio), true);
-            attachments.CollectionSource.Criteria["Email"] = new BinaryOperator("ArchivioEmail", archived);
-            Window window = app.App.CreateWindow(TemplateContext.View, null, false);
-            window.SetView(attachments);
+            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(app.App.CreateDetailView(space, archived)) { TargetWindow = TargetWindow.NewWindow }, null);
+            Window window = app.App.ShowViewStrategy.Windows.Last();
+            ListView attachments = Nested((DetailView)window.View, "AllegatiArchivio");
             var attachment = (AllegatiArchivio)attachments.Objects[0];
             attachments.CurrentObject = attachment;
             string copy = attachment.File.FullName;
@@ -299,6 +299,12 @@ namespace XPVisiteMediche.Tests
             attachment.File.LoadFromStream("offerta.txt", new MemoryStream(Encoding.UTF8.GetBytes("offerta")));
             email.AllegatiEmail.Add(attachment);
             return detail;
+        }
+
+        /// <summary>The list of a detail view's collection member, nested in it.</summary>
+        static ListView Nested(DetailView detail, string propertyName)
+        {
+            return detail.GetItems<ListPropertyEditor>().Single(p => p.PropertyName == propertyName).ListView;
         }
 
         static void Invia(DetailView detail)

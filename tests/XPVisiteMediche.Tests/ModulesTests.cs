@@ -124,6 +124,8 @@ namespace XPVisiteMediche.Tests
             app.App.ShowViewStrategy.ShowView(new ShowViewParameters(list) { TargetWindow = TargetWindow.NewWindow }, null);
             var action = list.Frame.Controllers.SelectMany(c => c.Actions).OfType<PopupWindowShowAction>().First(a => a.Id == "CambioRepartopopupAction1");
             Window popup = action.ShowPopupWindow();
+            // The popup takes the worker of the selected row, when the list has one.
+            ((OreOrdinariePopUpCambioRepartoLavoro)popup.View.CurrentObject).Lavoratore = null;
             var ok = popup.GetController<DialogController>().AcceptAction;
             Assert.Contains("\"Lavoratore\" must not be empty.", Assert.Throws<ValidationException>(() => ok.DoExecute()).Message);
         }

@@ -203,11 +203,14 @@ namespace XPVisiteMediche.Tests
             other.CommitChanges();
             ListView list = (ListView)ShowList(typeof(Lavoratore)).View;
             var shown = list.ObjectSpace.GetObjectByKey<Lavoratore>(saved.Oid);
-            shown.NomeLavoratore = "Non salvato " + tag;
+            saved.NomeLavoratore = "Salvato altrove " + tag;
+            var added = Worker(other, "Nuovo " + tag);
+            other.CommitChanges();
             MyEventClass.EventInvokingCode(typeof(Reparto));
-            Assert.Equal("Non salvato " + tag, shown.NomeLavoratore);
-            MyEventClass.EventInvokingCode(typeof(Lavoratore));
             Assert.Equal("Salvato " + tag, shown.NomeLavoratore);
+            MyEventClass.EventInvokingCode(typeof(Lavoratore));
+            Assert.Equal("Salvato altrove " + tag, shown.NomeLavoratore);
+            Assert.Contains(list.Objects.Cast<Lavoratore>(), w => w.Oid == added.Oid);
         }
             static T Editor<T>(DetailView view, string propertyName) where T : DevExpress.ExpressApp.Editors.PropertyEditor
         {
@@ -238,11 +241,6 @@ namespace XPVisiteMediche.Tests
         [Fact]
         public void HoursAndMinutesShowTrackBarsWithinTheirRangesAndKeepTheValueSet()
         {
-            // The class names each slider twice, for Windows and for a web module that is not here; the
-            // model reads the second as no editor, so the view model names the Windows one, as a model file does.
-            var model = (DevExpress.ExpressApp.Model.IModelDetailView)app.App.Model.Views.Single(v => v.Id == "PresenzeGiorno_DetailView");
-            foreach (var item in model.Items.OfType<DevExpress.ExpressApp.Model.IModelPropertyEditor>().Where(i => i.PropertyName == "OreSet" || i.PropertyName == "MinutiSet1"))
-                item.PropertyEditorType = item.PropertyName == "OreSet" ? typeof(XPVisiteMediche.Module.Win.TrackBarIntegerPropertyEditorOre) : typeof(XPVisiteMediche.Module.Win.TrackBarIntegerPropertyEditorMinuti);
             IObjectSpace space = app.App.CreateObjectSpace();
             var day = space.CreateObject<PresenzeGiorno>();
             var view = (DetailView)Show(app.App.CreateDetailView(space, day)).View;
@@ -281,7 +279,44 @@ namespace XPVisiteMediche.Tests
             }
             finally { item.PropertyEditorType = named; CALUtilities.CALHelperClass.CALmyDataPath = folder; }
         }
-            [Fact]
+        [Fact]
+        public void TheRemindersNumberEditorKeepsTheValueTypedAndOffersItInTheNextView()
+        {
+            string number = "3" + ((uint)tag.GetHashCode()).ToString("D11");
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var first = space.CreateObject<Promemoria>();
+            var edit = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditor>((DetailView)Show(app.App.CreateDetailView(space, first)).View, "NumeroInvioPromemoriaSMS").Control;
+            edit.Text = number;
+            edit.DoValidate();
+            Assert.Equal(number, first.NumeroInvioPromemoriaSMS);
+            space.CommitChanges();
+
+            IObjectSpace next = app.App.CreateObjectSpace();
+            var offered = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditor>((DetailView)Show(app.App.CreateDetailView(next, next.CreateObject<Promemoria>())).View, "NumeroInvioPromemoriaSMS").Control;
+            Assert.Contains(number, offered.Properties.Items);
+        }
+
+        [Fact]
+        public void TheListIsPrintedWithTheReportMadeForItsClass()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Departments(space);
+            var report = space.CreateObject<DevExpress.Persistent.BaseImpl.ReportData>();
+            report.ReportName = "Reparti " + tag;
+            report.DataTypeName = typeof(Reparto).FullName;
+            report.Content = "labelNome.Text=Nome";
+            space.CommitChanges();
+            Window list = ShowList(typeof(Reparto));
+            var print = list.GetController<XPVisiteMediche.Module.Win.PrintListViewViewController>().ShowInReportAction;
+            print.DoExecute(print.Items.Single(i => i.Caption == "Reparti " + tag));
+            var preview = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Last(f => f.Text == "Reparti " + tag);
+            string printed = preview.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text;
+            Assert.Equal(Names(list.View), printed.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Contains("Mio " + tag, printed);
+            preview.Close();
+        }
+
+        [Fact]
         public void NewOnTheChartOfAccountsNeedsOneSelectedRowAndOtherListsAreLeftAlone()
         {
             Window accounts = ShowList(typeof(Mastri));

@@ -39,10 +39,12 @@ namespace XPVisiteMediche.Tests
         [Fact]
         public void SetupSeedsTheNewDatabaseAndLogonSetsTheSessionValues()
         {
+            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
                 Aziende company = space.FindObject<Aziende>(new BinaryOperator("Name", "AGENZIA GENERICA"));
-                Assert.Equal("DA DEFINIRE", company.GruppoAzienda.Descrizione);
+                // Other tests may move the company to another group; the seeded group stays.
+                Assert.NotNull(space.FindObject<GruppoAziende>(new BinaryOperator("Descrizione", "DA DEFINIRE")));
                 Lavoratore admin = space.FindObject<Lavoratore>(new BinaryOperator("UserName", "Admin"));
                 Assert.Same(company, admin.Company);
                 Assert.True(admin.EmployeeRoles.Single().IsAdministrative);
@@ -52,7 +54,8 @@ namespace XPVisiteMediche.Tests
             }
             Assert.Equal("220.1.1", MyGlobalValues.MastroCliente.Value);
             Assert.Equal("G4", MyGlobalValues.CodAzBreve.Value);
-            Assert.Equal("DA DEFINIRE", MyGlobalValues.GruppoAziendaDescriz.Value);
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+                Assert.Equal(space.FindObject<Aziende>(new BinaryOperator("Name", "AGENZIA GENERICA")).GruppoAzienda.Descrizione, MyGlobalValues.GruppoAziendaDescriz.Value);
             Assert.NotNull(CriteriaOperator.GetCustomFunction("MastroFornitori"));
         }
 

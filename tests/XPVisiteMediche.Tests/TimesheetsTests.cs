@@ -355,6 +355,43 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void TheAttendanceOfTheListIsExportedToExcelAndTheOvertimeDaysShown()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = Worker(space, 8);
+            var days = Days(space, worker, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), 2, 8);
+            space.CommitChanges();
+            var lavoro = space.CreateObject<PresenzeGiorno>();
+            lavoro.Lavoratore = worker;
+            lavoro.DataPrestazione = days[1].DataPrestazione;
+            lavoro.TipoPrestazione = TipoPrestazionePresenze.Lavoro;
+            lavoro.InputOreDiretto = 10;
+            var permesso = space.CreateObject<PresenzeGiorno>();
+            permesso.Lavoratore = worker;
+            permesso.DataPrestazione = days[1].DataPrestazione;
+            permesso.TipoPrestazione = TipoPrestazionePresenze.Permesso;
+            permesso.OreInputNoLavoro = 1;
+            space.CommitChanges();
+            ListView view = Show(typeof(OreOrdinarie));
+            view.CollectionSource.Criteria["Lavoratore"] = CriteriaOperator.Parse("Lavoratore = ?", worker.Oid);
+            Window popup = Action<PopupWindowShowAction>(view.Frame, "EsportaExcelShowAction1").ShowPopupWindow();
+            ((OreOrdinariePopUpExportExcel)popup.View.CurrentObject).OreStraordinario = true;
+            Accept(popup);
+
+            var workbook = new DevExpress.Spreadsheet.Workbook();
+            workbook.LoadDocument(Module.Win.GestioneOrari.Controllers.OreOrdinarieEsportaPresenzeViewController.FileEsportazione, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
+            var cells = workbook.Worksheets[0].Cells;
+            Assert.Equal(new[] { "Lavoratore", "Data", "OreStraordinario" }, Enumerable.Range(0, 4).Select(c => cells[0, c].Value.TextValue).Where(t => t != null));
+            Assert.Equal(worker.NomeLavoratore, cells[1, 0].Value.TextValue);
+            Assert.Equal(new[] { 0.0, 3.0 }, new[] { cells[1, 2].Value.NumericValue, cells[2, 2].Value.NumericValue }.OrderBy(v => v));
+
+            Action<SimpleAction>(view.Frame, "EsportaPresenzaMostraStraordinariAction").DoExecute();
+            Assert.Equal(new[] { days[1].Oid }, view.Objects.Cast<OreOrdinarie>().Select(o => o.Oid));
+            Action<SimpleAction>(view.Frame, "EsportaPresenzaMostraMeseAction").DoExecute();
+            Assert.Equal(2, view.Objects.Count);
+        }
+
+        [Fact]
         public void CreaTurnoAddsTheShiftOfTheSelectedWorkerAndDayToTheRoster()
         {
             IObjectSpace space = app.App.CreateObjectSpace();

@@ -11,7 +11,7 @@ using DevExpress.ExpressApp.Templates;
 
 namespace DevExpress.ExpressApp
 {
-    public enum TemplateContext { ApplicationWindow, View, PopupWindow, LookupWindow, NestedFrame }
+    public enum TemplateContext { ApplicationWindow, View, PopupWindow, LookupWindow, NestedFrame, LookupControl }
     public enum ViewType { Any, ListView, DetailView, DashboardView }
     public enum Nesting { Any, Root, Nested }
     public enum TargetWindow { Default, Current, NewWindow, NewModalWindow }

@@ -28,7 +28,7 @@ namespace DevExpress.ExpressApp.Xpo
     public partial class XPObjectSpace
     {
         public object Owner { get; set; }
-        public IList GetObjects(Type type) { return GetObjects(type, null); }
+        public IList GetObjects(Type type) { Hook(); return new DevExpress.Xpo.XPCollection(Session, type); }
         public void Delete(IList objects) { Session.Delete(objects); }
     }
 }

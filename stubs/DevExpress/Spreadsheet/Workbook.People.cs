@@ -35,7 +35,7 @@ namespace DevExpress.Spreadsheet
         }
     }
 
-    public class Worksheet
+    public partial class Worksheet
     {
         internal Worksheet(string name) { Name = name; Cells = new CellRange(this); }
         public string Name { get; }

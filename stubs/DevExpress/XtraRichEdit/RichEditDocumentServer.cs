@@ -15,6 +15,13 @@ namespace DevExpress.XtraRichEdit
 
     public class RichEditDocumentServer : IDisposable
     {
+        // PDFsharp finds no system fonts under Mono; its fail-safe resolver supplies one.
+        static RichEditDocumentServer()
+        {
+            if (PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
+
         public string Text { get; set; } = string.Empty;
 
         public void LoadDocument(string fileName, DocumentFormat format)

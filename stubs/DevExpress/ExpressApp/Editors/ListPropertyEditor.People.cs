@@ -25,7 +25,7 @@ namespace DevExpress.ExpressApp
     }
 
     /// <summary>The frame of a nested list: the view item that shows it in its master's detail view.</summary>
-    public class NestedFrame : Frame
+    public partial class NestedFrame : Frame
     {
         public NestedFrame(XafApplication application, TemplateContext context, ViewItem viewItem) : base(application, context) { ViewItem = viewItem; }
         public ViewItem ViewItem { get; }

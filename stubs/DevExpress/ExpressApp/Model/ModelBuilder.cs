@@ -120,7 +120,8 @@ namespace DevExpress.ExpressApp.Model
             {
                 PropertyInfo property = node.GetType().GetProperties().FirstOrDefault(p => p.Name == attribute.PropertyName);
                 if (property == null || !property.CanWrite) continue;
-                property.SetValue(node, ModelNode.ConvertTo(attribute.PropertyValue, property.PropertyType));
+                object value = ModelNode.ConvertTo(attribute.PropertyValue, property.PropertyType);
+                if (value != null) property.SetValue(node, value);
             }
         }
 

@@ -45,7 +45,7 @@ namespace DevExpress.ExpressApp.ReportsV2
 
 namespace DevExpress.XtraReports.UI
 {
-    public class XtraReport
+    public partial class XtraReport
     {
         /// <summary>The bindings, one a line: "Control.Property=DataMember" (old style) or "Control.Property=[Expression]".</summary>
         public List<string> Layout { get; } = new List<string>();

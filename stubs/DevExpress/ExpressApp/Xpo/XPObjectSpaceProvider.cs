@@ -109,6 +109,7 @@ namespace DevExpress.ExpressApp.Xpo
         public void Refresh()
         {
             Session.RollbackTransaction();
+            Session.ReloadLoaded();
             SetModified(false);
         }
 

@@ -188,14 +188,14 @@ namespace XPVisiteMediche.Module.Win {
             this.ScanPDF.Id = "ScanPDF";
             this.ScanPDF.ToolTip = null;
             this.ScanPDF.ConfirmationMessage = null;
-            this.ScanPDF.TargetObjectType = typeof(LanriVia.Module.BusinessObjects.AllegatiEmailSpedizione);
+            this.ScanPDF.TargetObjectType = typeof(AllegatiEmailSpedizione);
             this.ScanPDF.TargetViewType = DevExpress.ExpressApp.ViewType.ListView;
             this.ScanPDF.TypeOfView = typeof(DevExpress.ExpressApp.ListView);
             this.ScanPDF.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.ScanPDF_Execute);
             // 
             // AllegatiEmailSpedizione_ScanViewController
             // 
-            this.TargetObjectType = typeof(LanriVia.Module.BusinessObjects.AllegatiEmailSpedizione);
+            this.TargetObjectType = typeof(AllegatiEmailSpedizione);
             this.Actions.Add(this.ScanPDF);
             this.TargetViewNesting = DevExpress.ExpressApp.Nesting.Nested;
         }

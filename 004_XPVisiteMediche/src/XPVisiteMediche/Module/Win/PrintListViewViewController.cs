@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using DevExpress.ExpressApp.Win;
 using DevExpress.XtraGrid;
 using DevExpress.ExpressApp.Utils;
+using ListView = DevExpress.ExpressApp.ListView;
 
 namespace XPVisiteMediche.Module.Win {
     public partial class PrintListViewViewController : ViewController<ListView> {
