@@ -148,6 +148,30 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void TextDocumentExportedToPdfIsSavedWhereTheUserChooses()
+        {
+            var detail = (DetailView)Open(NewDocument("Relazione tecnica"));
+            string target = Path.Combine(folder, "relazione.pdf");
+            // The user types the target path over the proposed name in the save dialog and saves.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                ComboBox name = dialog?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith("Doc"));
+                if (name == null) return;
+                timer.Stop();
+                name.Text = target;
+                dialog.Controls.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+            };
+            timer.Start();
+            detail.Frame.GetController<DocumentiConvert2PDFController>().Actions.OfType<DevExpress.ExpressApp.Actions.SimpleAction>().Single(a => a.Id == "EsportaInPDFAction").DoExecute();
+            timer.Dispose();
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(target))
+                Assert.Contains("Relazione", pdf.GetPage(1).Text);
+            Assert.False(File.Exists(Path.Combine(CALHelperClass.CALMyTMPPAth, "Doc.pdf")));
+        }
+
+        [Fact]
         public void NewDocumentInTheListOfAnAppointmentTakesItsSubject()
         {
             IObjectSpace space = app.App.CreateObjectSpace();

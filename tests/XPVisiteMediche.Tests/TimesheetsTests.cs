@@ -438,6 +438,19 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void ANewAppointmentOpenedFromTheAgendaHasNoEndTime()
+        {
+            ListView view = Show(typeof(Appuntamenti));
+            ((SchedulerListEditor)view.Editor).SchedulerControl.ActiveViewType = SchedulerViewType.Agenda;
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var appointment = space.CreateObject<Appuntamenti>();
+            appointment.StartOn = DateTime.Today.AddHours(9);
+            Assert.NotEqual(DateTime.MinValue, appointment.EndOn);
+            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(app.App.CreateDetailView(space, appointment, true)), new ShowViewSource(view.Frame, null));
+            Assert.Equal(DateTime.MinValue, appointment.EndOn);
+        }
+
+        [Fact]
         public void TheAppointmentSchedulerShowsTheCurrentUserThenTheWorkersOfTheChosenDepartment()
         {
             IObjectSpace space = app.App.CreateObjectSpace();

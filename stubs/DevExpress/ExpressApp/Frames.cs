@@ -42,6 +42,13 @@ namespace DevExpress.ExpressApp
         public View View { get; }
     }
 
+    public class ViewChangingEventArgs : EventArgs
+    {
+        public ViewChangingEventArgs(View view, Frame sourceFrame) { View = view; SourceFrame = sourceFrame; }
+        public View View { get; }
+        public Frame SourceFrame { get; }
+    }
+
     public class Frame : IDisposable
     {
         readonly List<Controller> controllers = new List<Controller>();
@@ -51,7 +58,7 @@ namespace DevExpress.ExpressApp
         public View View { get; private set; }
         public IFrameTemplate Template { get; protected set; }
         public IEnumerable<Controller> Controllers { get { return controllers; } }
-        public event EventHandler<EventArgs> ViewChanging;
+        public event EventHandler<ViewChangingEventArgs> ViewChanging;
         public event EventHandler<ViewChangedEventArgs> ViewChanged;
         public event EventHandler Disposed;
 
@@ -67,9 +74,9 @@ namespace DevExpress.ExpressApp
         public IEnumerable<ActionBase> Actions { get { return controllers.Where(c => c.Active).SelectMany(c => c.Actions).Where(a => a.Active); } }
 
         /// <summary>Shows the view in the frame: controllers leave the old view and activate for the new one by their targets.</summary>
-        public virtual bool SetView(View view)
+        public virtual bool SetView(View view, Frame sourceFrame = null)
         {
-            ViewChanging?.Invoke(this, EventArgs.Empty);
+            ViewChanging?.Invoke(this, new ViewChangingEventArgs(view, sourceFrame));
             foreach (var c in controllers.OfType<ViewController>()) c.SetView(null);
             if (View != null && View != view) View.Dispose();
             View = view;
@@ -233,7 +240,7 @@ namespace DevExpress.ExpressApp
                 (application as Win.WinApplication)?.CreateTemplate(window);
                 target = window;
             }
-            target.SetView(view);
+            target.SetView(view, source?.SourceFrame);
             if (target != application.MainWindow && target != source?.SourceFrame) (((Window)target).Template as System.Windows.Forms.Form)?.Show();
         }
     }
