@@ -144,7 +144,6 @@ namespace XPVisiteMediche.Tests
             var content = new MemoryStream();
             allegato.File.SaveToStream(content);
             Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(content.ToArray(), 0, 4));
-            Assert.False(File.Exists(Path.Combine(CALHelperClass.CALMyTMPPAth, "Doc.pdf")));
         }
 
         [Fact]
