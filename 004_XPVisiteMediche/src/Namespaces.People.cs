@@ -15,3 +15,6 @@ namespace MailBee.DkimMail { }
 namespace MailBee.Security.Cryptography { }
 namespace MailBee.StandardMail { }
 namespace DevExpress.XtraGrid.Design { }
+namespace DevExpress.Utils.Controls { }
+namespace DevExpress.XtraDiagram { }
+namespace AppMasterdata.Module.BusinessObjects { }

@@ -10,6 +10,7 @@ using DevExpress.ExpressApp.SystemModule;
 using TrialLicensing;
 using XPVisiteMediche.Module;
 using XPVisiteMediche.Module.BusinessObjects;
+using DevExpress.ExpressApp.Win.Editors;
 using Xunit;
 
 namespace XPVisiteMediche.Tests
@@ -49,6 +50,26 @@ namespace XPVisiteMediche.Tests
             worker.NomeLavoratore = "Lavoratore " + tag + " " + ++workers;
             worker.UserName = "u" + tag + workers;
             return worker;
+        }
+
+        [Fact]
+        public void ThePreviewChoiceShowsTheWorkersMandatoryCoursesUnderItsRow()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var tipo = space.CreateObject<TipoCorso>();
+            tipo.TipoDelCorso = "Primo soccorso " + tag;
+            Worker(space).CorsiObbligatoriDeiLavoratori.Add(tipo);
+            space.CommitChanges();
+            Window window = Show(app.App.CreateObjectSpace(), typeof(Lavoratore));
+            var list = (ListView)window.View;
+            var grid = ((GridListEditor)list.Editor).GridView;
+            Assert.Same(grid, ((DevExpress.XtraGrid.GridControl)list.Control).MainView);
+            var preview = Action<SingleChoiceAction>(window, "BPMFormIDGenerator_PreviewAction");
+            preview.DoExecute(preview.Items.First(i => i.Id == "CORSI SICUREZZA"));
+            int row = list.Objects.Cast<Lavoratore>().ToList().FindIndex(l => l.NomeLavoratore == "Lavoratore " + tag + " 1");
+            Assert.Equal("Devi fare assolutamente le seguenti corsi: Primo soccorso " + tag, grid.GetPreviewText(row));
+            preview.DoExecute(preview.Items.First(i => i.Id == "TUTTO"));
+            Assert.Equal("", grid.GetPreviewText(row));
         }
 
         [Fact]

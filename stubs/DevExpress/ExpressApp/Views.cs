@@ -106,7 +106,8 @@ namespace DevExpress.ExpressApp
 
         protected override Control CreateControlsCore()
         {
-            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            var grid = Editor?.Control as DataGridView ?? new DataGridView();
+            grid.Dock = DockStyle.Fill; grid.ReadOnly = true; grid.AllowUserToAddRows = false; grid.AutoGenerateColumns = false; grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             foreach (var c in Columns) grid.Columns.Add(c.PropertyName, c.Caption ?? c.PropertyName);
             grid.SelectionChanged += (s, e) => CurrentObject = grid.CurrentRow?.Tag;
             Fill(grid);

@@ -9,8 +9,8 @@ namespace DevExpress.ExpressApp.Win.Editors
     public partial class GridListEditor : Editors.ListEditorBase
     {
         public GridListEditor(IModelListView model) : base(model) { }
-        public GridView GridView { get { return Control as GridView; } }
-        protected override object CreateControlsCore() { return new XafGridView(this); }
+        public GridView GridView { get { return (Control as XtraGrid.GridControl)?.MainView as GridView; } }
+        protected override object CreateControlsCore() { return new XtraGrid.GridControl { MainView = new XafGridView(this) }; }
     }
 }
 

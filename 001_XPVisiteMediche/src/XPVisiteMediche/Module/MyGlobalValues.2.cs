@@ -6,7 +6,7 @@ namespace XPVisiteMediche.Module
     /// <summary>
     /// Static holders for per-session values, each kept by the value manager under its own name.
     /// </summary>
-    public class MyGlobalValues
+    public partial class MyGlobalValues
     {
         /// <summary>
         /// Secrecy level of the current session, stored as an integer.

@@ -72,17 +72,17 @@ namespace XPVisiteMediche.Module.Win
             {
                 if (MyGlobalValues.CodiceAzienda.Value == Guid.Empty)
                 {
-                    mio.ActiveFilterString = XPVisiteMediche.Module.Win.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW;
+                    mio.ActiveFilterString = XPVisiteMediche.Module.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW;
                 }
                 else
                 {
-                    mio.ActiveFilterString = XPVisiteMediche.Module.Win.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW_AZIENDA;
+                    mio.ActiveFilterString = XPVisiteMediche.Module.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW_AZIENDA;
                 }
                 if (MyGlobalValues.CodiceAzienda.Value == Guid.Empty)
                 {
-                    mio.ActiveFilterString = XPVisiteMediche.Module.Win.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW;
+                    mio.ActiveFilterString = XPVisiteMediche.Module.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW;
                 }
-                mio.ActiveFilterString = XPVisiteMediche.Module.Win.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW_AZIENDA;
+                mio.ActiveFilterString = XPVisiteMediche.Module.MyGlobalValues.ACTIVATE_FILDER_ON_VIEW_AZIENDA;
             }
             // Access and customize the target View control.
 
