@@ -4,13 +4,9 @@ namespace DevExpress.ExpressApp.Attributes { }
 namespace DevExpress.ExpressApp.Model.DesignedDiffs { }
 namespace DevExpress.ExpressApp.Model.NodeGenerators { }
 namespace DevExpress.ExpressApp.QueryPanel.Model { }
-namespace DevExpress.ExpressApp.ReportsV2 { }
 namespace DevExpress.ExpressApp.Security.Strategy { }
-namespace DevExpress.ExpressApp.Scheduler.Win { }
 namespace DevExpress.ExpressApp.Utils.Maps { }
-namespace DevExpress.ExpressApp.ViewVariantsModule { }
 namespace DevExpress.ExpressApp.Win.Core.ModelEditor { }
-namespace DevExpress.ExpressApp.Win.Editors { }
 namespace DevExpress.ExpressApp.Win.Model { }
 namespace DevExpress.ExpressApp.Win.Templates.Navigation { }
 namespace DevExpress.Persistent.AuditTrail.Model { }
