@@ -476,5 +476,33 @@ namespace XPVisiteMediche.Tests
             using (IObjectSpace check = app.App.CreateObjectSpace())
                 Assert.Equal(new DateTime(2030, 5, 4), check.GetObjectByKey<Lavoratore>(id).ScadenzaAttestato);
         }
+        [Fact]
+        public void LabelsArePrintedForTheChosenItemsWithTheirPricePerKilo()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            foreach (var (title, price, grams) in new[] { ("Pasta " + tag, 1.5m, 500), ("Riso " + tag, 2m, 250), ("Altro", 9m, 100) })
+            {
+                var label = space.CreateObject<StampaEtichette>();
+                label.TitoloEtichetta = title;
+                label.PrezzoArticolo = price;
+                label.Grammi = grams;
+            }
+            var report = space.CreateObject<DevExpress.Persistent.BaseImpl.ReportData>();
+            report.ReportName = "Etichette " + tag;
+            report.DataTypeName = typeof(StampaEtichette).FullName;
+            report.Content = "labelTitolo.Text=TitoloEtichetta\nlabelPrezzo.Text=PrezzoAlKG";
+            space.CommitChanges();
+            Window window = Show(app.App.CreateObjectSpace(), typeof(StampaEtichette));
+            ((ListView)window.View).CollectionSource.Criteria["chosen"] = CriteriaOperator.Parse("EndsWith(TitoloEtichetta, ?)", tag);
+            var print = window.GetController<XPVisiteMediche.Module.Win.PrintListViewViewController>().ShowInReportAction;
+            print.DoExecute(print.Items.Single(i => i.Caption == "Etichette " + tag));
+            var preview = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().Last(f => f.Text == "Etichette " + tag);
+            string[] printed = preview.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            preview.Close();
+            var perKilo = printed.Select(line => line.Split('\t')).ToDictionary(cells => cells[0], cells => decimal.Parse(cells[1]));
+            Assert.Equal(new[] { "Pasta " + tag, "Riso " + tag }, perKilo.Keys.OrderBy(k => k));
+            Assert.Equal(3m, perKilo["Pasta " + tag]);
+            Assert.Equal(8m, perKilo["Riso " + tag]);
+        }
     }
 }
