@@ -385,7 +385,7 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>A bindable source over the objects of a class.</summary>
-    public class XPServerCollectionSource : IListSource
+    public partial class XPServerCollectionSource : IListSource
     {
         readonly XPCollection collection;
         public XPServerCollectionSource(Session session, Type objectType) { collection = new XPCollection(session, objectType); }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace DevExpress.XtraBars
 {
-    public class BarItem
+    public partial class BarItem
     {
         public object Tag { get; set; }
         public int Width { get; set; }

@@ -39,7 +39,7 @@ namespace DevExpress.XtraEditors.Repository
         public string EditMask { get; set; }
     }
 
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit { }
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {

@@ -21,7 +21,7 @@ namespace DevExpress.Utils
 {
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public class FormatInfo { public FormatType FormatType { get; set; } public string FormatString { get; set; } }
-    public class TextOptions { public HorzAlignment HAlignment { get; set; } }
+    public partial class TextOptions { public HorzAlignment HAlignment { get; set; } }
     public class AppearanceObjectEx { public TextOptions TextOptions { get; } = new TextOptions(); }
 }
 

@@ -130,6 +130,7 @@ namespace DevExpress.ExpressApp.Model
             readonly PropertyInfo property;
             public PropertyMemberInfo(PropertyInfo property) { this.property = property; }
             public Type MemberType { get { return property.PropertyType; } }
+            public ITypeInfo MemberTypeInfo { get { return XafTypesInfo.Instance.FindTypeInfo(property.PropertyType); } }
             public bool IsReadOnly { get { return property.GetSetMethod() == null; } }
             public T FindAttribute<T>() where T : Attribute { return (T)Attribute.GetCustomAttribute(property, typeof(T), true); }
         }

@@ -153,7 +153,7 @@ namespace DevExpress.ExpressApp.Security
 namespace DevExpress.ExpressApp.DC
 {
     /// <summary>A member of a business class, as the model sees it.</summary>
-    public interface IMemberInfo
+    public partial interface IMemberInfo
     {
         Type MemberType { get; }
         bool IsReadOnly { get; }

@@ -98,7 +98,7 @@ public partial class MyGridLookupEditor : DXPropertyEditor, IComplexViewItem
         using (IObjectSpace objectSpace = helper.Application.CreateObjectSpace())
         {
             object newObject = objectSpace.CreateObject(helper.LookupObjectTypeInfo.Type);
-            using (View view = lookupObjectView = helper.Application.CreateDetailView(objectSpace, newObject, true))
+            using (DevExpress.ExpressApp.View view = lookupObjectView = helper.Application.CreateDetailView(objectSpace, newObject, true))
             {
                 svp.CreatedView = lookupObjectView;
                 // Committed fires only when the popup is saved; cancelling leaves the current
