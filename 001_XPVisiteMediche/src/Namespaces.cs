@@ -26,7 +26,6 @@ namespace XPVisiteMediche.Module.Functions { }
 namespace XPVisiteMediche.Module.Settings { }
 namespace XPVisiteMediche.Module.Web { }
 namespace DevExpress.ExpressApp.EasyTesting { }
-namespace DevExpress.ExpressApp.Filtering { }
 namespace DevExpress.ExpressApp.Localization { }
 namespace DevExpress.ExpressApp.Logic { }
 namespace DevExpress.ExpressApp.Model.NodeGenerators { }

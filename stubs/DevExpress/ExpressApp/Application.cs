@@ -134,6 +134,7 @@ namespace DevExpress.ExpressApp
             var extenders = new ModelInterfaceExtenders();
             foreach (var m in Modules) m.ExtendModelInterfaces(extenders);
             model = ModelBuilder.Build(TypesInfo, BusinessTypes, extenders);
+            foreach (var m in Modules) DesignedDiffs.Apply(model, m);
             var args = new CreateCustomObjectSpaceProviderEventArgs(ConnectionString);
             CreateDefaultObjectSpaceProvider(args);
             ObjectSpaceProviders.Add(args.ObjectSpaceProvider ?? new Xpo.XPObjectSpaceProvider(ConnectionString, null));

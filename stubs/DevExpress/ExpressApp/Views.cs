@@ -37,7 +37,7 @@ namespace DevExpress.ExpressApp
         public event EventHandler SelectionChanged;
         public event EventHandler Closed;
 
-        internal void CreateControls() { if (Control != null) return; Control = CreateControlsCore(); ControlsCreated?.Invoke(this, EventArgs.Empty); }
+        internal void CreateControls() { if (Control != null) return; ControlsCreating?.Invoke(this, EventArgs.Empty); Control = CreateControlsCore(); ControlsCreated?.Invoke(this, EventArgs.Empty); }
         protected abstract Control CreateControlsCore();
         protected void OnCurrentObjectChanged() { CurrentObjectChanged?.Invoke(this, EventArgs.Empty); SelectionChanged?.Invoke(this, EventArgs.Empty); }
         public virtual void Refresh() { }
@@ -171,7 +171,7 @@ namespace DevExpress.ExpressApp
         public override void Refresh() { foreach (var p in GetItems<PropertyEditor>()) p.ReadValue(); }
     }
 
-    public class DashboardView : View
+    public partial class DashboardView : View
     {
         readonly List<View> views = new List<View>();
         public DashboardView(XafApplication application, IModelDashboardView model, string id, IObjectSpace objectSpace, bool isRoot) : base(application, model, id, isRoot) { ObjectSpace = objectSpace; }
@@ -181,6 +181,7 @@ namespace DevExpress.ExpressApp
         {
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
             foreach (var v in views) { v.CreateControls(); panel.Controls.Add(v.Control); }
+            foreach (var i in Items) panel.Controls.Add(i.CreateControl());
             return panel;
         }
     }

@@ -11,7 +11,7 @@ namespace DevExpress.ExpressApp.DC
         public string DisplayName { get; }
     }
 
-    public interface ITypeInfo
+    public partial interface ITypeInfo
     {
         Type Type { get; }
         string FullName { get; }
@@ -24,7 +24,7 @@ namespace DevExpress.ExpressApp.DC
         ITypeInfo FindTypeInfo(Type type);
     }
 
-    public class XafTypesInfo : ITypesInfo
+    public partial class XafTypesInfo : ITypesInfo
     {
         static readonly XafTypesInfo instance = new XafTypesInfo();
         public static ITypesInfo Instance { get { return instance; } }
@@ -42,7 +42,7 @@ namespace DevExpress.ExpressApp.DC
             return null;
         }
 
-        class TypeInfo : ITypeInfo
+        partial class TypeInfo : ITypeInfo
         {
             public TypeInfo(Type type) { Type = type; }
             public Type Type { get; }

@@ -27,7 +27,7 @@ namespace DevExpress.ExpressApp.Model
         internal IEnumerable<KeyValuePair<Type, Type>> All { get { return extenders; } }
     }
 
-    public static class ModelBuilder
+    public static partial class ModelBuilder
     {
         public static IModelApplication Build(ITypesInfo typesInfo, IEnumerable<Type> businessTypes, ModelInterfaceExtenders extenders)
         {
@@ -125,7 +125,7 @@ namespace DevExpress.ExpressApp.Model
             }
         }
 
-        class PropertyMemberInfo : IMemberInfo
+        partial class PropertyMemberInfo : IMemberInfo
         {
             readonly PropertyInfo property;
             public PropertyMemberInfo(PropertyInfo property) { this.property = property; }

@@ -187,7 +187,7 @@ namespace DevExpress.ExpressApp.Model
     public interface IModelStaticImage : IModelViewItem { }
     public interface IModelStaticText : IModelViewItem { }
     public interface IModelControlDetailItem : IModelViewItem { }
-    public interface IModelDashboardViewItem : IModelViewItem { }
+    public partial interface IModelDashboardViewItem : IModelViewItem { }
     public interface IModelBandsLayout : IModelNode { }
     public interface IModelBand : IModelNode { }
     public interface IModelBandedColumn : IModelNode { }

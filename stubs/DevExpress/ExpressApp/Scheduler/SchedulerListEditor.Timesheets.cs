@@ -42,7 +42,7 @@ namespace DevExpress.ExpressApp.Scheduler.Win
         public object DataSource { get; }
     }
 
-    public class SchedulerListEditor : SchedulerListEditorBase
+    public partial class SchedulerListEditor : SchedulerListEditorBase
     {
         SchedulerControl control;
         public SchedulerListEditor(IModelListView model) : base(model) { }

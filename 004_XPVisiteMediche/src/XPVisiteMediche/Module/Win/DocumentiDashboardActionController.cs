@@ -18,6 +18,7 @@ using XPVisiteMediche.Module.LuceneNet;
 using XPVisiteMediche.Module.Win;
 using DevExpress.XtraEditors;
 using DevExpress.ExpressApp.Win;
+using XPVisiteMediche.Module.BusinessObjects;
 
 namespace XPVisiteMediche.Module.Win {
     // For more typical usage scenarios, be sure to check out http://documentation.devexpress.com/#Xaf/clsDevExpressExpressAppViewControllertopic.
@@ -130,10 +131,10 @@ namespace XPVisiteMediche.Module.Win {
             }
             else
             {
-                // A single-operand And group is created first so that further operands can be
+                // A single-operand Or group is created first so that further operands can be
                 // appended to it; when there is no prior criterion, the second one is returned
                 // unchanged.
-                GroupOperator filterCriteria = new GroupOperator(GroupOperatorType.And, new CriteriaOperator[] { initialCriteria });
+                GroupOperator filterCriteria = new GroupOperator(GroupOperatorType.Or, new CriteriaOperator[] { initialCriteria });
 
                 filterCriteria.Operands.Add(SecondCriteria);
               
@@ -190,7 +191,7 @@ namespace XPVisiteMediche.Module.Win {
             filterCriteria = GetCriteriaOperator(filter.Name, gridListView.ObjectTypeInfo);
             filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[ProtocolloRiferimento] like '%{0}%'", testoRicerca), new object[0]));
             filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[PathCompleto] like '%{0}%'", testoRicerca), new object[0]));
-            filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[Descrizione] like '%{0}%'", testoRicerca), new object[0]));
+            filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[DescrizioneDocumento] like '%{0}%'", testoRicerca), new object[0]));
             filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[Oggetto] like '%{0}%'", testoRicerca), new object[0]));
 
             if (filter.AttivaRicercaProfonda == true)
@@ -252,17 +253,17 @@ namespace XPVisiteMediche.Module.Win {
             }
             if (filter.IncludiDocumenti == true)
             {
-                // Each record type is matched through the persisted [Class] value, which holds the
+                // Each record type is matched through IsExactType on the record, which takes the
                 // full type name.
-                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = ?", typeof(Documenti).FullName));
+                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("IsExactType(This, ?)", typeof(Documenti).FullName));
             }
             if (filter.IncludiEmailRicevute == true)
             {
-                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = ?", typeof(ArchivioEmail).FullName));
+                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("IsExactType(This, ?)", typeof(ArchivioEmail).FullName));
             }
             if (filter.IncludiEmailSpedite == true)
             {
-                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("[Class] = ?", typeof(ArchivioEmailSpedite).FullName));
+                filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse("IsExactType(This, ?)", typeof(ArchivioEmailSpedite).FullName));
             }
             return filterCriteria;
         }

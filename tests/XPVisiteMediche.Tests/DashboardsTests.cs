@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.SystemModule;
+using TrialLicensing;
+using XPVisiteMediche.Module;
+using XPVisiteMediche.Module.Win;
+using Xunit;
+using ListView = DevExpress.ExpressApp.ListView;
+
+namespace XPVisiteMediche.Tests
+{
+    /// <summary>The documents search dashboard: the record-type choice, the turbo and the similar search over the index, Reset.</summary>
+    public class DashboardsTests : IClassFixture<AppFixture>
+    {
+        readonly AppFixture app;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "dash" + Guid.NewGuid().ToString("N"));
+        static int protocollo = 7000;
+
+        public DashboardsTests(AppFixture app)
+        {
+            this.app = app;
+            LicenseManager2.WriteActivated(true);
+            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
+            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(CALHelperClass.CALMyTMPPAth);
+        }
+
+        /// <summary>A received e-mail archived with its message, saved and indexed: its Oid.</summary>
+        Guid NewMail(string subject)
+        {
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                var mail = space.CreateObject<ArchivioEmail>();
+                mail.Protocollo = ++protocollo;
+                mail.Oggetto = subject;
+                mail.Mittente = "ufficio@ditta.it";
+                string eml = Path.Combine(folder, mail.Protocollo + ".eml");
+                File.WriteAllText(eml, "From: ufficio@ditta.it\r\nTo: archivio@ditta.it\r\nSubject: " + subject + "\r\n\r\nIn allegato.\r\n");
+                mail.AggiugiDocumentoSingoloZIP(eml, "ArchivioEmail");
+                space.CommitChanges();
+                mail.IndicizzaDocumento();
+                return mail.Oid;
+            }
+        }
+
+        /// <summary>The dashboard opened from the main window's navigation.</summary>
+        DashboardView Open()
+        {
+            var navigation = app.MainWindow.GetController<ShowNavigationItemController>();
+            navigation.ShowNavigationItemAction.DoExecute(navigation.AllItems.First(i => i.Id == "DocumentiDashboard"));
+            return (DashboardView)app.MainWindow.View;
+        }
+
+        static View Item(DashboardView dashboard, string viewId)
+        {
+            return dashboard.GetItems<DashboardViewItem>().Select(i => i.Frame.View).Single(v => v.Id == viewId);
+        }
+
+        static DetailView Filter(DashboardView dashboard) { return (DetailView)Item(dashboard, "DocumentiDashboardFilterLW_DetailView"); }
+
+        static Guid[] Grid(DashboardView dashboard)
+        {
+            return ((ListView)Item(dashboard, "ArchivioEmail_ListView")).Objects.Cast<Documenti>().Select(d => d.Oid).ToArray();
+        }
+
+        void Run(string actionId)
+        {
+            ((SimpleAction)app.MainWindow.GetController<DocumentiDashboardActionController>().Actions.Single(a => a.Id == actionId)).DoExecute();
+        }
+
+        [Fact]
+        public void TheRecordTypeChoiceKeepsOnlyTheKindsTicked()
+        {
+            Guid mail = NewMail("Conferma ordine");
+            DashboardView dashboard = Open();
+            AppFixture.SetValue(Filter(dashboard), "IncludiEmailSpedite", false);
+            Run("CercaActionDashboard");
+            Assert.Contains(mail, Grid(dashboard));
+            AppFixture.SetValue(Filter(dashboard), "IncludiEmailRicevute", false);
+            Run("CercaActionDashboard");
+            Assert.DoesNotContain(mail, Grid(dashboard));
+        }
+
+        [Fact]
+        public void TurboSearchNarrowsTheGridToTheIndexedMatchesAndResetClearsIt()
+        {
+            string word = "ponteggi" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid found = NewMail("Preventivo " + word), other = NewMail("Preventivo scaffali");
+            DashboardView dashboard = Open();
+            AppFixture.SetValue(Filter(dashboard), "Name", word);
+            Run("RicercaTurboAction");
+            Assert.Equal(new[] { found }, Grid(dashboard));
+            Run("ResetAction");
+            Assert.Equal("", Filter(dashboard).GetItems<PropertyEditor>().Single(p => p.PropertyName == "Name").PropertyValue);
+            Assert.Contains(found, Grid(dashboard));
+            Assert.Contains(other, Grid(dashboard));
+        }
+
+        [Fact]
+        public void SimilarSearchFindsAMisspelledWord()
+        {
+            Guid found = NewMail("Ristrutturazione capannone"), other = NewMail("Fattura trasporti");
+            DashboardView dashboard = Open();
+            AppFixture.SetValue(Filter(dashboard), "Name", "ristruturazione");
+            Run("RicercaSimiliAction");
+            Assert.Contains(found, Grid(dashboard));
+            Assert.DoesNotContain(other, Grid(dashboard));
+        }
+    }
+}
