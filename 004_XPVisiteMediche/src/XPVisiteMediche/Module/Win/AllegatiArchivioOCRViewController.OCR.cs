@@ -1,25 +1,31 @@
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Xpo;
+using GdPicture10;
 
 namespace XPVisiteMediche.Module.Win
 {
     public partial class AllegatiArchivioOCRViewController
     {
-        /// <summary>
-        /// Reads the text of the loaded image in the OCR language of the scanner settings and shows
-        /// it, with the file it came from, in the OCR window.
-        /// </summary>
         private void OCR()
         {
-            IObjectSpace os = Application.CreateObjectSpace();
-            OCRPopUp risultato = os.CreateObject<OCRPopUp>();
-            risultato.NomeFileDaCaricare = tempFileName;
-            risultato.Documento = oGdPictureImaging.DoOCR(m_ImageID, ConfiguraScanner.GetInstance(((XPObjectSpace)os).Session).DizionarioOCR);
-            oGdPictureImaging.ReleaseGdPictureImage(m_ImageID);
+            OCR(Application, Frame, oGdPictureImaging, m_ImageID, tempFileName);
             m_ImageID = 0;
-            ShowViewParameters svp = new ShowViewParameters(Application.CreateDetailView(os, risultato));
+        }
+
+        /// <summary>
+        /// Reads the text of the loaded image in the OCR language of the scanner settings, releases
+        /// the image and shows the text, with the file it came from, in the OCR window.
+        /// </summary>
+        internal static void OCR(XafApplication application, Frame frame, GdPictureImaging imaging, int imageId, string fileName)
+        {
+            IObjectSpace os = application.CreateObjectSpace();
+            OCRPopUp risultato = os.CreateObject<OCRPopUp>();
+            risultato.NomeFileDaCaricare = fileName;
+            risultato.Documento = imaging.DoOCR(imageId, ConfiguraScanner.GetInstance(((XPObjectSpace)os).Session).DizionarioOCR);
+            imaging.ReleaseGdPictureImage(imageId);
+            ShowViewParameters svp = new ShowViewParameters(application.CreateDetailView(os, risultato));
             svp.TargetWindow = TargetWindow.NewModalWindow;
-            Application.ShowViewStrategy.ShowView(svp, new ShowViewSource(Frame, null));
+            application.ShowViewStrategy.ShowView(svp, new ShowViewSource(frame, null));
         }
     }
 }
