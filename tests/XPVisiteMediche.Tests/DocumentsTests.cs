@@ -388,5 +388,20 @@ namespace XPVisiteMediche.Tests
             }
             finally { main.Dispose(); }
         }
+        [Fact]
+        public void ADocumentTypeOpensWithItsSubTypesListed()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var contratti = space.CreateObject<TipiDocumento>();
+            contratti.Name = "Contratti " + protocollo;
+            var affitto = space.CreateObject<TipiDocumento>();
+            affitto.Name = "Affitto " + protocollo;
+            affitto.Parent = contratti;
+            space.CommitChanges();
+            var detail = app.App.CreateDetailView(space, contratti);
+            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(detail) { TargetWindow = TargetWindow.NewWindow }, null);
+            ListView children = detail.GetItems<ListPropertyEditor>().Single(p => p.PropertyName == "Children").ListView;
+            Assert.Equal(new[] { "Affitto " + protocollo }, children.Objects.Cast<DevExpress.Persistent.BaseImpl.HCategory>().Select(c => c.Name));
+        }
     }
 }

@@ -35,6 +35,10 @@ namespace DevExpress.ExpressApp.Model
             var application = (IModelApplication)ModelNode.CreateNode(typeof(IModelApplication), "Application");
             if (application == null) throw new InvalidOperationException("No model node class implements IModelApplication.");
             var types = businessTypes.Where(t => t.IsClass).Distinct().ToList();
+            // the classes the business classes' collections hold, e.g. a category's children, have their views too
+            types.AddRange(types.SelectMany(t => t.GetProperties()).Select(p => p.PropertyType)
+                .Where(t => t.IsGenericType && typeof(DevExpress.Xpo.XPBaseCollection).IsAssignableFrom(t)).Select(t => t.GetGenericArguments()[0])
+                .Where(t => t.IsClass && typeof(DevExpress.Xpo.PersistentBase).IsAssignableFrom(t)).Distinct().Except(types).ToList());
             foreach (Type type in types)
             {
                 var modelClass = application.BOModel.AddNode<IModelClass>(type.FullName);
