@@ -14,21 +14,9 @@ using Xunit;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>Cash closing, deposit slips, journal entries and payments, through the program's controllers.</summary>
-    public class AccountingTests : IClassFixture<AppFixture>
+    public class AccountingTests : LoggedOnTests
     {
-        readonly AppFixture app;
-        public AccountingTests(AppFixture app)
-        {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            // Other tests change the session's ledger codes: log on again, as the user does.
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
-        }
-
-        static T Action<T>(Frame frame, string id) where T : ActionBase
-        {
-            return frame.Controllers.SelectMany(c => c.Actions).OfType<T>().First(a => a.Id == id);
-        }
+        public AccountingTests(AppFixture app) : base(app) { }
 
         View LastWindowView { get { return app.App.ShowViewStrategy.Windows.Last().View; } }
 

@@ -10,6 +10,7 @@ using DevExpress.Persistent.AuditTrail;
 using TrialLicensing;
 using XPVisiteMediche.Module;
 using XPVisiteMediche.Win;
+using Xunit;
 
 namespace XPVisiteMediche.Tests
 {
@@ -79,5 +80,30 @@ namespace XPVisiteMediche.Tests
         {
             view.Frame.GetController<ModificationsController>().SaveAction.DoExecute();
         }
+    }
+
+    /// <summary>
+    /// A test class on the shared application, behind the licence check and logged on again as the
+    /// seeded Admin of the seeded company before each test (other tests change the session's state),
+    /// with the helpers that run a frame's actions as the toolbar and the popup's OK do.
+    /// </summary>
+    public abstract class LoggedOnTests : IClassFixture<AppFixture>
+    {
+        protected readonly AppFixture app;
+        protected readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        protected LoggedOnTests(AppFixture app)
+        {
+            this.app = app;
+            LicenseManager2.WriteActivated(true);
+            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
+        }
+
+        protected static T Action<T>(Frame frame, string id) where T : ActionBase
+        {
+            return frame.Controllers.SelectMany(c => c.Actions).OfType<T>().First(a => a.Id == id);
+        }
+
+        protected static void Accept(Window popup) { popup.GetController<DialogController>().AcceptAction.DoExecute(); }
     }
 }

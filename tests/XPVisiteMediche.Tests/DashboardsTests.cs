@@ -14,17 +14,13 @@ using ListView = DevExpress.ExpressApp.ListView;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>The documents search dashboard: the record-type choice, the turbo and the similar search over the index, Reset.</summary>
-    public class DashboardsTests : IClassFixture<AppFixture>
+    public class DashboardsTests : LoggedOnTests
     {
-        readonly AppFixture app;
         readonly string folder = Path.Combine(Path.GetTempPath(), "dash" + Guid.NewGuid().ToString("N"));
         static int protocollo = 7000;
 
-        public DashboardsTests(AppFixture app)
+        public DashboardsTests(AppFixture app) : base(app)
         {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
             Directory.CreateDirectory(folder);
             Directory.CreateDirectory(CALHelperClass.CALMyTMPPAth);
         }

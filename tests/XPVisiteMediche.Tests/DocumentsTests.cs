@@ -19,17 +19,13 @@ using View = DevExpress.ExpressApp.View;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>The document archive: documents and their files, index and search, folders, scanner.</summary>
-    public class DocumentsTests : IClassFixture<AppFixture>
+    public class DocumentsTests : LoggedOnTests
     {
-        readonly AppFixture app;
         readonly string folder = Path.Combine(Path.GetTempPath(), "docs" + Guid.NewGuid().ToString("N"));
         static int protocollo = 9000;
 
-        public DocumentsTests(AppFixture app)
+        public DocumentsTests(AppFixture app) : base(app)
         {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
             Directory.CreateDirectory(folder);
             CALHelperClass.CALMyINIPath = folder + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(CALHelperClass.CALMyTMPPAth);

@@ -27,18 +27,14 @@ namespace XPVisiteMediche.Tests
     /// The e-mail jobs against the local mail servers of stubs/mailserver/start.sh (POP3 127.0.0.1:2110,
     /// SMTP 127.0.0.1:2525, user test/test), started here when they are not running.
     /// </summary>
-    public partial class EmailTests : IClassFixture<AppFixture>
+    public partial class EmailTests : LoggedOnTests
     {
         const string Maildir = "/tmp/xpvm-mail/Maildir";
         static readonly Lazy<bool> servers = new Lazy<bool>(StartServers);
-        readonly AppFixture app;
 
-        public EmailTests(AppFixture app)
+        public EmailTests(AppFixture app) : base(app)
         {
-            LicenseManager2.WriteActivated(true);
-            this.app = app;
             Assert.True(servers.Value);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
             Directory.CreateDirectory(CALUtilities.CALHelperClass.CALMyTMPPAth);
         }
 

@@ -14,17 +14,10 @@ using ListView = DevExpress.ExpressApp.ListView;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>The list views' Excel import wizard.</summary>
-    public class ImportWizTests : IClassFixture<AppFixture>
+    public class ImportWizTests : LoggedOnTests
     {
-        readonly AppFixture app;
-        readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public ImportWizTests(AppFixture app)
-        {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
-        }
+        public ImportWizTests(AppFixture app) : base(app) { }
 
         [Fact]
         public void RowsOfTheExcelFileBecomeObjectsOfTheList()

@@ -16,17 +16,10 @@ using Xunit;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>Workers, courses, the critical points and the global settings screen, through their controllers.</summary>
-    public class PeopleTests : IClassFixture<AppFixture>
+    public class PeopleTests : LoggedOnTests
     {
-        readonly AppFixture app;
-        readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public PeopleTests(AppFixture app)
-        {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
-        }
+        public PeopleTests(AppFixture app) : base(app) { }
 
         /// <summary>Shows the object in its own window as a detail view (or the class's list view) and returns the window.</summary>
         Window Show(IObjectSpace space, object obj)
@@ -36,12 +29,6 @@ namespace XPVisiteMediche.Tests
             return app.App.ShowViewStrategy.Windows.Last();
         }
 
-        static T Action<T>(Frame frame, string id) where T : ActionBase
-        {
-            return frame.Controllers.SelectMany(c => c.Actions).OfType<T>().First(a => a.Id == id);
-        }
-
-        static void Accept(Window popup) { popup.GetController<DialogController>().AcceptAction.DoExecute(); }
 
         int workers;
         Lavoratore Worker(IObjectSpace space)

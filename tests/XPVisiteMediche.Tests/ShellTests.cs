@@ -11,17 +11,10 @@ using Xunit;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>The main window's shared controllers: filters, import from groups, password window, captions, editors, refresh.</summary>
-    public class ShellTests : IClassFixture<AppFixture>
+    public class ShellTests : LoggedOnTests
     {
-        readonly AppFixture app;
-        readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public ShellTests(AppFixture app)
-        {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
-        }
+        public ShellTests(AppFixture app) : base(app) { }
 
         Window Show(View view)
         {
@@ -30,11 +23,6 @@ namespace XPVisiteMediche.Tests
         }
 
         Window ShowList(Type type) { return Show(app.App.CreateListView(app.App.CreateObjectSpace(), type, true)); }
-
-        static T Action<T>(Frame frame, string id) where T : ActionBase
-        {
-            return frame.Controllers.SelectMany(c => c.Actions).OfType<T>().First(a => a.Id == id);
-        }
 
         int count;
 

@@ -20,17 +20,10 @@ using Xunit;
 namespace XPVisiteMediche.Tests
 {
     /// <summary>Standard hours, shifts, the schedulers, productivity and budget, through their controllers.</summary>
-    public class TimesheetsTests : IClassFixture<AppFixture>
+    public class TimesheetsTests : LoggedOnTests
     {
-        readonly AppFixture app;
-        readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public TimesheetsTests(AppFixture app)
-        {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
-            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
-        }
+        public TimesheetsTests(AppFixture app) : base(app) { }
 
         /// <summary>The class's list view in its own window, shown with the given list editor (null: the default one).</summary>
         ListView Show(Type type, Type editorType = null)
@@ -44,12 +37,10 @@ namespace XPVisiteMediche.Tests
             return view;
         }
 
-        static T Action<T>(Frame frame, string id) where T : ActionBase
+        new static T Action<T>(Frame frame, string id) where T : ActionBase
         {
             return frame.Controllers.Where(c => c.Active).SelectMany(c => c.Actions).OfType<T>().First(a => a.Id == id);
         }
-
-        static void Accept(Window popup) { popup.GetController<DialogController>().AcceptAction.DoExecute(); }
 
         /// <summary>An Excel workbook file whose second sheet holds the given rows (text or numbers by column).</summary>
         static string Workbook(params object[][] rows)
