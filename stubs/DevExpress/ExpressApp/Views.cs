@@ -117,9 +117,12 @@ namespace DevExpress.ExpressApp
         void Fill(DataGridView grid)
         {
             grid.Rows.Clear();
+            // a grid control's cells show the texts its view gives (and its display-text handlers set)
+            var view = (grid as XtraGrid.GridControl)?.MainView as XtraGrid.Views.Grid.GridView;
             foreach (var obj in Objects)
             {
-                var row = grid.Rows[grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)Convert.ToString(MemberValue(obj, c.Name))).ToArray())];
+                var row = grid.Rows[grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)(view == null ? Convert.ToString(MemberValue(obj, c.Name))
+                    : view.GetColumnDisplayText(view.Columns.ColumnByFieldName(c.Name) ?? new XtraGrid.Columns.GridColumn { FieldName = c.Name }, MemberValue(obj, c.Name)))).ToArray())];
                 row.Tag = obj;
             }
         }

@@ -41,7 +41,6 @@ namespace DevExpress.Xpo
     public sealed class SizeAttribute : Attribute
     {
         public const int Unlimited = -1;
-        public const int DefaultStringMappingFieldSize = 100;
         public SizeAttribute(int size) { Size = size; }
         public int Size { get; private set; }
     }

@@ -59,7 +59,6 @@ namespace DevExpress.Xpo
         protected virtual void OnSaved() { }
         protected virtual void OnDeleting() { }
         protected virtual void OnDeleted() { }
-        protected virtual void OnLoading() { }
         protected virtual void OnLoaded() { }
         internal void DoSaving() { OnSaving(); }
         internal void DoSaved() { OnSaved(); }
@@ -118,9 +117,6 @@ namespace DevExpress.Xpo
 
         protected T GetDelayedPropertyValue<T>(string propertyName) { return GetPropertyValue<T>(propertyName); }
         protected bool SetDelayedPropertyValue<T>(string propertyName, T newValue) { return SetPropertyValue(propertyName, (object)newValue); }
-
-        public object GetMemberValue(string propertyName) { return ClassInfo.GetMember(propertyName).GetValue(this); }
-        public void SetMemberValue(string propertyName, object newValue) { ClassInfo.GetMember(propertyName).SetValue(this, newValue); }
 
         public object Evaluate(CriteriaOperator expression) { return Evaluation.Evaluate(this, expression, Session); }
         public object Evaluate(string expression) { return Evaluate(CriteriaOperator.Parse(expression)); }
@@ -200,7 +196,6 @@ namespace DevExpress.Xpo
             foreach (var c in collections.Values) c.ResetLoaded();
         }
 
-        internal void ClearPropertyValues() { values.Clear(); }
     }
 
     public abstract class XPBaseObject : PersistentBase

@@ -67,8 +67,6 @@ namespace DevExpress.Xpo
 
         public object GetKeyValue(object theObject) { var pb = (PersistentBase)theObject; return pb.ClassInfo.KeyProperty.GetValue(pb); }
         public bool IsNewObject(object theObject) { var pb = theObject as PersistentBase; return pb != null && pb.IsObjectNew; }
-        public bool IsObjectToSave(object theObject) { return toSave.Contains(theObject as PersistentBase); }
-        public bool IsObjectToDelete(object theObject) { return toDelete.Contains(theObject as PersistentBase); }
         public bool IsObjectMarkedDeleted(object theObject) { var pb = theObject as PersistentBase; return pb != null && pb.IsDeleted; }
         public ICollection GetObjectsToSave() { return toSave.ToList(); }
         public ICollection GetObjectsToDelete() { return toDelete.ToList(); }
@@ -409,7 +407,6 @@ namespace DevExpress.Xpo
         internal override bool TracksChanges { get { return true; } }
 
         public virtual void CommitChanges() { CommitTransaction(); }
-        public void RollbackChanges() { RollbackTransaction(); }
     }
 
     /// <summary>A unit of work over a parent session: works on copies of the parent's objects and commits into the parent.</summary>

@@ -87,7 +87,6 @@ namespace DevExpress.Xpo
         public event XPCollectionChangedEventHandler CollectionChanged;
 
         public Session Session { get { return session; } }
-        public XPClassInfo ObjectClassInfo { get { return classInfo; } }
         internal XPMemberInfo OwnerMember { get { return ownerMember; } }
         public bool IsLoaded { get { return loaded; } }
         public bool LoadingEnabled { get; set; }
@@ -389,7 +388,6 @@ namespace DevExpress.Xpo
     {
         readonly XPCollection collection;
         public XPServerCollectionSource(Session session, Type objectType) { collection = new XPCollection(session, objectType); }
-        public CriteriaOperator FixedFilterCriteria { get { return collection.Criteria; } set { collection.Criteria = value; } }
         public bool ContainsListCollection { get { return false; } }
         public IList GetList() { return collection; }
     }

@@ -31,7 +31,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         /// <summary>The text the grid shows for the value in the column.</summary>
-        public string GetColumnDisplayText(GridColumn column, object value)
+        internal string GetColumnDisplayText(GridColumn column, object value)
         {
             var e = new CustomColumnDisplayTextEventArgs(column, value);
             CustomColumnDisplayText?.Invoke(this, e);

@@ -220,7 +220,12 @@ namespace DevExpress.XtraPivotGrid
             var data = Fields.GetFieldsByArea(PivotArea.DataArea);
             object[] row = rowIndex < rowValues.Count ? rowValues[rowIndex] : null;
             PivotGridField dataField = data.Count == 0 ? null : data[Math.Min(columnIndex, data.Count - 1)];
-            return CellArgs(dataField, row, null);
+            var c = CellArgs(dataField, row, null);
+            if (dataField == null || dataField.SummaryType != DevExpress.Data.PivotGrid.PivotSummaryType.Custom) return c;
+            // a custom summary's value is the one its handlers give
+            var e = new PivotGridCustomSummaryEventArgs(c, c.Value);
+            CustomSummary?.Invoke(this, e);
+            return new PivotCellEventArgsBase(c.DataField, c.RowField, c.ColumnField, c.CreateDrillDownDataSource().Rows(), e.CustomValue, c.RowValueType, c.ColumnValueType);
         }
 
         PivotCellEventArgsBase CellArgs(PivotGridField dataField, object[] rowValues, object[] columnValues)
@@ -240,16 +245,6 @@ namespace DevExpress.XtraPivotGrid
             if (values == null) return true;
             for (int i = 0; i < values.Length; i++) if (!Equals(fields[i].GetValue(row), values[i])) return false;
             return true;
-        }
-
-        /// <summary>A cell's value: the sum of the data field over the matching rows (null: all), or its custom summary.</summary>
-        public object GetCellValue(PivotGridField dataField, object[] rowValues, object[] columnValues)
-        {
-            var c = CellArgs(dataField, rowValues, columnValues);
-            if (dataField.SummaryType != DevExpress.Data.PivotGrid.PivotSummaryType.Custom) return c.Value;
-            var e = new PivotGridCustomSummaryEventArgs(c, c.Value);
-            CustomSummary?.Invoke(this, e);
-            return e.CustomValue;
         }
 
         class ValuesComparer : IEqualityComparer<object[]>

@@ -263,7 +263,6 @@ namespace DevExpress.XtraScheduler
         public Resource SelectedResource { get; set; }
         /// <summary>The first day shown; the visible interval is that many days as the active view shows.</summary>
         public DateTime Start { get { return start; } set { if (start == value) return; start = value; VisibleIntervalChanged?.Invoke(this, EventArgs.Empty); } }
-        public TimeInterval VisibleInterval { get { return new TimeInterval(start.Date, start.Date.AddDays(activeViewType == SchedulerViewType.Day ? 1 : activeViewType == SchedulerViewType.Agenda ? AgendaView.DayCount : 7)); } }
         public SchedulerViewType ActiveViewType { get { return activeViewType; } set { if (activeViewType == value) return; activeViewType = value; ActiveViewChanged?.Invoke(this, EventArgs.Empty); VisibleIntervalChanged?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler ActiveViewChanged;
         public event EventHandler VisibleIntervalChanged;

@@ -24,7 +24,6 @@ namespace DevExpress.Persistent.AuditTrail
             types[type] = members;
         }
 
-        public IEnumerable<string> GetMembers(Type type) { return types.TryGetValue(type, out string[] m) ? m : Enumerable.Empty<string>(); }
         public bool IsAudited(Type type, string member)
         {
             return types.TryGetValue(type, out string[] m) && (m.Length == 0 || m.Contains(member));

@@ -15,7 +15,6 @@ namespace DevExpress.Xpo.Metadata
 
         public XPClassInfo GetClassInfo(Type classType) { return Info(classType); }
         public XPClassInfo GetClassInfo(object theObject) { return Info(theObject.GetType()); }
-        public XPClassInfo QueryClassInfo(Type classType) { return typeof(PersistentBase).IsAssignableFrom(classType) ? Info(classType) : null; }
 
         public XPClassInfo[] GetDataStoreSchema(params Assembly[] assemblies)
         {
@@ -115,7 +114,6 @@ namespace DevExpress.Xpo.Metadata
         public XPMemberInfo KeyProperty { get; private set; }
         public IEnumerable<XPMemberInfo> Members { get { return ordered; } }
         public IEnumerable<XPMemberInfo> PersistentProperties { get { return ordered.Where(m => m.IsPersistent); } }
-        public IEnumerable<XPMemberInfo> CollectionProperties { get { return ordered.Where(m => m.IsAssociationList); } }
         internal Type RootType { get; private set; }
         internal string TableName { get { return RootType.Name; } }
         internal XPClassInfo Root { get { return XPDictionary.Info(RootType); } }
@@ -132,8 +130,6 @@ namespace DevExpress.Xpo.Metadata
             if (m == null) throw new Exceptions.InvalidPropertyPathException("The '" + ClassType.FullName + "' class has no member '" + memberName + "'");
             return m;
         }
-
-        public bool IsAssignableTo(XPClassInfo other) { return other.ClassType.IsAssignableFrom(ClassType); }
 
         public override string ToString() { return FullName; }
     }
@@ -193,7 +189,6 @@ namespace DevExpress.Xpo.Metadata
         public bool IsPersistent { get; private set; }
         public bool IsAggregated { get; private set; }
         public bool IsAssociationList { get; private set; }
-        public bool IsCollection { get { return IsAssociationList; } }
         public bool IsAliased { get { return AliasExpression != null; } }
         public string AliasExpression { get; private set; }
         public string AssociationName { get; private set; }
