@@ -291,8 +291,14 @@ namespace XPVisiteMediche.Tests
                 payment = Payment(space, new DateTime(2026, 7, 1), null);
                 space.CommitChanges();
             }
-            ListView list = OpenList(typeof(MovimentoIncassoPagamento), payment);
-            list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            ListView list = app.Navigate("MovimentoIncassoPagamento_ListView");
+            SimpleAction open = list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction;
+            int windows = app.App.ShowViewStrategy.Windows.Count;
+            list.CurrentObject = null;
+            open.DoExecute();
+            Assert.Equal(windows, app.App.ShowViewStrategy.Windows.Count);
+            list.CurrentObject = list.ObjectSpace.GetObject(payment);
+            open.DoExecute();
             var opened = (MovimentoPrimaNota)LastWindowView.CurrentObject;
             Assert.Equal(payment.MovimentoPrimaNota.Oid, opened.Oid);
         }

@@ -55,18 +55,19 @@ namespace XPVisiteMediche.Tests
             return window.LogonError;
         }
 
-        /// <summary>Runs the main window's navigation item that opens the given view; the view shown.</summary>
-        public ListView Navigate(string viewId)
+        /// <summary>Runs the main window's navigation item that opens the given view; the view of the window it opened.</summary>
+        public ListView Navigate(string viewId) { return (ListView)NavigateTo(viewId); }
+        public View NavigateTo(string viewId)
         {
             var navigation = MainWindow.GetController<ShowNavigationItemController>();
             navigation.ShowNavigationItemAction.DoExecute(navigation.AllItems.First(i => i.Id == viewId));
-            return (ListView)MainWindow.View;
+            return App.ShowViewStrategy.Windows.Last().View;
         }
 
         /// <summary>The list view's New: the detail view it opens.</summary>
         public DetailView New(ListView listView)
         {
-            SingleChoiceAction action = MainWindow.GetController<NewObjectViewController>().NewObjectAction;
+            SingleChoiceAction action = listView.Frame.GetController<NewObjectViewController>().NewObjectAction;
             action.DoExecute(action.Items[0]);
             return (DetailView)App.ShowViewStrategy.Windows.Last().View;
         }

@@ -46,9 +46,7 @@ namespace XPVisiteMediche.Tests
         /// <summary>The dashboard opened from the main window's navigation.</summary>
         DashboardView Open()
         {
-            var navigation = app.MainWindow.GetController<ShowNavigationItemController>();
-            navigation.ShowNavigationItemAction.DoExecute(navigation.AllItems.First(i => i.Id == "DocumentiDashboard"));
-            return (DashboardView)app.MainWindow.View;
+            return (DashboardView)app.NavigateTo("DocumentiDashboard");
         }
 
         static View Item(DashboardView dashboard, string viewId)
@@ -65,7 +63,7 @@ namespace XPVisiteMediche.Tests
 
         void Run(string actionId)
         {
-            ((SimpleAction)app.MainWindow.GetController<DocumentiDashboardActionController>().Actions.Single(a => a.Id == actionId)).DoExecute();
+            ((SimpleAction)app.App.ShowViewStrategy.Windows.Last(w => w.View is DashboardView).GetController<DocumentiDashboardActionController>().Actions.Single(a => a.Id == actionId)).DoExecute();
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace XPVisiteMediche.Tests
                 login = server.Oid;
             }
             ListView list = app.Navigate("RicezioneEmail_ListView");
-            var controller = app.MainWindow.GetController<RicezioneEmailConnectServerController>();
+            var controller = list.Frame.GetController<RicezioneEmailConnectServerController>();
             Window popup = Act<PopupWindowShowAction>(controller, "ConnectServerAction").ShowPopupWindow();
             popup.View.CurrentObject = ((ListView)popup.View).Objects.Cast<EmailLoginServer>().Single(s => s.Oid == login);
             popup.GetController<DialogController>().AcceptAction.DoExecute();
@@ -107,7 +107,7 @@ namespace XPVisiteMediche.Tests
             Assert.Contains("<mittente@prova.it>", row.Mittente);
 
             list.CurrentObject = row;
-            var controller = app.MainWindow.GetController<RicezioneEmailConnectServerController>();
+            var controller = list.Frame.GetController<RicezioneEmailConnectServerController>();
             SingleChoiceAction save = Act<SingleChoiceAction>(controller, "SalvaEmaileCancellaAction");
             Assert.True(save.DoExecute(save.Items.Single(i => i.Id == "Status_Normal")));
 
@@ -131,7 +131,7 @@ namespace XPVisiteMediche.Tests
             Deliver("Solo archivio " + token, "nota.txt");
             ListView list = Connect("test");
             list.CurrentObject = Row(list, "Solo archivio " + token);
-            Assert.True(Act<SimpleAction>(app.MainWindow.GetController<RicezioneEmailConnectServerController>(), "SalvaEmailInArchivioAction").DoExecute());
+            Assert.True(Act<SimpleAction>(list.Frame.GetController<RicezioneEmailConnectServerController>(), "SalvaEmailInArchivioAction").DoExecute());
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
                 var archived = space.FindObject<ArchivioEmail>(new BinaryOperator("Oggetto", "Solo archivio " + token));
@@ -150,7 +150,7 @@ namespace XPVisiteMediche.Tests
             Deliver(subject, "nota.txt");
             ListView list = Connect("test");
             list.CurrentObject = Row(list, subject);
-            Act<SimpleAction>(app.MainWindow.GetController<RicezioneEmailConnectServerController>(), "SalvaEmailInArchivioAction").DoExecute();
+            Act<SimpleAction>(list.Frame.GetController<RicezioneEmailConnectServerController>(), "SalvaEmailInArchivioAction").DoExecute();
 
             IObjectSpace space = app.App.CreateObjectSpace();
             var archived = space.FindObject<ArchivioEmail>(new BinaryOperator("Oggetto", subject));
@@ -172,7 +172,7 @@ namespace XPVisiteMediche.Tests
             Deliver(subject, "nota.txt");
             ListView list = Connect("test");
             list.CurrentObject = Row(list, subject);
-            Assert.True(Act<SimpleAction>(app.MainWindow.GetController<RicezioneEmailConnectServerController>(), "MostraDatiMittente").DoExecute());
+            Assert.True(Act<SimpleAction>(list.Frame.GetController<RicezioneEmailConnectServerController>(), "MostraDatiMittente").DoExecute());
             Form box = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Dati mittente");
             Assert.Contains("mittente@prova.it", box.Controls[0].Text);
             box.Close();
@@ -196,10 +196,10 @@ namespace XPVisiteMediche.Tests
             Deliver(subject, "nota.txt");
             ListView list = Connect("test");
             list.CurrentObject = Row(list, subject);
-            Assert.True(Act<SimpleAction>(app.MainWindow.GetController<RicezioneEmailConnectServerController>(), "CancellaEmailDaServerAction").DoExecute());
+            Assert.True(Act<SimpleAction>(list.Frame.GetController<RicezioneEmailConnectServerController>(), "CancellaEmailDaServerAction").DoExecute());
             Assert.False(OnServer(subject));
             Assert.Null(Row(list, subject));
-            app.Navigate("RicezioneEmail_ListView");
+            list.Close();
             using (IObjectSpace space = app.App.CreateObjectSpace())
                 Assert.Null(space.FindObject<RicezioneEmail>(new BinaryOperator("Oggetto", subject)));
         }
@@ -209,11 +209,13 @@ namespace XPVisiteMediche.Tests
         {
             string subject = "Riapri " + Guid.NewGuid().ToString("N");
             Deliver(subject, "nota.txt");
-            Connect("test");
-            ListView list = app.Navigate("RicezioneEmail_ListView");
+            ListView list = Connect("test");
             list.CurrentObject = Row(list, subject);
+            SimpleAction open = list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction;
+            open.DoExecute();
+            app.App.ShowViewStrategy.Windows.Last().Close();
             int windows = app.App.ShowViewStrategy.Windows.Count;
-            app.MainWindow.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            open.DoExecute();
             Assert.Equal(windows + 1, app.App.ShowViewStrategy.Windows.Count);
         }
 
@@ -223,7 +225,7 @@ namespace XPVisiteMediche.Tests
             string subject = "Inoltro " + Guid.NewGuid().ToString("N");
             Deliver(subject, "allegato.txt");
             ListView list = Connect("test");
-            var controller = app.MainWindow.GetController<RicezioneEmailInoltraEmailController>();
+            var controller = list.Frame.GetController<RicezioneEmailInoltraEmailController>();
 
             list.CurrentObject = Row(list, subject);
             Assert.True(Act<SimpleAction>(controller, "a6abce4e-e38b-4b8b-a563-0ddf0bde7c23").DoExecute());
@@ -248,7 +250,7 @@ namespace XPVisiteMediche.Tests
             row.Oggetto = "Riunione"; row.Mittente = "mittente@prova.it";
             list.ObjectSpace.CommitChanges();
             list.CurrentObject = row;
-            var controller = app.MainWindow.GetController<RicezioneEmailCreaAppuntamentoViewController2>();
+            var controller = list.Frame.GetController<RicezioneEmailCreaAppuntamentoViewController2>();
             Assert.True(Act<SimpleAction>(controller, "e6a65af4-138a-461b-bdce-de20d5a9eaae").DoExecute());
             var appointment = (Appuntamenti)LastWindowView.CurrentObject;
             Assert.Equal(("Riunione", DateTime.Today, true), (appointment.Subject, appointment.StartOn, appointment.AllDay));
@@ -262,7 +264,7 @@ namespace XPVisiteMediche.Tests
             Deliver(subject, "nota.txt");
             ListView list = Connect("test");
             list.CurrentObject = Row(list, subject);
-            app.MainWindow.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
             Window window = app.App.ShowViewStrategy.Windows.Last();
             Assert.Equal(subject, ((RicezioneEmail)window.View.CurrentObject).msg.Subject);
 

@@ -46,7 +46,7 @@ namespace XPVisiteMediche.Tests
                 wizard.AcceptButton.PerformClick();
             };
             timer.Start();
-            Assert.True(app.MainWindow.GetController<ImportWizViewController>().Actions.OfType<SimpleAction>().Single(a => a.Id == "ImportWizard").DoExecute());
+            Assert.True(list.Frame.GetController<ImportWizViewController>().Actions.OfType<SimpleAction>().Single(a => a.Id == "ImportWizard").DoExecute());
             timer.Dispose();
             Reparto[] imported = list.Objects.Cast<Reparto>().Where(r => r.Nome != null && r.Nome.EndsWith(tag)).OrderBy(r => r.Nome).ToArray();
             Assert.Equal(new[] { "Cucina " + tag, "Sala " + tag }, imported.Select(r => r.Nome));

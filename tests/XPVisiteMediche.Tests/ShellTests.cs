@@ -154,6 +154,13 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void NewIsOfferedAgainOnAListOpenedFromTheNavigationAfterTheCompanies()
+        {
+            Assert.False(app.Navigate("Aziende_ListView").Frame.GetController<NewObjectViewController>().NewObjectAction.Active);
+            Assert.True(app.Navigate("GruppoAziende_ListView").Frame.GetController<NewObjectViewController>().NewObjectAction.Active);
+        }
+
+        [Fact]
         public void NewIsAllowedOnCompanyRecordsOnlyWithACurrentCompanyAndOnCompaniesOnlyWithout()
         {
             Guid company = MyGlobalValues.CodiceAzienda.Value;
@@ -169,11 +176,11 @@ namespace XPVisiteMediche.Tests
             finally { MyGlobalValues.CodiceAzienda.Value = company; }
         }
             [Fact]
-        public void TheMainWindowShowsTheViewInItsCaptionAndHintAndTheCompanyInTheStatusBar()
+        public void AViewsWindowShowsTheViewInItsCaptionAndHintAndTheCompanyInTheStatusBar()
         {
             ListView list = app.Navigate("GruppoAziende_ListView");
+            Assert.Equal(list.Caption + " - " + app.App.ApplicationName, ((System.Windows.Forms.Form)list.Frame.Template).Text);
             var form = (System.Windows.Forms.Form)app.MainWindow.Template;
-            Assert.Equal(list.Caption + " - " + app.App.ApplicationName, form.Text);
             var hint = list.Control.Controls.OfType<DevExpress.Utils.Frames.ApplicationCaption>().Single();
             Assert.Equal(list.Caption + " - " + MyGlobalValues.CodiceAziendaDescriz.Value, hint.Text);
             var status = form.Controls.OfType<System.Windows.Forms.StatusStrip>().Single().Items.Cast<System.Windows.Forms.ToolStripItem>().Select(i => i.Text);

@@ -63,7 +63,7 @@ namespace XPVisiteMediche.Tests
             }
             ListView list = app.Navigate("NumeriTelefonici_ListView");
             list.CurrentObject = list.Objects.Cast<NumeriTelefonici>().First(n => n.NumeroTelefonico == "393331234567");
-            Run(app.MainWindow, "InvioSMSDaNumeroTelefonico");
+            Run(list.Frame, "InvioSMSDaNumeroTelefonico");
             DetailView screen = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
             InvioSMS sms = (InvioSMS)screen.CurrentObject;
             Assert.Equal("393331234567", sms.NumeroDestinatario);

@@ -106,7 +106,8 @@ namespace DevExpress.ExpressApp
         public string LogonError { get; set; }
         internal void SetTemplate(IFrameTemplate template) { Template = template; }
         public event EventHandler Closed;
-        public void Close() { Closed?.Invoke(this, EventArgs.Empty); (Template as System.Windows.Forms.Form)?.Close(); }
+        /// <summary>Closes the window's form; the window, its controllers and its view are done with.</summary>
+        public void Close() { Closed?.Invoke(this, EventArgs.Empty); Dispose(); (Template as System.Windows.Forms.Form)?.Close(); }
         protected override void OnViewShown() { (Template as IViewHolder)?.ShowView(View); }
     }
 
@@ -226,6 +227,8 @@ namespace DevExpress.ExpressApp
         public ShowViewStrategyBase(XafApplication application) { this.application = application; }
         /// <summary>The windows opened by ShowView, newest last.</summary>
         public List<Window> Windows { get; } = new List<Window>();
+        /// <summary>The model's UI type is tabbed MDI.</summary>
+        internal bool IsMdi { get { return (application.Model?.Options as Model.IModelOptionsWin)?.UIType == Model.UIType.TabbedMDI; } }
 
         public void ShowView(ShowViewParameters parameters, ShowViewSource source)
         {
@@ -233,11 +236,14 @@ namespace DevExpress.ExpressApp
             if (view == null) return;
             bool inPlace = parameters.TargetWindow == TargetWindow.Current || (parameters.TargetWindow == TargetWindow.Default && view is ListView && view.IsRoot);
             Frame target = inPlace ? (source?.SourceFrame ?? application.MainWindow) : null;
+            // tabbed MDI: the main window keeps the navigation and each of its views gets a window of its own, owned by the main window
+            if (target == application.MainWindow && IsMdi) target = null;
             if (target == null)
             {
                 var window = application.CreateWindow(parameters.TargetWindow == TargetWindow.NewModalWindow ? TemplateContext.PopupWindow : TemplateContext.View, parameters.Controllers, false);
                 Windows.Add(window);
                 (application as Win.WinApplication)?.CreateTemplate(window);
+                if (IsMdi && window.Context == TemplateContext.View && window.Template is System.Windows.Forms.Form form) form.Owner = application.MainWindow?.Template as System.Windows.Forms.Form;
                 target = window;
             }
             target.SetView(view, source?.SourceFrame);

@@ -1,7 +1,7 @@
 // Stand-in for the application framework's reading of a module's model differences (the
 // "Model.DesignedDiffs.xafml" resource of a module's assembly, named after the module's namespace).
-// A stand-in limited to the nodes the program's differences use: list views (with their columns),
-// dashboard views (with their dashboard items) and navigation items. An element with an Id is the
+// A stand-in limited to the nodes the program's differences use: the options, list views (with their
+// columns), dashboard views (with their dashboard items) and navigation items. An element with an Id is the
 // child of that Id (added when new); one without is the child node of that name; attributes set the
 // node's values, ViewId and ClassName naming a view and a business class of the model.
 using System;

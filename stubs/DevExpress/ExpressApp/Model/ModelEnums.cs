@@ -36,7 +36,7 @@ namespace DevExpress.ExpressApp.Model
     public enum GroupInterval { }
     public enum NavigationStyle { NavBar }
     public enum RootGroupsStyle { }
-    public enum UIType { SingleWindowSDI }
+    public enum UIType { SingleWindowSDI, TabbedMDI }
     public enum NewWindowTarget { Default }
     public enum ViewsOrder { ListViewAndDetailView }
 }

@@ -24,7 +24,7 @@ namespace DevExpress.ExpressApp.Model
     public interface IModelApplicationCreatableItems : IModelNode { IModelCreatableItems CreatableItems { get; } }
     public interface IModelApplicationNavigationItems : IModelNode { IModelRootNavigationItems NavigationItems { get; } }
     public interface IModelOptions : IModelNode { }
-    public interface IModelOptionsWin : IModelNode { }
+    public interface IModelOptionsWin : IModelNode { UIType UIType { get; set; } }
     public interface IModelOptionsPrintingSettings : IModelNode { }
     public interface IModelOptionsTabbedMdiLayout : IModelNode { }
     public interface IModelOptionsSchedulerModule : IModelNode { }

@@ -43,6 +43,7 @@ namespace DevExpress.ExpressApp.Win
         {
             var window = base.ShowStartupWindow();
             CreateTemplate(window);
+            window.GetController<WindowTemplateController>()?.UpdateWindowStatusMessages();
             var navigation = window.GetController<ShowNavigationItemController>();
             var first = navigation?.AllItems.FirstOrDefault(i => i.Data is IModelNavigationItem n && n.View != null);
             if (first != null) navigation.ShowNavigationItemAction.DoExecute(first);
