@@ -216,6 +216,17 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void AWorkersRolesAndMandatoryCoursesListsHideDelete()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var nested = ((DetailView)Show(space, Worker(space)).View).GetItems<DevExpress.ExpressApp.Editors.ListPropertyEditor>().ToList();
+            bool Delete(string member) => nested.Single(p => p.PropertyName == member).Frame.GetController<DeleteObjectsViewController>().DeleteAction.Active;
+            Assert.False(Delete("EmployeeRoles"));
+            Assert.False(Delete("CorsiObbligatoriDeiLavoratori"));
+            Assert.True(Delete("Documenti"));
+        }
+
+        [Fact]
         public void TheCertificateSavedForAnAttendeeBecomesTheCoursesCertificate()
         {
             IObjectSpace space = app.App.CreateObjectSpace();

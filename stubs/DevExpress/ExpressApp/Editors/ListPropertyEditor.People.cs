@@ -1,8 +1,9 @@
 // Stand-in for the application framework's nested lists (DevExpress.ExpressApp.Editors.ListPropertyEditor,
 // DevExpress.ExpressApp.NestedFrame, the master collection of PropertyCollectionSource) and the link/unlink
 // of their objects (DevExpress.ExpressApp.SystemModule.LinkUnlinkController). A stand-in: a detail view's
-// collection member is shown as a nested list view in a nested frame with its own controllers; Link adds
-// the objects chosen in a popup list to the master's collection, Unlink removes the selected ones.
+// collection member is shown as a nested list view "<Master>_<Member>_ListView" (the element class's columns)
+// of the master's collection, in a nested frame with its own controllers;
+// Link adds the objects chosen in a popup list to the master's collection, Unlink removes the selected ones.
 using System;
 using System.Collections;
 using System.Linq;
@@ -67,7 +68,7 @@ namespace DevExpress.ExpressApp.Editors
         {
             Type type = ElementType;
             var source = new PropertyCollectionSource(((ObjectView)View).ObjectSpace, type, View.CurrentObject, PropertyName);
-            ListView = View.Application.CreateListView(View.Application.FindListViewId(type), source, false);
+            ListView = new ListView(View.Application, (IModelListView)View.Application.FindModelView(View.Application.FindListViewId(type)), View.ObjectTypeInfo.Name + "_" + PropertyName + "_ListView", source, false);
             Frame = new NestedFrame(View.Application, TemplateContext.NestedFrame, this);
             Frame.RegisterControllers(View.Application.CreateControllers());
             ControlCreated?.Invoke(this, EventArgs.Empty);
