@@ -264,17 +264,40 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(new System.Drawing.Size(40, 30), viewer.Axcontrol.Image.Size);
         }
 
-        /// <summary>The list of the document's files, nested in its detail view.</summary>
-        static ListView Files(DetailView document)
+        /// <summary>The object's detail view in a window of its own.</summary>
+        DetailView Show(IObjectSpace space, object obj)
         {
-            return document.GetItems<ListPropertyEditor>().Single(p => p.PropertyName == "FileLista").ListView;
+            var detail = app.App.CreateDetailView(space, obj);
+            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(detail) { TargetWindow = TargetWindow.NewWindow }, null);
+            return detail;
+        }
+
+        /// <summary>The list of the member's objects, nested in the detail view.</summary>
+        static ListView Nested(DetailView view, string member)
+        {
+            return view.GetItems<ListPropertyEditor>().Single(p => p.PropertyName == member).ListView;
+        }
+
+        [Fact]
+        public void NewDocumentInAWorkersDocumentsListBelongsToTheWorkerOnceSaved()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = space.CreateObject<Lavoratore>();
+            worker.NomeLavoratore = worker.UserName = "Lavoratore " + ++protocollo;
+            var action = Nested(Show(space, worker), "Documenti").Frame.GetController<NewObjectViewController>().NewObjectAction;
+            action.DoExecute(action.Items[0]);
+            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            AppFixture.SetValue(detail, "Protocollo", ++protocollo);
+            AppFixture.Save(detail);
+            using (IObjectSpace check = app.App.CreateObjectSpace())
+                Assert.Equal(worker.Oid, check.GetObjectByKey<Documenti>(((Documenti)detail.CurrentObject).Oid).Lavoratore.Oid);
         }
 
         [Fact]
         public void ScannedPageJoinsTheFilesOfTheDocument()
         {
             var detail = (DetailView)Open(NewDocument("Pratica scansionata"));
-            ListView files = Files(detail);
+            ListView files = Nested(detail, "FileLista");
             files.Frame.GetController<ScanPaginaController>().Actions.OfType<DevExpress.ExpressApp.Actions.SimpleAction>().Single(a => a.Id == "ScanPaginaAction").DoExecute();
             Assert.StartsWith("Scansione", ((FileLista)files.CurrentObject).File.FileName);
             AppFixture.Save(detail);
@@ -296,7 +319,7 @@ namespace XPVisiteMediche.Tests
                 bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
             }
             var detail = (DetailView)Open(NewDocument("Pagina sporca", file: image));
-            ListView files = Files(detail);
+            ListView files = Nested(detail, "FileLista");
             files.CurrentObject = files.Objects[0];
             files.Frame.GetController<ScanPaginaController>().Actions.OfType<DevExpress.ExpressApp.Actions.SimpleAction>().Single(a => a.Id == "ScanPDFAction1").DoExecute();
             using (IObjectSpace space = app.App.CreateObjectSpace())

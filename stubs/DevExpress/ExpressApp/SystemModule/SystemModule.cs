@@ -77,7 +77,8 @@ namespace DevExpress.ExpressApp.SystemModule
         public IObjectSpace ObjectSpace { get; }
     }
 
-    /// <summary>New: a new object of the view's class in a new object space, shown in its detail view.</summary>
+    /// <summary>New: a new object of the view's class in a new object space (a nested list's: in the list's
+    /// object space, added to its collection), shown in its detail view.</summary>
     public class NewObjectViewController : ViewController<ObjectView>
     {
         public NewObjectViewController()
@@ -86,10 +87,11 @@ namespace DevExpress.ExpressApp.SystemModule
             NewObjectAction.Execute += (s, e) =>
             {
                 Type type = e.SelectedChoiceActionItem?.Data as Type ?? View.ObjectTypeInfo.Type;
-                var space = Application.CreateObjectSpace();
+                var space = View.IsRoot ? Application.CreateObjectSpace() : View.ObjectSpace;
                 object obj = space.CreateObject(type);
+                if (!View.IsRoot) (View as ListView)?.CollectionSource.Add(obj);
                 ObjectCreated?.Invoke(this, new ObjectCreatedEventArgs(obj, space));
-                e.ShowViewParameters.CreatedView = Application.CreateDetailView(space, obj, true);
+                e.ShowViewParameters.CreatedView = Application.CreateDetailView(space, obj, View.IsRoot);
             };
         }
         public SingleChoiceAction NewObjectAction { get; }
