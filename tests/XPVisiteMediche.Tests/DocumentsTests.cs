@@ -220,6 +220,7 @@ namespace XPVisiteMediche.Tests
         public void AUserBelowTheAdministratorsSeesOnlyHisDocumentsUpToHisLevel()
         {
             Guid mine, secreted, others;
+            MacchineAttrezzature binder;
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
                 Lavoratore user = space.CreateObject<Lavoratore>();
@@ -231,16 +232,17 @@ namespace XPVisiteMediche.Tests
                 Documenti high = space.CreateObject<Documenti>(); high.Protocollo = ++protocollo; high.Owners.Add(user);
                 high.LivelloSecretazione = space.FindObject<LivelloSecretazione>(new BinaryOperator("Livello", 3));
                 Documenti other = space.CreateObject<Documenti>(); other.Protocollo = ++protocollo;
+                binder = space.CreateObject<MacchineAttrezzature>();
+                binder.Documenti.AddRange(new[] { doc, high, other });
                 space.CommitChanges();
                 mine = doc.Oid; secreted = high.Oid; others = other.Oid;
                 Assert.Null(app.Logon(user.UserName, "", "AGENZIA GENERICA"));
             }
             try
             {
-                var shown = ((ListView)ShowList(typeof(Documenti)).View).Objects.Cast<Documenti>().Select(d => d.Oid).ToList();
-                Assert.Contains(mine, shown);
-                Assert.DoesNotContain(secreted, shown);
-                Assert.DoesNotContain(others, shown);
+                IObjectSpace binderSpace = app.App.CreateObjectSpace();
+                foreach (ListView list in new[] { (ListView)ShowList(typeof(Documenti)).View, Nested(Show(binderSpace, binderSpace.GetObject(binder)), "Documenti") })
+                    Assert.Equal(new[] { mine }, list.Objects.Cast<Documenti>().Select(d => d.Oid).Where(new[] { mine, secreted, others }.Contains));
             }
             finally { Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA")); }
             var all = ((ListView)ShowList(typeof(Documenti)).View).Objects.Cast<Documenti>().Select(d => d.Oid).ToList();

@@ -2,12 +2,13 @@
 // DevExpress.ExpressApp.NestedFrame, the master collection of PropertyCollectionSource) and the link/unlink
 // of their objects (DevExpress.ExpressApp.SystemModule.LinkUnlinkController). A stand-in: a detail view's
 // collection member is shown as a nested list view "<Master>_<Member>_ListView" (the element class's columns)
-// of the master's collection, in a nested frame with its own controllers;
+// of the master's collection, less what its criteria leave out, in a nested frame with its own controllers;
 // Link adds the objects chosen in a popup list to the master's collection, Unlink removes the selected ones.
 using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
@@ -22,7 +23,8 @@ namespace DevExpress.ExpressApp
         public string MemberName { get; }
         /// <summary>The master's collection itself.</summary>
         public IList Collection { get { return MemberName == null ? null : MasterObject?.GetType().GetProperty(MemberName)?.GetValue(MasterObject) as IList; } }
-        public override IList List { get { return Collection == null ? base.List : new ArrayList(Collection.Cast<object>().ToList()); } }
+        /// <summary>The master's collection, less the objects a criterion leaves out.</summary>
+        public override IList List { get { return Collection == null ? base.List : new ArrayList(Collection.Cast<object>().Where(o => Criteria.Values.All(c => ReferenceEquals(c, null) || new ExpressionEvaluator(null, c).Fit(o))).ToList()); } }
     }
 
     /// <summary>The frame of a nested list: the view item that shows it in its master's detail view.</summary>
