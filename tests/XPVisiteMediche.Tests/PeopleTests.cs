@@ -189,7 +189,7 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void LinkingAndUnlinkingAMandatoryCourseRecomputesTheWorkersExpiry()
+        public void LinkingSavingAndUnlinkingAMandatoryCourseRecomputesTheWorkersExpiry()
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             Lavoratore worker = Worker(space);
@@ -208,6 +208,8 @@ namespace XPVisiteMediche.Tests
             popup.View.CurrentObject = ((ListView)popup.View).Objects.Cast<TipoCorso>().Single(t => t.Oid == tipo.Oid);
             Accept(popup);
             Assert.Equal(new DateTime(2031, 7, 1), worker.ScadenzaAttestato);
+            AppFixture.Save((DetailView)courses.View);
+            Assert.False(space.IsModified);
 
             courses.ListView.CurrentObject = tipo;
             Assert.True(link.UnlinkAction.DoExecute());

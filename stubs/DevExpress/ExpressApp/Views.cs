@@ -93,8 +93,9 @@ namespace DevExpress.ExpressApp
         {
             CollectionSource = collectionSource;
             if (!string.IsNullOrEmpty(model?.Criteria)) collectionSource.Criteria["Model"] = CriteriaOperator.Parse(model.Criteria);
-            collectionSource.ObjectSpace.Committed += (s, e) => Refresh();
+            collectionSource.ObjectSpace.Committed += ObjectSpace_Committed;
         }
+        void ObjectSpace_Committed(object sender, EventArgs e) { Refresh(); }
         public CollectionSourceBase CollectionSource { get; }
         public new IModelListView Model { get { return (IModelListView)base.Model; } }
         public DataGridView Grid { get { return Control as DataGridView; } }
@@ -110,6 +111,7 @@ namespace DevExpress.ExpressApp
             grid.Dock = DockStyle.Fill; grid.ReadOnly = true; grid.AllowUserToAddRows = false; grid.AutoGenerateColumns = false; grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             foreach (var c in Columns) grid.Columns.Add(c.PropertyName, c.Caption ?? c.PropertyName);
             grid.SelectionChanged += (s, e) => CurrentObject = grid.CurrentRow?.Tag;
+            grid.Disposed += (s, e) => ObjectSpace.Committed -= ObjectSpace_Committed; // its window or popup is gone
             Fill(grid);
             return grid;
         }
