@@ -189,7 +189,7 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void LinkingAndUnlinkingAMandatoryCourseRecomputesTheWorkersExpiry()
+        public void LinkingSavingAndUnlinkingAMandatoryCourseRecomputesTheWorkersExpiry()
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             Lavoratore worker = Worker(space);
@@ -208,11 +208,24 @@ namespace XPVisiteMediche.Tests
             popup.View.CurrentObject = ((ListView)popup.View).Objects.Cast<TipoCorso>().Single(t => t.Oid == tipo.Oid);
             Accept(popup);
             Assert.Equal(new DateTime(2031, 7, 1), worker.ScadenzaAttestato);
+            AppFixture.Save((DetailView)courses.View);
+            Assert.False(space.IsModified);
 
             courses.ListView.CurrentObject = tipo;
             Assert.True(link.UnlinkAction.DoExecute());
             Assert.Empty(worker.CorsiObbligatoriDeiLavoratori);
             Assert.Null(worker.ScadenzaAttestato);
+        }
+
+        [Fact]
+        public void AWorkersRolesAndMandatoryCoursesListsHideDelete()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var nested = ((DetailView)Show(space, Worker(space)).View).GetItems<DevExpress.ExpressApp.Editors.ListPropertyEditor>().ToList();
+            bool Delete(string member) => nested.Single(p => p.PropertyName == member).Frame.GetController<DeleteObjectsViewController>().DeleteAction.Active;
+            Assert.False(Delete("EmployeeRoles"));
+            Assert.False(Delete("CorsiObbligatoriDeiLavoratori"));
+            Assert.True(Delete("Documenti"));
         }
 
         [Fact]
