@@ -91,7 +91,7 @@ namespace XPVisiteMediche.Tests
             Assert.Equal("contenuto Verbale sopralluogo", File.ReadAllText(copy));
             using (IObjectSpace space = app.App.CreateObjectSpace())
                 Assert.Contains(space.GetObjectByKey<Documenti>(doc.Oid).AuditTrail.Cast<DevExpress.Persistent.BaseImpl.AuditDataItemPersistent>(),
-                    a => a.OldValue == "Creazione Documento: " + doc.Protocollo && a.NewValue == "Verbale sopralluogo" && a.OperationType == "CustomData");
+                    a => a.OldValue == "Creazione Documento: " + doc.Protocollo && a.NewValue == "Verbale sopralluogo" && a.OperationType == "CustomData" && a.UserName == "Admin");
         }
 
         [Fact]

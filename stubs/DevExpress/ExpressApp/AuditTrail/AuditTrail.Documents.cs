@@ -42,7 +42,7 @@ namespace DevExpress.Persistent.AuditTrail
             foreach (AuditDataItem item in list)
                 new AuditDataItemPersistent(session)
                 {
-                    ModifiedOn = DateTime.Now, UserName = Convert.ToString(ExpressApp.SecuritySystem.CurrentUser), OperationType = item.OperationType.ToString(),
+                    ModifiedOn = DateTime.Now, UserName = (ExpressApp.SecuritySystem.CurrentUser as ExpressApp.Security.ISecurityUser)?.UserName, OperationType = item.OperationType.ToString(),
                     OldValue = Convert.ToString(item.OldValue), NewValue = Convert.ToString(item.NewValue),
                     AuditedObjectKey = Convert.ToString(session.GetKeyValue(item.AuditObject)),
                 };
