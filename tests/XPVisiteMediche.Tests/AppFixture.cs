@@ -105,5 +105,16 @@ namespace XPVisiteMediche.Tests
         }
 
         protected static void Accept(Window popup) { popup.GetController<DialogController>().AcceptAction.DoExecute(); }
+
+        /// <summary>Closes the view and its window: the exception its form reports while closing, if any.</summary>
+        protected static Exception Close(View view)
+        {
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler report = (s, e) => error = e.Exception;
+            System.Windows.Forms.Application.ThreadException += report;
+            view.Close();
+            System.Windows.Forms.Application.ThreadException -= report;
+            return error;
+        }
     }
 }

@@ -95,6 +95,14 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void ClosingADocumentWithAnEmptyReadOnlyDateReportsNothing()
+        {
+            var detail = (DetailView)Open(NewDocument("Lettera"));
+            Assert.Null(((Documenti)detail.CurrentObject).DataSpedizioneEmail);
+            Assert.Null(Close(detail));
+        }
+
+        [Fact]
         public void ChangingTheStateOfSelectedDocumentsSavesIt()
         {
             Documenti doc = NewDocument("Contratto fornitore");

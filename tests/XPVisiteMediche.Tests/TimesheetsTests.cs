@@ -442,6 +442,16 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void ANewAppointmentWithItsReminderTimeClosesWithoutError()
+        {
+            var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");
+            action.DoExecute(action.Items[0]);
+            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            Assert.NotNull(((Appuntamenti)detail.CurrentObject).ReminderTime);
+            Assert.Null(Close(detail));
+        }
+
+        [Fact]
         public void TheAppointmentSchedulerShowsTheCurrentUserThenTheWorkersOfTheChosenDepartment()
         {
             IObjectSpace space = app.App.CreateObjectSpace();

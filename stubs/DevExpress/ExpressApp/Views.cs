@@ -255,7 +255,11 @@ namespace DevExpress.ExpressApp.Editors
         void WriteText(string text)
         {
             Type type = Nullable.GetUnderlyingType(Property.PropertyType) ?? Property.PropertyType;
-            PropertyValue = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type);
+            object value;
+            // a text the member's type cannot be made from (none for the type, or an empty date) is not written back
+            try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); }
+            catch (Exception e) when (e is InvalidCastException || e is FormatException) { return; }
+            PropertyValue = value;
         }
 
         internal void ReadValue()
