@@ -6,6 +6,7 @@ using System.Text;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.PivotGrid.Win;
 using DevExpress.ExpressApp.Scheduler.Win;
@@ -404,6 +405,29 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(new[] { day.AddHours(9), day.AddHours(15) }, shifts.Select(t => t.StartOn));
             Assert.Equal(new[] { day.AddHours(13), day.AddHours(19) }, shifts.Select(t => t.EndOn));
             Assert.All(shifts, t => Assert.Equal(worker.Reparto.Oid, t.LavoroInReparto.Oid));
+        }
+
+        [Fact]
+        public void NewBudgetProductivityAndRosterRowsOpenAndAreSavedOnceTheirDepartmentOrWorkerIsChosen()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = Worker(space, 8);
+            Days(space, worker, new DateTime(2026, 3, 2), 1, 8);
+            space.CommitChanges();
+            foreach (var row in new[] { Tuple.Create(typeof(BudgetSettimanaReparto), "Reparto", "OreNecessarie"), Tuple.Create(typeof(ProduttivitaReparti), "Reparto", "IncassoNOIVA"), Tuple.Create(typeof(TabellaOrario), "NomeLavoratore", "Lavoratore") })
+            {
+                var action = Action<SingleChoiceAction>(Show(row.Item1).Frame, "New");
+                action.DoExecute(action.Items[0]);
+                var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+                var computed = detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == row.Item3).Control;
+                Assert.Equal("", computed.Text);
+                Lavoratore chosen = detail.ObjectSpace.GetObject(worker);
+                AppFixture.SetValue(detail, row.Item2, row.Item2 == "Reparto" ? (object)chosen.Reparto : chosen);
+                Assert.NotEqual("", computed.Text);
+                if (row.Item1 == typeof(TabellaOrario)) { AppFixture.SetValue(detail, "LavoroInReparto", chosen.Reparto); AppFixture.SetValue(detail, "StartOn", new DateTime(2026, 3, 2, 9, 0, 0)); }
+                AppFixture.Save(detail);
+                Assert.Single(app.App.CreateObjectSpace().GetObjects(row.Item1, CriteriaOperator.Parse(row.Item2 + " = ?", row.Item2 == "Reparto" ? worker.Reparto.Oid : worker.Oid)));
+            }
         }
 
         [Fact]

@@ -215,7 +215,12 @@ namespace DevExpress.ExpressApp.Editors
         public object PropertyValue
         {
             get { return Property?.GetValue(Owner); }
-            set { if (Property?.CanWrite == true) Property.SetValue(Owner, value); }
+            set
+            {
+                if (Property?.CanWrite != true) return;
+                Property.SetValue(Owner, value);
+                foreach (var p in ((DetailView)View).GetItems<PropertyEditor>().Where(p => p.unread)) p.ReadValue();
+            }
         }
         readonly BoolList allowEdit = new BoolList();
         /// <summary>Editable while the property can be written and the view is in edit mode, unless a named reason says otherwise.</summary>
@@ -262,11 +267,16 @@ namespace DevExpress.ExpressApp.Editors
             PropertyValue = value;
         }
 
+        bool unread;
+        /// <summary>Shows the member's value; one that cannot be computed yet (it reads a reference still empty) shows none until a value is written.</summary>
         internal void ReadValue()
         {
-            if (Control is CheckBox cb) cb.Checked = PropertyValue is bool b && b;
-            else if (Control is ComboBox combo) combo.SelectedItem = PropertyValue;
-            else if (Control != null) Control.Text = Convert.ToString(PropertyValue);
+            if (Control == null) return;
+            object value = null;
+            try { value = PropertyValue; unread = false; } catch (System.Reflection.TargetInvocationException) { unread = true; }
+            if (Control is CheckBox cb) cb.Checked = value is bool b && b;
+            else if (Control is ComboBox combo) combo.SelectedItem = value;
+            else Control.Text = Convert.ToString(value);
         }
     }
 }
