@@ -384,7 +384,7 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void CreaTurnoAddsTheShiftOfTheSelectedWorkerAndDayToTheRoster()
+        public void CreaTurnoAddsTheShiftOfTheSelectedWorkerAndDayToTheRosterAndSaveStoresIt()
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             Lavoratore worker = Worker(space, 8);
@@ -400,8 +400,9 @@ namespace XPVisiteMediche.Tests
             var action = Action<SingleChoiceAction>(view.Frame, "TurnoAction");
             action.DoExecute(action.Items.First(i => i.Id == "TurnoAssenza"));
 
-            view.ObjectSpace.CommitChanges();
-            var shifts = app.App.CreateObjectSpace().GetObjects<TabellaOrario>(CriteriaOperator.Parse("NomeLavoratore = ?", worker.Oid)).OrderBy(t => t.StartOn).ToList();
+            Action<SimpleAction>(view.Frame, "Save").DoExecute();
+            scheduler = ((SchedulerListEditor)Show(typeof(TabellaOrario)).Editor).SchedulerControl;
+            var shifts = scheduler.Storage.Appointments.Items.Select(a => (TabellaOrario)a.SourceObject).Where(t => t.NomeLavoratore?.Oid == worker.Oid).OrderBy(t => t.StartOn).ToList();
             Assert.Equal(new[] { day.AddHours(9), day.AddHours(15) }, shifts.Select(t => t.StartOn));
             Assert.Equal(new[] { day.AddHours(13), day.AddHours(19) }, shifts.Select(t => t.EndOn));
             Assert.All(shifts, t => Assert.Equal(worker.Reparto.Oid, t.LavoroInReparto.Oid));

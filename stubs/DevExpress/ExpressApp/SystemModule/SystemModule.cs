@@ -105,8 +105,8 @@ namespace DevExpress.ExpressApp.SystemModule
 
     public enum ModificationsHandlingMode { AutoCommit, Confirmation, AutoRollback }
 
-    /// <summary>Save: commits the detail view's object space.</summary>
-    public class ModificationsController : ViewController<DetailView>
+    /// <summary>Save: commits the view's object space (a detail view's, or a list view's changed through its editor).</summary>
+    public class ModificationsController : ViewController<ObjectView>
     {
         public ModificationsController()
         {
