@@ -6,6 +6,7 @@ using System.Text;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.PivotGrid.Win;
 using DevExpress.ExpressApp.Scheduler.Win;
@@ -383,7 +384,7 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void CreaTurnoAddsTheShiftOfTheSelectedWorkerAndDayToTheRoster()
+        public void CreaTurnoAddsTheShiftOfTheSelectedWorkerAndDayToTheRosterAndSaveStoresIt()
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             Lavoratore worker = Worker(space, 8);
@@ -399,11 +400,35 @@ namespace XPVisiteMediche.Tests
             var action = Action<SingleChoiceAction>(view.Frame, "TurnoAction");
             action.DoExecute(action.Items.First(i => i.Id == "TurnoAssenza"));
 
-            view.ObjectSpace.CommitChanges();
-            var shifts = app.App.CreateObjectSpace().GetObjects<TabellaOrario>(CriteriaOperator.Parse("NomeLavoratore = ?", worker.Oid)).OrderBy(t => t.StartOn).ToList();
+            Action<SimpleAction>(view.Frame, "Save").DoExecute();
+            scheduler = ((SchedulerListEditor)Show(typeof(TabellaOrario)).Editor).SchedulerControl;
+            var shifts = scheduler.Storage.Appointments.Items.Select(a => (TabellaOrario)a.SourceObject).Where(t => t.NomeLavoratore?.Oid == worker.Oid).OrderBy(t => t.StartOn).ToList();
             Assert.Equal(new[] { day.AddHours(9), day.AddHours(15) }, shifts.Select(t => t.StartOn));
             Assert.Equal(new[] { day.AddHours(13), day.AddHours(19) }, shifts.Select(t => t.EndOn));
             Assert.All(shifts, t => Assert.Equal(worker.Reparto.Oid, t.LavoroInReparto.Oid));
+        }
+
+        [Fact]
+        public void NewBudgetProductivityAndRosterRowsOpenAndAreSavedOnceTheirDepartmentOrWorkerIsChosen()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = Worker(space, 8);
+            Days(space, worker, new DateTime(2026, 3, 2), 1, 8);
+            space.CommitChanges();
+            foreach (var row in new[] { Tuple.Create(typeof(BudgetSettimanaReparto), "Reparto", "OreNecessarie"), Tuple.Create(typeof(ProduttivitaReparti), "Reparto", "IncassoNOIVA"), Tuple.Create(typeof(TabellaOrario), "NomeLavoratore", "Lavoratore") })
+            {
+                var action = Action<SingleChoiceAction>(Show(row.Item1).Frame, "New");
+                action.DoExecute(action.Items[0]);
+                var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+                var computed = detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == row.Item3).Control;
+                Assert.Equal("", computed.Text);
+                Lavoratore chosen = detail.ObjectSpace.GetObject(worker);
+                AppFixture.SetValue(detail, row.Item2, row.Item2 == "Reparto" ? (object)chosen.Reparto : chosen);
+                Assert.NotEqual("", computed.Text);
+                if (row.Item1 == typeof(TabellaOrario)) { AppFixture.SetValue(detail, "LavoroInReparto", chosen.Reparto); AppFixture.SetValue(detail, "StartOn", new DateTime(2026, 3, 2, 9, 0, 0)); }
+                AppFixture.Save(detail);
+                Assert.Single(app.App.CreateObjectSpace().GetObjects(row.Item1, CriteriaOperator.Parse(row.Item2 + " = ?", row.Item2 == "Reparto" ? worker.Reparto.Oid : worker.Oid)));
+            }
         }
 
         [Fact]
@@ -439,6 +464,16 @@ namespace XPVisiteMediche.Tests
             Assert.NotEqual(DateTime.MinValue, appointment.EndOn);
             app.App.ShowViewStrategy.ShowView(new ShowViewParameters(app.App.CreateDetailView(space, appointment, true)), new ShowViewSource(view.Frame, null));
             Assert.Equal(DateTime.MinValue, appointment.EndOn);
+        }
+
+        [Fact]
+        public void ANewAppointmentWithItsReminderTimeClosesWithoutError()
+        {
+            var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");
+            action.DoExecute(action.Items[0]);
+            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            Assert.NotNull(((Appuntamenti)detail.CurrentObject).ReminderTime);
+            Assert.Null(Close(detail));
         }
 
         [Fact]

@@ -217,7 +217,12 @@ namespace DevExpress.ExpressApp.Editors
         public object PropertyValue
         {
             get { return Property?.GetValue(Owner); }
-            set { if (Property?.CanWrite == true) Property.SetValue(Owner, value); }
+            set
+            {
+                if (Property?.CanWrite != true) return;
+                Property.SetValue(Owner, value);
+                foreach (var p in ((DetailView)View).GetItems<PropertyEditor>().Where(p => p.unread)) p.ReadValue();
+            }
         }
         readonly BoolList allowEdit = new BoolList();
         /// <summary>Editable while the property can be written and the view is in edit mode, unless a named reason says otherwise.</summary>
@@ -257,14 +262,23 @@ namespace DevExpress.ExpressApp.Editors
         void WriteText(string text)
         {
             Type type = Nullable.GetUnderlyingType(Property.PropertyType) ?? Property.PropertyType;
-            PropertyValue = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type);
+            object value;
+            // a text the member's type cannot be made from (none for the type, or an empty date) is not written back
+            try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); }
+            catch (Exception e) when (e is InvalidCastException || e is FormatException) { return; }
+            PropertyValue = value;
         }
 
+        bool unread;
+        /// <summary>Shows the member's value; one that cannot be computed yet (it reads a reference still empty) shows none until a value is written.</summary>
         internal void ReadValue()
         {
-            if (Control is CheckBox cb) cb.Checked = PropertyValue is bool b && b;
-            else if (Control is ComboBox combo) combo.SelectedItem = PropertyValue;
-            else if (Control != null) Control.Text = Convert.ToString(PropertyValue);
+            if (Control == null) return;
+            object value = null;
+            try { value = PropertyValue; unread = false; } catch (System.Reflection.TargetInvocationException) { unread = true; }
+            if (Control is CheckBox cb) cb.Checked = value is bool b && b;
+            else if (Control is ComboBox combo) combo.SelectedItem = value;
+            else Control.Text = Convert.ToString(value);
         }
     }
 }
