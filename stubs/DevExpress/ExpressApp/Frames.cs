@@ -236,14 +236,13 @@ namespace DevExpress.ExpressApp
             if (view == null) return;
             bool inPlace = parameters.TargetWindow == TargetWindow.Current || (parameters.TargetWindow == TargetWindow.Default && view is ListView && view.IsRoot);
             Frame target = inPlace ? (source?.SourceFrame ?? application.MainWindow) : null;
-            // tabbed MDI: the main window keeps the navigation and each of its views gets a window of its own, owned by the main window
+            // tabbed MDI: the main window keeps the navigation and each of its views gets a child window of its own (a form of its own here)
             if (target == application.MainWindow && IsMdi) target = null;
             if (target == null)
             {
                 var window = application.CreateWindow(parameters.TargetWindow == TargetWindow.NewModalWindow ? TemplateContext.PopupWindow : TemplateContext.View, parameters.Controllers, false);
                 Windows.Add(window);
                 (application as Win.WinApplication)?.CreateTemplate(window);
-                if (IsMdi && window.Context == TemplateContext.View && window.Template is System.Windows.Forms.Form form) form.Owner = application.MainWindow?.Template as System.Windows.Forms.Form;
                 target = window;
             }
             target.SetView(view, source?.SourceFrame);
