@@ -375,6 +375,40 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(customer.Oid, ((Aziende)LastWindowView.CurrentObject).Oid);
         }
 
+        /// <summary>The settings from the main window's navigation: its list's one row, opened.</summary>
+        DetailView OpenSettings()
+        {
+            ListView list = app.Navigate("ImpostazioniGlobali_ListView");
+            list.CurrentObject = list.Objects.Cast<ImpostazioniGlobali>().Single();
+            list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            return (DetailView)LastWindowView;
+        }
+
+        [Fact]
+        public void TheFinancialLedgerSavedInTheSettingsIsReadBackAndAnEntryOnItSavesAfterLogon()
+        {
+            DetailView settings = OpenSettings();
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+                Assert.Equal(ImpostazioniGlobali.GetInstance(space).Oid, ((ImpostazioniGlobali)settings.CurrentObject).Oid);
+            AppFixture.SetValue(settings, "CodiceMastroFinanziario", "BAN");
+            AppFixture.Save(settings);
+            Assert.Equal("BAN", OpenSettings().GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "CodiceMastroFinanziario").PropertyValue);
+
+            Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
+            IObjectSpace entrySpace = app.App.CreateObjectSpace();
+            var bank = entrySpace.CreateObject<Conti>(); bank.Mastri = Ledger(entrySpace, "BAN"); bank.CodiceConto = "B0001"; bank.Name = "Banca";
+            var reason = entrySpace.CreateObject<CausaliRegistrazionePN>(); reason.DescrizioneCausaleRegistrazione = "Giroconto";
+            var entry = entrySpace.CreateObject<MovimentoPrimaNota>();
+            entry.CausaleRegistrazione = reason; entry.DataRegistrazione = DateTime.Today; entry.DescrizioneOperazione = "Giroconto";
+            var row = entrySpace.CreateObject<MovimentoIncassoPagamento>();
+            row.MovimentoSuConto = bank; row.DataIncassoPagamento = DateTime.Today; row.ImportoEntrata = 10m;
+            entry.IncassiPagamenti.Add(row);
+            DetailView view = app.App.CreateDetailView(entrySpace, entry);
+            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, new ShowViewSource(null, null));
+            AppFixture.Save(view);
+            Assert.False(entrySpace.IsModified);
+        }
+
         [Fact]
         public void TheLedgerFunctionsGiveTheCodesSetAtLogon()
         {

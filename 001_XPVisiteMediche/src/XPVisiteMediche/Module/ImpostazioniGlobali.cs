@@ -26,6 +26,7 @@ namespace XPVisiteMediche.Module
 {
     [LicenseProvider(typeof(LicenseProviderMy))]
     [ImageName("config")]
+    [NavigationItem]
 
     public class ImpostazioniGlobali : BaseObject, IMyRefreshListViewEvent
     {

@@ -15,6 +15,7 @@ namespace XPVisiteMediche.Module
     /// parent and children so the tree has four levels: group, ledger, account, sub-account.
     /// </summary>
     [ImageName("pianoconti")]
+    [NavigationItem]
     public abstract class PianoDeiConti : MyFilterAziendaBaseObject, ITreeNode, IMyRefreshListViewEvent
     {
 

@@ -105,7 +105,7 @@ namespace DevExpress.Persistent.Base
         public string ObjectTypeMemberName { get; }
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
+    [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public class NavigationItemAttribute : Attribute
     {
         public NavigationItemAttribute() : this(true) { }
