@@ -316,6 +316,19 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void OcrOfTheSelectedFileOfADocumentShowsTheTextTheEngineReads()
+        {
+            string image = Path.Combine(folder, "pagina.png");
+            using (var bitmap = new System.Drawing.Bitmap(200, 100)) bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            ListView files = Nested((DetailView)Open(NewDocument("Pratica da leggere", file: image)), "FileLista");
+            files.Frame.GetController<FileListaGdPictureImageEOCRController>().Actions.OfType<DevExpress.ExpressApp.Actions.SimpleAction>().Single().DoExecute();
+            Window popup = app.App.ShowViewStrategy.Windows.Last();
+            Assert.Equal(TemplateContext.PopupWindow, popup.Context);
+            Assert.Equal("pagina.png", ((OCRPopUp)popup.View.CurrentObject).NomeFileDaCaricare);
+            Assert.Equal("", ((OCRPopUp)popup.View.CurrentObject).Documento);
+        }
+
+        [Fact]
         public void CleaningAPageRemovesSpecksAndTheBlackBorderTheSettingsAskFor()
         {
             var ini = new CALUtilities.IniFile(Path.Combine(CALHelperClass.CALMyINIPath, "OCXZoom.ini"));

@@ -261,7 +261,7 @@ namespace XPVisiteMediche.Module {
       /// <summary>
       /// Exposes the object itself as a property so that views can bind to the whole document.
       /// </summary>
-      [NonPersistent, VisibleInListView(false)]
+      [NonPersistent, VisibleInListView(false), ModelDefault("PropertyEditorType", "XPVisiteMediche.Module.Win.MyGdPictureViewer")]
       public Documenti Self
       {
          get { return this; }
