@@ -95,6 +95,24 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void TextSearchKeepsTheRowsWhoseDescriptionOrSubjectHoldsTheWord()
+        {
+            string word = "cantiere" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid subject = NewMail("Sopralluogo " + word), described = NewMail("Sopralluogo"), other = NewMail("Sopralluogo uffici");
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                space.GetObjectByKey<ArchivioEmail>(described).DescrizioneDocumento = "Verbale " + word;
+                space.CommitChanges();
+            }
+            DashboardView dashboard = Open();
+            Run("CercaActionDashboard");
+            Assert.Subset(Grid(dashboard).ToHashSet(), new[] { subject, described, other }.ToHashSet());
+            AppFixture.SetValue(Filter(dashboard), "Name", word);
+            Run("CercaActionDashboard");
+            Assert.Equal(new[] { subject, described }.OrderBy(g => g), Grid(dashboard).OrderBy(g => g));
+        }
+
+        [Fact]
         public void SimilarSearchFindsAMisspelledWord()
         {
             Guid found = NewMail("Ristrutturazione capannone"), other = NewMail("Fattura trasporti");

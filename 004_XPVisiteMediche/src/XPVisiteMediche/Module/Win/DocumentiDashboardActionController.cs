@@ -189,8 +189,6 @@ namespace XPVisiteMediche.Module.Win {
             string testoRicerca = filter.Name.ToUpper().Replace("'", "''");
 
             filterCriteria = GetCriteriaOperator(filter.Name, gridListView.ObjectTypeInfo);
-            filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[ProtocolloRiferimento] like '%{0}%'", testoRicerca), new object[0]));
-            filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[PathCompleto] like '%{0}%'", testoRicerca), new object[0]));
             filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[DescrizioneDocumento] like '%{0}%'", testoRicerca), new object[0]));
             filterCriteria = ConcatenaCriteria(filterCriteria, CriteriaOperator.Parse(String.Format("[Oggetto] like '%{0}%'", testoRicerca), new object[0]));
 

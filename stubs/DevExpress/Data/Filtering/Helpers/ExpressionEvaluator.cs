@@ -1,6 +1,7 @@
 // Stand-in for the vendor's criteria language: in-memory evaluation of criteria over objects
 // (paths, ^ parent, collections with aggregates, joins, functions, custom functions) and the
 // client criteria visitor the program derives from. Written from the program's callers and criteria texts.
+// Like ignores case, as the object store's string comparisons do by default.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -294,7 +295,7 @@ namespace DevExpress.Data.Filtering.Helpers
                 case BinaryOperatorType.LessOrEqual: return Compare(a, b) is int le && le <= 0;
                 case BinaryOperatorType.Like:
                     if (a == null || b == null) return false;
-                    return Regex.IsMatch(a.ToString(), "^" + Regex.Escape(b.ToString()).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.Singleline);
+                    return Regex.IsMatch(a.ToString(), "^" + Regex.Escape(b.ToString()).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             }
             if (a == null || b == null) return null;
             if (type == BinaryOperatorType.Plus && (a is string || b is string)) return Convert.ToString(a, CultureInfo.InvariantCulture) + Convert.ToString(b, CultureInfo.InvariantCulture);
