@@ -360,7 +360,7 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void OpeningACustomersAccountOpensTheCompany()
+        public void TheChartOfAccountsListsItsNodesAndOpeningACustomersAccountOpensTheCompany()
         {
             Aziende customer;
             using (IObjectSpace space = app.App.CreateObjectSpace())
@@ -370,8 +370,12 @@ namespace XPVisiteMediche.Tests
                 customer = Company(space, "Cliente da aprire", c => c.Cliente = true);
                 space.CommitChanges();
             }
-            ListView list = OpenList(typeof(Conti), customer.Conti.Single());
-            list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            ListView chart = app.Navigate("PianoDeiConti_ListView");
+            var nodes = chart.Objects.Cast<PianoDeiConti>().ToList();
+            Assert.Contains(nodes, n => n is PianoDeiContiGruppi && n.Name == "RICAVI");
+            Assert.Contains(nodes, n => n is Mastri && ((Mastri)n).CodiceMastro == MyGlobalValues.MastroCliente.Value.PadRight(3));
+            chart.CurrentObject = nodes.Single(n => n.Oid == customer.Conti.Single().Oid);
+            chart.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
             Assert.Equal(customer.Oid, ((Aziende)LastWindowView.CurrentObject).Oid);
         }
 
