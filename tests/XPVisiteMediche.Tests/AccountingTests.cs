@@ -363,20 +363,26 @@ namespace XPVisiteMediche.Tests
         public void TheChartOfAccountsListsItsNodesAndOpeningACustomersAccountOpensTheCompany()
         {
             Aziende customer;
+            Conti other;
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
                 Ledger(space, MyGlobalValues.MastroCliente.Value);
                 space.CommitChanges();
                 customer = Company(space, "Cliente da aprire", c => c.Cliente = true);
+                other = space.CreateObject<Conti>(); other.Mastri = Ledger(space, "FIN"); other.CodiceConto = "ALTRO" + tag;
                 space.CommitChanges();
             }
             ListView chart = app.Navigate("PianoDeiConti_ListView");
             var nodes = chart.Objects.Cast<PianoDeiConti>().ToList();
             Assert.Contains(nodes, n => n is PianoDeiContiGruppi && n.Name == "RICAVI");
             Assert.Contains(nodes, n => n is Mastri && ((Mastri)n).CodiceMastro == MyGlobalValues.MastroCliente.Value.PadRight(3));
+            SimpleAction open = chart.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction;
             chart.CurrentObject = nodes.Single(n => n.Oid == customer.Conti.Single().Oid);
-            chart.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            open.DoExecute();
             Assert.Equal(customer.Oid, ((Aziende)LastWindowView.CurrentObject).Oid);
+            chart.CurrentObject = nodes.Single(n => n.Oid == other.Oid);
+            open.DoExecute();
+            Assert.Equal(other.Oid, ((Conti)LastWindowView.CurrentObject).Oid);
         }
 
         /// <summary>The settings from the main window's navigation: its list's one row, opened.</summary>
