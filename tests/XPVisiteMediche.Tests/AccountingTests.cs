@@ -25,7 +25,7 @@ namespace XPVisiteMediche.Tests
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             ListView list = app.App.CreateListView(space, type, true);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(list) { TargetWindow = TargetWindow.NewWindow }, new ShowViewSource(null, null));
+            app.Show(list);
             if (current != null) list.CurrentObject = space.GetObject(current);
             return list;
         }
@@ -218,7 +218,7 @@ namespace XPVisiteMediche.Tests
             }
             IObjectSpace entrySpace = app.App.CreateObjectSpace();
             DetailView view = app.App.CreateDetailView(entrySpace, entrySpace.GetObject(entry));
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, new ShowViewSource(null, null));
+            app.Show(view);
 
             var search = Action<PopupWindowShowAction>(view.Frame, "RicercaClienteAction");
             Window popup = search.ShowPopupWindow();
@@ -347,7 +347,7 @@ namespace XPVisiteMediche.Tests
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             DetailView view = app.App.CreateDetailView(space, space.CreateObject<ChiusuraCasse>());
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, new ShowViewSource(null, null));
+            app.Show(view);
             var edits = view.GetItems<WinPropertyEditor>().Select(p => p.Control).OfType<DevExpress.XtraEditors.TextEdit>().ToList();
             Assert.True(edits.Count > 2);
             Assert.All(edits, e => Assert.True(e.EnterMoveNextControl));
@@ -414,7 +414,7 @@ namespace XPVisiteMediche.Tests
             row.MovimentoSuConto = bank; row.DataIncassoPagamento = DateTime.Today; row.ImportoEntrata = 10m;
             entry.IncassiPagamenti.Add(row);
             DetailView view = app.App.CreateDetailView(entrySpace, entry);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, new ShowViewSource(null, null));
+            app.Show(view);
             AppFixture.Save(view);
             Assert.False(entrySpace.IsModified);
         }

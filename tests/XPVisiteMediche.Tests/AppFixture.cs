@@ -64,6 +64,13 @@ namespace XPVisiteMediche.Tests
             return App.ShowViewStrategy.Windows.Last().View;
         }
 
+        /// <summary>Shows the view in a window of its own, as the program's controllers do: that window.</summary>
+        public Window Show(View view)
+        {
+            App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
+            return App.ShowViewStrategy.Windows.Last();
+        }
+
         /// <summary>The list view's New: the detail view it opens.</summary>
         public DetailView New(ListView listView)
         {

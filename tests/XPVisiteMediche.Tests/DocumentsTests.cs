@@ -41,9 +41,7 @@ namespace XPVisiteMediche.Tests
         /// <summary>The documents list in a window of its own, as the navigation of a record shows it.</summary>
         Window ShowList(Type type)
         {
-            IObjectSpace space = app.App.CreateObjectSpace();
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(app.App.CreateListView(space, type, true)) { TargetWindow = TargetWindow.NewWindow }, null);
-            return app.App.ShowViewStrategy.Windows.Last();
+            return app.Show(app.App.CreateListView(app.App.CreateObjectSpace(), type, true));
         }
 
         /// <summary>A new document from the documents list's New, with one file, saved.</summary>
@@ -181,7 +179,7 @@ namespace XPVisiteMediche.Tests
             Appuntamenti appuntamento = space.CreateObject<Appuntamenti>();
             appuntamento.Subject = "Riunione sicurezza";
             var nested = app.App.CreateListView("Documenti_ListView", new PropertyCollectionSource(space, typeof(Documenti), appuntamento), false);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(nested) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(nested);
             var action = nested.Frame.GetController<NewObjectViewController>().NewObjectAction;
             action.DoExecute(action.Items[0]);
             Assert.Equal("Riunione sicurezza", ((Documenti)app.App.ShowViewStrategy.Windows.Last().View.CurrentObject).DescrizioneDocumento);
@@ -219,7 +217,7 @@ namespace XPVisiteMediche.Tests
             }
             Assert.DoesNotContain(oid.ToString(), LuceneSearch.Search("antincendio").Cast<string>());
             IObjectSpace settingsSpace = app.App.CreateObjectSpace();
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(app.App.CreateDetailView(settingsSpace, ImpostazioniGlobali.GetInstance(settingsSpace))) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(app.App.CreateDetailView(settingsSpace, ImpostazioniGlobali.GetInstance(settingsSpace)));
             app.App.ShowViewStrategy.Windows.Last().GetController<ImpostazioniGlobaliIndicizzaDocumentiViewController>().Actions.OfType<DevExpress.ExpressApp.Actions.SimpleAction>().Single().DoExecute();
             Assert.Contains(oid.ToString(), LuceneSearch.Search("antincendio").Cast<string>());
         }
@@ -269,18 +267,13 @@ namespace XPVisiteMediche.Tests
             RilevazioneNonConformita rilievo = space.CreateObject<RilevazioneNonConformita>();
             rilievo.NomeImmagine = "foto.png";
             var detail = app.App.CreateDetailView(space, rilievo);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(detail) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(detail);
             var viewer = (MyGdPictureViewer)detail.FindItem("Self");
             Assert.Equal(new System.Drawing.Size(40, 30), viewer.Axcontrol.Image.Size);
         }
 
         /// <summary>The object's detail view in a window of its own.</summary>
-        DetailView Show(IObjectSpace space, object obj)
-        {
-            var detail = app.App.CreateDetailView(space, obj);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(detail) { TargetWindow = TargetWindow.NewWindow }, null);
-            return detail;
-        }
+        DetailView Show(IObjectSpace space, object obj) { return (DetailView)app.Show(app.App.CreateDetailView(space, obj)).View; }
 
         /// <summary>The list of the member's objects, nested in the detail view.</summary>
         static ListView Nested(DetailView view, string member)
@@ -441,7 +434,7 @@ namespace XPVisiteMediche.Tests
             affitto.Parent = contratti;
             space.CommitChanges();
             var detail = app.App.CreateDetailView(space, contratti);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(detail) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(detail);
             ListView children = detail.GetItems<ListPropertyEditor>().Single(p => p.PropertyName == "Children").ListView;
             Assert.Equal(new[] { "Affitto " + protocollo }, children.Objects.Cast<DevExpress.Persistent.BaseImpl.HCategory>().Select(c => c.Name));
         }

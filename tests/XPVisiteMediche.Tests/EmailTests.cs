@@ -154,7 +154,7 @@ namespace XPVisiteMediche.Tests
 
             IObjectSpace space = app.App.CreateObjectSpace();
             var archived = space.FindObject<ArchivioEmail>(new BinaryOperator("Oggetto", subject));
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(app.App.CreateDetailView(space, archived)) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(app.App.CreateDetailView(space, archived));
             Window window = app.App.ShowViewStrategy.Windows.Last();
             ListView attachments = Nested((DetailView)window.View, "AllegatiArchivio");
             var attachment = (AllegatiArchivio)attachments.Objects[0];

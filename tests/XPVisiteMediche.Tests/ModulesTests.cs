@@ -29,7 +29,7 @@ namespace XPVisiteMediche.Tests
             T obj = existing == null ? space.CreateObject<T>() : space.FindObject<T>(CriteriaOperator.Parse(existing));
             fill?.Invoke(obj);
             DetailView view = app.App.CreateDetailView(space, obj, true);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(view);
             return view;
         }
 
@@ -121,7 +121,7 @@ namespace XPVisiteMediche.Tests
         public void APopupsOkChecksTheDialogRulesOfItsObject()
         {
             ListView list = app.App.CreateListView(app.App.CreateObjectSpace(), typeof(OreOrdinarie), true);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(list) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(list);
             var action = list.Frame.Controllers.SelectMany(c => c.Actions).OfType<PopupWindowShowAction>().First(a => a.Id == "CambioRepartopopupAction1");
             Window popup = action.ShowPopupWindow();
             // The popup takes the worker of the selected row, when the list has one.
@@ -269,7 +269,7 @@ namespace XPVisiteMediche.Tests
             Assert.Contains(shown, n => n.Oid == due);
             Assert.DoesNotContain(shown, n => n.Oid == later);
 
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(view);
             var dialog = view.Frame.GetController<NotificationsDialogViewController>();
             dialog.PostponeAction.DoExecute(dialog.PostponeAction.Items.First(i => i.Id == "1Hours"));
             using (IObjectSpace space = app.App.CreateObjectSpace())
@@ -281,7 +281,7 @@ namespace XPVisiteMediche.Tests
                 space.CommitChanges();
             }
             view = notifications.CreateNotificationsView();
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(view);
             view.Frame.GetController<NotificationsDialogViewController>().DismissAction.DoExecute();
             using (IObjectSpace space = app.App.CreateObjectSpace())
                 Assert.Null(space.GetObjectByKey<Appuntamenti>(due).AlarmTime);

@@ -24,9 +24,7 @@ namespace XPVisiteMediche.Tests
         /// <summary>Shows the object in its own window as a detail view (or the class's list view) and returns the window.</summary>
         Window Show(IObjectSpace space, object obj)
         {
-            View view = obj is Type type ? (View)app.App.CreateListView(space, type, true) : app.App.CreateDetailView(space, obj);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
-            return app.App.ShowViewStrategy.Windows.Last();
+            return app.Show(obj is Type type ? (View)app.App.CreateListView(space, type, true) : app.App.CreateDetailView(space, obj));
         }
 
 

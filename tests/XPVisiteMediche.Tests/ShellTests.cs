@@ -16,13 +16,7 @@ namespace XPVisiteMediche.Tests
 
         public ShellTests(AppFixture app) : base(app) { }
 
-        Window Show(View view)
-        {
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
-            return app.App.ShowViewStrategy.Windows.Last();
-        }
-
-        Window ShowList(Type type) { return Show(app.App.CreateListView(app.App.CreateObjectSpace(), type, true)); }
+        Window ShowList(Type type) { return app.Show(app.App.CreateListView(app.App.CreateObjectSpace(), type, true)); }
 
         int count;
 
@@ -135,7 +129,7 @@ namespace XPVisiteMediche.Tests
             var popup = space.CreateObject<PasswordPopUp>();
             popup.AccessoDocumento = document;
             popup.Password = typed;
-            return Show(app.App.CreateDetailView(space, popup));
+            return app.Show(app.App.CreateDetailView(space, popup));
         }
 
         [Fact]
@@ -186,7 +180,7 @@ namespace XPVisiteMediche.Tests
             var status = form.Controls.OfType<System.Windows.Forms.StatusStrip>().Single().Items.Cast<System.Windows.Forms.ToolStripItem>().Select(i => i.Text);
             Assert.Equal(new[] { "Azienda: AGENZIA GENERICA - Gruppo: DA DEFINIRE", "Non licenziato" }, status);
 
-            Window detail = Show(app.App.CreateDetailView(list.ObjectSpace, list.Objects[0]));
+            Window detail = app.Show(app.App.CreateDetailView(list.ObjectSpace, list.Objects[0]));
             Assert.EndsWith(app.App.ApplicationName + " - 55242", ((System.Windows.Forms.Form)detail.Template).Text);
         }
 
@@ -217,7 +211,7 @@ namespace XPVisiteMediche.Tests
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             var closing = space.CreateObject<ChiusuraCasse>();
-            var view = (DetailView)Show(app.App.CreateDetailView(space, closing)).View;
+            var view = (DetailView)app.Show(app.App.CreateDetailView(space, closing)).View;
 
             var number = (DevExpress.ExpressApp.Win.Editors.DecimalEdit)Editor<XPVisiteMediche.Module.Win.CustomNumberEditor>(view, "MonetaPrecedente").Control;
             Assert.Equal(0m, number.Properties.Increment);
@@ -238,7 +232,7 @@ namespace XPVisiteMediche.Tests
         {
             IObjectSpace space = app.App.CreateObjectSpace();
             var day = space.CreateObject<PresenzeGiorno>();
-            var view = (DetailView)Show(app.App.CreateDetailView(space, day)).View;
+            var view = (DetailView)app.Show(app.App.CreateDetailView(space, day)).View;
 
             var hours = (DevExpress.XtraEditors.TrackBarControl)Editor<XPVisiteMediche.Module.Win.TrackBarIntegerPropertyEditorOre>(view, "OreSet").Control;
             Assert.Equal(new[] { 5, 22 }, new[] { hours.Minimum, hours.Maximum });
@@ -264,12 +258,12 @@ namespace XPVisiteMediche.Tests
             {
                 IObjectSpace space = app.App.CreateObjectSpace();
                 var first = space.CreateObject<Promemoria>();
-                var edit = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditorFile>((DetailView)Show(app.App.CreateDetailView(space, first)).View, "NumeroInvioPromemoriaSMS").Control;
+                var edit = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditorFile>((DetailView)app.Show(app.App.CreateDetailView(space, first)).View, "NumeroInvioPromemoriaSMS").Control;
                 edit.Text = "333123456789";
                 edit.DoValidate();
                 Assert.Equal("333123456789", first.NumeroInvioPromemoriaSMS);
 
-                var next = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditorFile>((DetailView)Show(app.App.CreateDetailView(space, space.CreateObject<Promemoria>())).View, "NumeroInvioPromemoriaSMS").Control;
+                var next = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditorFile>((DetailView)app.Show(app.App.CreateDetailView(space, space.CreateObject<Promemoria>())).View, "NumeroInvioPromemoriaSMS").Control;
                 Assert.Equal(new object[] { "333123456789" }, next.Properties.Items);
             }
             finally { item.PropertyEditorType = named; CALUtilities.CALHelperClass.CALmyDataPath = folder; }
@@ -280,14 +274,14 @@ namespace XPVisiteMediche.Tests
             string number = "3" + ((uint)tag.GetHashCode()).ToString("D11");
             IObjectSpace space = app.App.CreateObjectSpace();
             var first = space.CreateObject<Promemoria>();
-            var edit = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditor>((DetailView)Show(app.App.CreateDetailView(space, first)).View, "NumeroInvioPromemoriaSMS").Control;
+            var edit = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditor>((DetailView)app.Show(app.App.CreateDetailView(space, first)).View, "NumeroInvioPromemoriaSMS").Control;
             edit.Text = number;
             edit.DoValidate();
             Assert.Equal(number, first.NumeroInvioPromemoriaSMS);
             space.CommitChanges();
 
             IObjectSpace next = app.App.CreateObjectSpace();
-            var offered = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditor>((DetailView)Show(app.App.CreateDetailView(next, next.CreateObject<Promemoria>())).View, "NumeroInvioPromemoriaSMS").Control;
+            var offered = (DevExpress.XtraEditors.MRUEdit)Editor<XPVisiteMediche.Module.Win.CustomMRUEditEditor>((DetailView)app.Show(app.App.CreateDetailView(next, next.CreateObject<Promemoria>())).View, "NumeroInvioPromemoriaSMS").Control;
             Assert.Contains(number, offered.Properties.Items);
         }
 
@@ -326,7 +320,7 @@ namespace XPVisiteMediche.Tests
         [Fact]
         public void MovementsShownInsideAnotherRecordHaveNoNewOrDelete()
         {
-            Window nested = Show(app.App.CreateListView(app.App.CreateObjectSpace(), typeof(MovimentoIncassoPagamento), false));
+            Window nested = app.Show(app.App.CreateListView(app.App.CreateObjectSpace(), typeof(MovimentoIncassoPagamento), false));
             Assert.False(nested.GetController<NewObjectViewController>().NewObjectAction.Active);
             Assert.False(nested.GetController<DeleteObjectsViewController>().DeleteAction.Active);
             Window root = ShowList(typeof(MovimentoIncassoPagamento));

@@ -33,7 +33,7 @@ namespace XPVisiteMediche.Tests
             var model = (ModelNode)view.Model;
             Type old = model.GetValue<Type>("EditorType");
             model.SetValue("EditorType", editorType);
-            app.App.ShowViewStrategy.ShowView(new ShowViewParameters(view) { TargetWindow = TargetWindow.NewWindow }, null);
+            app.Show(view);
             model.SetValue("EditorType", old);
             return view;
         }

@@ -250,7 +250,7 @@ namespace DevExpress.ExpressApp.Editors
             else
             {
                 var tb = new TextBox { UseSystemPasswordChar = Property?.GetCustomAttributes(typeof(System.ComponentModel.PasswordPropertyTextAttribute), true).Length > 0 };
-                tb.Validated += (s, e) => WriteText(tb.Text);
+                tb.Validated += (s, e) => { if (tb.Modified) WriteText(tb.Text); }; // only what the user typed goes back
                 c = tb;
             }
             c.Enabled = AllowEdit;
@@ -263,7 +263,7 @@ namespace DevExpress.ExpressApp.Editors
         {
             Type type = Nullable.GetUnderlyingType(Property.PropertyType) ?? Property.PropertyType;
             object value;
-            // a text the member's type cannot be made from (none for the type, or an empty date) is not written back
+            // a typed text the member's type cannot be made from is not written back
             try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); }
             catch (Exception e) when (e is InvalidCastException || e is FormatException) { return; }
             PropertyValue = value;
