@@ -13,7 +13,7 @@ using ListView = DevExpress.ExpressApp.ListView;
 
 namespace XPVisiteMediche.Tests
 {
-    /// <summary>The documents search dashboard: the record-type choice, the turbo and the similar search over the index, Reset.</summary>
+    /// <summary>The documents search dashboard over documents, received and sent e-mails: the record-type choice, the text and deep search, the turbo and the similar search over the index, Reset.</summary>
     public class DashboardsTests : LoggedOnTests
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "dash" + Guid.NewGuid().ToString("N"));
@@ -26,20 +26,55 @@ namespace XPVisiteMediche.Tests
         }
 
         /// <summary>A received e-mail archived with its message, saved and indexed: its Oid.</summary>
-        Guid NewMail(string subject)
+        Guid NewMail(string subject, string sender = "ufficio@ditta.it")
         {
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
                 var mail = space.CreateObject<ArchivioEmail>();
                 mail.Protocollo = ++protocollo;
                 mail.Oggetto = subject;
-                mail.Mittente = "ufficio@ditta.it";
-                string eml = Path.Combine(folder, mail.Protocollo + ".eml");
-                File.WriteAllText(eml, "From: ufficio@ditta.it\r\nTo: archivio@ditta.it\r\nSubject: " + subject + "\r\n\r\nIn allegato.\r\n");
-                mail.AggiugiDocumentoSingoloZIP(eml, "ArchivioEmail");
+                mail.Mittente = sender;
+                return Archive(space, mail, "From: " + sender + "\r\nTo: archivio@ditta.it\r\nSubject: " + subject + "\r\n\r\nIn allegato.\r\n");
+            }
+        }
+
+        /// <summary>A sent e-mail archived with its message, saved and indexed: its Oid.</summary>
+        Guid NewSentMail(string subject)
+        {
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                var mail = space.CreateObject<ArchivioEmailSpedite>();
+                mail.Protocollo = ++protocollo;
+                mail.Oggetto = subject;
+                mail.Destinatario = "cliente@ditta.it";
+                return Archive(space, mail, "From: archivio@ditta.it\r\nTo: cliente@ditta.it\r\nSubject: " + subject + "\r\n\r\nIn allegato.\r\n");
+            }
+        }
+
+        Guid Archive(IObjectSpace space, Documenti mail, string message)
+        {
+            string eml = Path.Combine(folder, mail.Protocollo + ".eml");
+            File.WriteAllText(eml, message);
+            mail.AggiugiDocumentoSingoloZIP(eml, mail.GetType().Name);
+            space.CommitChanges();
+            mail.IndicizzaDocumento();
+            return mail.Oid;
+        }
+
+        /// <summary>A plain document with a text file, saved and indexed: its Oid.</summary>
+        Guid NewDocument(string description, string fileText)
+        {
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                var doc = space.CreateObject<Documenti>();
+                doc.Protocollo = ++protocollo;
+                doc.DescrizioneDocumento = description;
+                string file = Path.Combine(folder, doc.Protocollo + ".txt");
+                File.WriteAllText(file, fileText);
+                doc.AggiugiDocumentoSingolo(file, Path.GetFileName(file));
                 space.CommitChanges();
-                mail.IndicizzaDocumento();
-                return mail.Oid;
+                doc.IndicizzaDocumento();
+                return doc.Oid;
             }
         }
 
@@ -58,7 +93,7 @@ namespace XPVisiteMediche.Tests
 
         static Guid[] Grid(DashboardView dashboard)
         {
-            return ((ListView)Item(dashboard, "ArchivioEmail_ListView")).Objects.Cast<Documenti>().Select(d => d.Oid).ToArray();
+            return ((ListView)Item(dashboard, "Documenti_ListView")).Objects.Cast<Documenti>().Select(d => d.Oid).ToArray();
         }
 
         void Run(string actionId)
@@ -95,21 +130,52 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void TextSearchKeepsTheRowsWhoseDescriptionOrSubjectHoldsTheWord()
+        public void TurboSearchListsDocumentsReceivedAndSentMailsAndTheRecordTypeChoiceRemovesDocuments()
+        {
+            string word = "gru" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid document = NewDocument("Manuale d'uso", "Istruzioni della " + word), received = NewMail("Noleggio " + word), sent = NewSentMail("Offerta " + word);
+            DashboardView dashboard = Open();
+            AppFixture.SetValue(Filter(dashboard), "Name", word);
+            AppFixture.SetValue(Filter(dashboard), "RicercaContenutoDocumenti", true);
+            Run("RicercaTurboAction");
+            Assert.Equal(new[] { document, received, sent }.OrderBy(g => g), Grid(dashboard).OrderBy(g => g));
+            AppFixture.SetValue(Filter(dashboard), "IncludiDocumenti", false);
+            Run("RicercaTurboAction");
+            Assert.Equal(new[] { received, sent }.OrderBy(g => g), Grid(dashboard).OrderBy(g => g));
+        }
+
+        [Fact]
+        public void TextSearchFindsADocumentByDescriptionASentMailBySubjectAndAReceivedMailBySender()
         {
             string word = "cantiere" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Guid subject = NewMail("Sopralluogo " + word), described = NewMail("Sopralluogo"), other = NewMail("Sopralluogo uffici");
+            Guid document = NewDocument("Verbale " + word, "Sopralluogo"), sent = NewSentMail("Sopralluogo " + word),
+                received = NewMail("Sopralluogo", "ufficio@" + word + ".it"), other = NewMail("Sopralluogo uffici");
+            DashboardView dashboard = Open();
+            Run("CercaActionDashboard");
+            Assert.Subset(Grid(dashboard).ToHashSet(), new[] { document, sent, received, other }.ToHashSet());
+            AppFixture.SetValue(Filter(dashboard), "Name", word);
+            Run("CercaActionDashboard");
+            Assert.Equal(new[] { document, sent, received }.OrderBy(g => g), Grid(dashboard).OrderBy(g => g));
+        }
+
+        [Fact]
+        public void DeepSearchAlsoFindsARecordByARelatedRecordOnly()
+        {
+            string word = "archivio" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid described = NewDocument("Contratto " + word, "Testo"), filed = NewDocument("Contratto", "Testo"), other = NewDocument("Contratto", "Testo");
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
-                space.GetObjectByKey<ArchivioEmail>(described).DescrizioneDocumento = "Verbale " + word;
+                var binder = space.CreateObject<Faldone>();
+                binder.Name = "Faldone " + word;
+                binder.Documenti.Add(space.GetObjectByKey<Documenti>(filed));
                 space.CommitChanges();
             }
             DashboardView dashboard = Open();
-            Run("CercaActionDashboard");
-            Assert.Subset(Grid(dashboard).ToHashSet(), new[] { subject, described, other }.ToHashSet());
             AppFixture.SetValue(Filter(dashboard), "Name", word);
+            AppFixture.SetValue(Filter(dashboard), "AttivaRicercaProfonda", true);
             Run("CercaActionDashboard");
-            Assert.Equal(new[] { subject, described }.OrderBy(g => g), Grid(dashboard).OrderBy(g => g));
+            Assert.Equal(new[] { described, filed }.OrderBy(g => g), Grid(dashboard).OrderBy(g => g));
+            Assert.DoesNotContain(other, Grid(dashboard));
         }
 
         [Fact]

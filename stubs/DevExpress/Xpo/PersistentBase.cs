@@ -137,6 +137,7 @@ namespace DevExpress.Xpo
             if (name == "OptimisticLockField") return OptimisticLockField;
             var p = GetType().GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             if (p != null && p.GetIndexParameters().Length == 0) return p.GetValue(this, null);
+            if (Metadata.XPDictionary.DescendantHolds(GetType(), name)) return null; // a descendant's column is empty on this row
             throw new Exceptions.InvalidPropertyPathException("The '" + GetType().FullName + "' class has no member '" + name + "'");
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the application framework's full-text search criteria (DevExpress.ExpressApp.Filtering.
 // SearchCriteriaBuilder). A stand-in written from the program's calls: the search properties are the
-// class's text members (stored ones only, unless non-persistent members are included), and the criteria
+// class's text members (stored ones and persistent aliases, which the store can query, unless non-persistent members are included), and the criteria
 // ask that any of them contain the search text.
 using System.Collections.Generic;
 using System.Linq;
@@ -22,14 +22,14 @@ namespace DevExpress.ExpressApp.Filtering
         {
             properties.Clear();
             properties.AddRange(typeInfo.Members.Where(m => m.MemberType == typeof(string)
-                && (IncludeNonPersistentMembers || !m.IsReadOnly && m.FindAttribute<NonPersistentAttribute>() == null && m.FindAttribute<PersistentAliasAttribute>() == null))
+                && (IncludeNonPersistentMembers || m.FindAttribute<PersistentAliasAttribute>() != null || !m.IsReadOnly && m.FindAttribute<NonPersistentAttribute>() == null))
                 .Select(m => m.Name));
         }
 
-        /// <summary>Contains([property], text) for each search property, joined with Or; null without text or properties.</summary>
+        /// <summary>Contains([property], text) for each search property, joined with Or (with no properties, nothing matches); null without text.</summary>
         public CriteriaOperator BuildCriteria()
         {
-            if (string.IsNullOrEmpty(SearchText) || properties.Count == 0) return null;
+            if (string.IsNullOrEmpty(SearchText)) return null;
             return new GroupOperator(GroupOperatorType.Or, properties.Select(p => (CriteriaOperator)new FunctionOperator(FunctionOperatorType.Contains, new OperandProperty(p), new OperandValue(SearchText))));
         }
     }

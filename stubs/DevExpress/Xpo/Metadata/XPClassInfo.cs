@@ -42,6 +42,12 @@ namespace DevExpress.Xpo.Metadata
             }
         }
 
+        /// <summary>Whether a persistent class derived from <paramref name="type"/> holds the member (its column, in the table the hierarchy shares).</summary>
+        internal static bool DescendantHolds(Type type, string name)
+        {
+            lock (infos) return registered.Any(c => c.ClassType.IsSubclassOf(type) && c.FindMember(name) != null);
+        }
+
         /// <summary>A persistent class found by its short or full name (used by free joins [&lt;Class&gt;]).</summary>
         internal static XPClassInfo FindByName(string name)
         {

@@ -79,7 +79,7 @@ namespace XPVisiteMediche.Module.Win {
                 TreeListView = (DevExpress.ExpressApp.ListView)dashboardViewItem.Frame.View;
                 TreeListView.CurrentObjectChanged += treeListView_CurrentObjectChanged;
             }
-            if (dashboardViewItem.Frame.View.Id == "ArchivioEmail_ListView")
+            if (dashboardViewItem.Frame.View.Id == "Documenti_ListView")
             {
                 gridListView = (DevExpress.ExpressApp.ListView)dashboardViewItem.Frame.View;
             }
@@ -144,7 +144,7 @@ namespace XPVisiteMediche.Module.Win {
 
         private CriteriaOperator ChangeCriteriaOperator(String searchText, CriteriaOperator initialCriteria)
         {
-            GroupOperator filterCriteria = new GroupOperator(GroupOperatorType.And, new CriteriaOperator[] { initialCriteria });
+            GroupOperator filterCriteria = new GroupOperator(GroupOperatorType.Or, new CriteriaOperator[] { initialCriteria });
 
             foreach (IMemberInfo member in gridListView.ObjectTypeInfo.Members)
             {

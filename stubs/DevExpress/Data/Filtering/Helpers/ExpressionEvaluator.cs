@@ -1,7 +1,7 @@
 // Stand-in for the vendor's criteria language: in-memory evaluation of criteria over objects
 // (paths, ^ parent, collections with aggregates, joins, functions, custom functions) and the
 // client criteria visitor the program derives from. Written from the program's callers and criteria texts.
-// Like ignores case, as the object store's string comparisons do by default.
+// Like, Contains, StartsWith and EndsWith ignore case, as the object store's string comparisons do by default.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -401,9 +401,9 @@ namespace DevExpress.Data.Filtering.Helpers
                     case FunctionOperatorType.PadRight: return a.Length > 2 ? s.PadRight(Convert.ToInt32(a[1]), Convert.ToChar(a[2])) : s.PadRight(Convert.ToInt32(a[1]));
                     case FunctionOperatorType.PadLeft: return a.Length > 2 ? s.PadLeft(Convert.ToInt32(a[1]), Convert.ToChar(a[2])) : s.PadLeft(Convert.ToInt32(a[1]));
                     case FunctionOperatorType.Substring: return a.Length > 2 ? s.Substring(Convert.ToInt32(a[1]), Convert.ToInt32(a[2])) : s.Substring(Convert.ToInt32(a[1]));
-                    case FunctionOperatorType.StartsWith: return a[1] != null && s.StartsWith((string)a[1], StringComparison.Ordinal);
-                    case FunctionOperatorType.EndsWith: return a[1] != null && s.EndsWith((string)a[1], StringComparison.Ordinal);
-                    case FunctionOperatorType.Contains: return a[1] != null && s.Contains((string)a[1]);
+                    case FunctionOperatorType.StartsWith: return a[1] != null && s.StartsWith((string)a[1], StringComparison.OrdinalIgnoreCase);
+                    case FunctionOperatorType.EndsWith: return a[1] != null && s.EndsWith((string)a[1], StringComparison.OrdinalIgnoreCase);
+                    case FunctionOperatorType.Contains: return a[1] != null && s.IndexOf((string)a[1], StringComparison.OrdinalIgnoreCase) >= 0;
                 }
             switch (fn.OperatorType)
             {
