@@ -385,6 +385,26 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(other.Oid, ((Conti)LastWindowView.CurrentObject).Oid);
         }
 
+        [Fact]
+        public void NewOnTheChartOffersItsNodeClassesWhileOneRowIsSelectedAndANewAccountSavesWithItsLedger()
+        {
+            Mastri ledger;
+            using (IObjectSpace space = app.App.CreateObjectSpace()) { ledger = Ledger(space, "FIN"); space.CommitChanges(); }
+            ListView chart = app.Navigate("PianoDeiConti_ListView");
+            SingleChoiceAction create = chart.Frame.GetController<NewObjectViewController>().NewObjectAction;
+            chart.CurrentObject = null;
+            Assert.False(create.Available);
+            chart.CurrentObject = chart.Objects[0];
+            Assert.Equal(new[] { typeof(Conti), typeof(ContiDettaglio), typeof(Mastri), typeof(PianoDeiContiGruppi) }, create.Items.Select(i => (Type)i.Data).OrderBy(t => t.Name));
+            Assert.True(create.DoExecute(create.Items.Single(i => (Type)i.Data == typeof(Conti))));
+            var detail = (DetailView)LastWindowView;
+            AppFixture.SetValue(detail, "CodiceConto", "N" + tag.Substring(0, 4));
+            AppFixture.SetValue(detail, "Mastri", detail.ObjectSpace.GetObject(ledger));
+            AppFixture.Save(detail);
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+                Assert.Equal(ledger.Oid, space.FindObject<Conti>(new BinaryOperator("CodiceConto", "N" + tag.Substring(0, 4))).Mastri.Oid);
+        }
+
         /// <summary>The settings from the main window's navigation: its list's one row, opened.</summary>
         DetailView OpenSettings()
         {

@@ -77,7 +77,7 @@ namespace DevExpress.ExpressApp.SystemModule
         public IObjectSpace ObjectSpace { get; }
     }
 
-    /// <summary>New: a new object of the view's class in a new object space (a nested list's: in the list's
+    /// <summary>New: a new object of the chosen class (the view's or a descendant's) in a new object space (a nested list's: in the list's
     /// object space, added to its collection), shown in its detail view.</summary>
     public class NewObjectViewController : ViewController<ObjectView>
     {
@@ -100,7 +100,10 @@ namespace DevExpress.ExpressApp.SystemModule
         {
             base.OnActivated();
             NewObjectAction.Items.Clear();
-            NewObjectAction.Items.Add(new ChoiceActionItem(View.ObjectTypeInfo.Name, View.ObjectTypeInfo.Name, View.ObjectTypeInfo.Type));
+            // the view's class first, then its descendants in the model; abstract classes cannot be made
+            Type type = View.ObjectTypeInfo.Type;
+            foreach (Type t in new[] { type }.Concat(Application.Model.BOModel.Select(c => c.TypeInfo.Type).Where(t => t != type && type.IsAssignableFrom(t))).Where(t => !t.IsAbstract))
+                NewObjectAction.Items.Add(new ChoiceActionItem(t.Name, t.Name, t));
             NewObjectAction.Active["AllowNew"] = View.AllowNew;
         }
     }
