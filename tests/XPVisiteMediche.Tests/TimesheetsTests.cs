@@ -432,6 +432,26 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void SavedWeeklyBudgetRowsShowInTheirListAndInTheWeeksDetailViewWithoutTheMembersThatCannotBeComputed()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = Worker(space, 8);
+            var week = space.CreateObject<BudgetSettimana>();
+            foreach (decimal amount in new[] { 100m, 200m })
+            {
+                var row = space.CreateObject<BudgetSettimanaReparto>();
+                row.Reparto = worker.Reparto; row.Importo = amount; row.BudgetSettimana = week;
+            }
+            space.CommitChanges();
+            ListView list = app.Navigate("BudgetSettimanaReparto_ListView");
+            Assert.Equal(list.Objects.Count, list.Grid.Rows.Count);
+            app.Show(app.App.CreateDetailView(space, week));
+            var rows = ((DetailView)app.App.ShowViewStrategy.Windows.Last().View).GetItems<ListPropertyEditor>().Single(p => p.PropertyName == "BudgetSettimanaReparto").ListView.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>();
+            Assert.Equal(new[] { "100", "200" }, rows.Select(r => r.Cells["Importo"].Value).OrderBy(v => v));
+            Assert.All(rows, r => Assert.Equal("", r.Cells["OreProgrammate"].Value));
+        }
+
+        [Fact]
         public void AppointmentSchedulerStatusesAgendaDaysAndTheThreeViews()
         {
             ListView view = Show(typeof(Appuntamenti));

@@ -129,12 +129,13 @@ namespace DevExpress.ExpressApp
             }
         }
 
+        /// <summary>The member's value; none for a member that cannot be computed, as a detail view's editor shows.</summary>
         internal static object MemberValue(object obj, string path)
         {
             foreach (var part in (path ?? "").Split('.'))
             {
                 if (obj == null) return null;
-                obj = obj.GetType().GetProperty(part)?.GetValue(obj);
+                try { obj = obj.GetType().GetProperty(part)?.GetValue(obj); } catch (System.Reflection.TargetInvocationException) { return null; }
             }
             return obj;
         }
