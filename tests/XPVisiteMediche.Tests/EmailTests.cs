@@ -190,7 +190,7 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void CancellaDaServerDeletesTheMessageAndItsRowGoesWhenTheListCloses()
+        public void CancellaDaServerDeletesTheMessageHidesItsRowInTheListChosenAgainAndItGoesWhenTheListCloses()
         {
             string subject = "Cancella " + Guid.NewGuid().ToString("N");
             Deliver(subject, "nota.txt");
@@ -198,10 +198,12 @@ namespace XPVisiteMediche.Tests
             list.CurrentObject = Row(list, subject);
             Assert.True(Act<SimpleAction>(list.Frame.GetController<RicezioneEmailConnectServerController>(), "CancellaEmailDaServerAction").DoExecute());
             Assert.False(OnServer(subject));
+            Assert.Same(list, app.Navigate("RicezioneEmail_ListView"));
             Assert.Null(Row(list, subject));
             list.Close();
-            using (IObjectSpace space = app.App.CreateObjectSpace())
-                Assert.Null(space.FindObject<RicezioneEmail>(new BinaryOperator("Oggetto", subject)));
+            ListView next = app.Navigate("RicezioneEmail_ListView");
+            Assert.NotSame(list, next);
+            Assert.Null(Row(next, subject));
         }
 
         [Fact]

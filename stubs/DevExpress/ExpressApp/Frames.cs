@@ -225,7 +225,7 @@ namespace DevExpress.ExpressApp
     {
         readonly XafApplication application;
         public ShowViewStrategyBase(XafApplication application) { this.application = application; }
-        /// <summary>The windows opened by ShowView, newest last.</summary>
+        /// <summary>The windows opened by ShowView, the one opened or activated last at the end.</summary>
         public List<Window> Windows { get; } = new List<Window>();
         /// <summary>The model's UI type is tabbed MDI.</summary>
         internal bool IsMdi { get { return (application.Model?.Options as Model.IModelOptionsWin)?.UIType == Model.UIType.TabbedMDI; } }
@@ -238,6 +238,9 @@ namespace DevExpress.ExpressApp
             Frame target = inPlace ? (source?.SourceFrame ?? application.MainWindow) : null;
             // tabbed MDI: the main window keeps the navigation and each of its views gets a child window of its own (a form of its own here)
             if (target == application.MainWindow && IsMdi) target = null;
+            // and a view already open in a window of its own is activated there (showing what was saved meanwhile) instead of opened twice
+            var open = target == null && inPlace ? Windows.FirstOrDefault(w => w.View?.Id == view.Id && (w.Template as System.Windows.Forms.Form)?.IsDisposed == false) : null;
+            if (open != null) { view.Dispose(); open.View.Refresh(); Windows.Remove(open); Windows.Add(open); ((System.Windows.Forms.Form)open.Template).Activate(); return; }
             if (target == null)
             {
                 var window = application.CreateWindow(parameters.TargetWindow == TargetWindow.NewModalWindow ? TemplateContext.PopupWindow : TemplateContext.View, parameters.Controllers, false);
