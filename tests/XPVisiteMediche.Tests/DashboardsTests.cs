@@ -78,9 +78,10 @@ namespace XPVisiteMediche.Tests
             }
         }
 
-        /// <summary>The dashboard opened from the main window's navigation.</summary>
+        /// <summary>The dashboard opened from the main window's navigation; one that another test left open is closed first, as choosing it again would only activate it.</summary>
         DashboardView Open()
         {
+            foreach (Window open in app.App.ShowViewStrategy.Windows.Where(w => w.View is DashboardView).ToList()) open.View.Close();
             return (DashboardView)app.NavigateTo("DocumentiDashboard");
         }
 
