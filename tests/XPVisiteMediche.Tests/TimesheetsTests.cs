@@ -477,6 +477,21 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void AnAppointmentsStartGivenATextThatIsNotADateKeepsItsValue()
+        {
+            var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");
+            action.DoExecute(action.Items[0]);
+            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            var appointment = (Appuntamenti)detail.CurrentObject;
+            DateTime start = appointment.StartOn;
+            var date = (DevExpress.XtraEditors.DateEdit)detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == "StartOn").Control;
+            date.Text = "domani";
+            date.DoValidate();
+            Assert.Equal(start, appointment.StartOn);
+            Assert.Equal(start, date.EditValue);
+        }
+
+        [Fact]
         public void TheAppointmentSchedulerShowsTheCurrentUserThenTheWorkersOfTheChosenDepartment()
         {
             IObjectSpace space = app.App.CreateObjectSpace();

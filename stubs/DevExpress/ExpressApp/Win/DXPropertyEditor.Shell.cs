@@ -54,7 +54,14 @@ namespace DevExpress.ExpressApp.Win.Editors
             control.Enabled = AllowEdit;
             if (edit == null) return;
             edit.EditValue = PropertyValue;
-            edit.EditValueChanged += (s, e) => { if (!Equals(edit.EditValue, PropertyValue)) PropertyValue = ToPropertyType(edit.EditValue); };
+            edit.EditValueChanged += (s, e) =>
+            {
+                if (Equals(edit.EditValue, PropertyValue)) return;
+                object value;
+                // a text the member's type cannot be made from is not written back: the edit shows the value again
+                try { value = ToPropertyType(edit.EditValue); } catch (FormatException) { edit.EditValue = PropertyValue; return; }
+                PropertyValue = value;
+            };
         }
 
         object ToPropertyType(object value)
