@@ -385,24 +385,15 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(other.Oid, ((Conti)LastWindowView.CurrentObject).Oid);
         }
 
-        /// <summary>The settings from the main window's navigation: its list's one row, opened.</summary>
-        DetailView OpenSettings()
-        {
-            ListView list = app.Navigate("ImpostazioniGlobali_ListView");
-            list.CurrentObject = list.Objects.Cast<ImpostazioniGlobali>().Single();
-            list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
-            return (DetailView)LastWindowView;
-        }
-
         [Fact]
         public void TheFinancialLedgerSavedInTheSettingsIsReadBackAndAnEntryOnItSavesAfterLogon()
         {
-            DetailView settings = OpenSettings();
+            DetailView settings = app.OpenSettings();
             using (IObjectSpace space = app.App.CreateObjectSpace())
                 Assert.Equal(ImpostazioniGlobali.GetInstance(space).Oid, ((ImpostazioniGlobali)settings.CurrentObject).Oid);
             AppFixture.SetValue(settings, "CodiceMastroFinanziario", "BAN");
             AppFixture.Save(settings);
-            Assert.Equal("BAN", OpenSettings().GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "CodiceMastroFinanziario").PropertyValue);
+            Assert.Equal("BAN", app.OpenSettings().GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "CodiceMastroFinanziario").PropertyValue);
 
             Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA"));
             IObjectSpace entrySpace = app.App.CreateObjectSpace();

@@ -71,6 +71,15 @@ namespace XPVisiteMediche.Tests
             return App.ShowViewStrategy.Windows.Last();
         }
 
+        /// <summary>The settings from the main window's navigation: its list's one row, opened.</summary>
+        public DetailView OpenSettings()
+        {
+            ListView list = Navigate("ImpostazioniGlobali_ListView");
+            list.CurrentObject = list.Objects.Cast<ImpostazioniGlobali>().Single();
+            list.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            return (DetailView)App.ShowViewStrategy.Windows.Last().View;
+        }
+
         /// <summary>The list view's New: the detail view it opens.</summary>
         public DetailView New(ListView listView)
         {

@@ -477,6 +477,25 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void TheClockTimesEnteredInANewAttendanceRowShowItsWorkedHoursAtOnce()
+        {
+            DetailView settings = app.OpenSettings();
+            AppFixture.SetValue(settings, "ArrotondamentoOrarioEntrata", 15);
+            AppFixture.SetValue(settings, "ArrotondamentoOrarioUscita", 15);
+            AppFixture.Save(settings);
+
+            DetailView row = app.New(app.Navigate("PresenzeGiorno_ListView"));
+            var day = new DateTime(2026, 6, 1);
+            foreach (var time in new[] { Tuple.Create("StartOn", day.AddHours(8)), Tuple.Create("EndOn", day.AddHours(16.5)) })
+            {
+                var date = (DevExpress.XtraEditors.DateEdit)row.GetItems<PropertyEditor>().Single(p => p.PropertyName == time.Item1).Control;
+                date.Text = time.Item2.ToString("g");
+                date.DoValidate();
+            }
+            Assert.Equal(8.5.ToString(), row.GetItems<PropertyEditor>().Single(p => p.PropertyName == "OreLavorate").Control.Text);
+        }
+
+        [Fact]
         public void AnAppointmentsStartGivenATextThatIsNotADateKeepsItsValue()
         {
             var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");

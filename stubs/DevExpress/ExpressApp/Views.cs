@@ -149,12 +149,15 @@ namespace DevExpress.ExpressApp
         public DetailView(XafApplication application, IModelDetailView model, string id, IObjectSpace objectSpace, object obj, bool isRoot)
             : base(application, model, id, objectSpace, model?.ModelClass?.TypeInfo?.Type ?? obj?.GetType(), isRoot)
         {
-            current = obj;
+            current = obj; Listen(true);
             if (model != null) items.AddRange(model.Items.OfType<IModelPropertyEditor>().Select(m => PropertyEditor.Create(this, m)));
         }
         public new IModelDetailView Model { get { return (IModelDetailView)base.Model; } }
         public ViewEditMode ViewEditMode { get; set; } = ViewEditMode.Edit;
-        public override object CurrentObject { get { return current; } set { current = value; foreach (var p in GetItems<PropertyEditor>()) p.ReadValue(); OnCurrentObjectChanged(); } }
+        public override object CurrentObject { get { return current; } set { Listen(false); current = value; Listen(true); foreach (var p in GetItems<PropertyEditor>()) p.ReadValue(); OnCurrentObjectChanged(); } }
+        /// <summary>The editors of a member the current object reports changed show its new value.</summary>
+        void Listen(bool on) { if (current is System.ComponentModel.INotifyPropertyChanged o) { if (on) o.PropertyChanged += Current_PropertyChanged; else o.PropertyChanged -= Current_PropertyChanged; } }
+        void Current_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) { foreach (var p in GetItems<PropertyEditor>().Where(p => p.PropertyName == e.PropertyName)) p.ReadValue(); }
         public IList<ViewItem> Items { get { return items; } }
         public IEnumerable<T> GetItems<T>() { return items.OfType<T>(); }
         public ViewItem FindItem(string id) { return items.FirstOrDefault(i => i.Id == id); }
@@ -174,6 +177,7 @@ namespace DevExpress.ExpressApp
         }
 
         public override void Refresh() { foreach (var p in GetItems<PropertyEditor>()) p.ReadValue(); }
+        public override void Dispose() { Listen(false); base.Dispose(); }
     }
 
     public partial class DashboardView : View
@@ -239,12 +243,12 @@ namespace DevExpress.ExpressApp.Editors
         {
             Type type = Property?.PropertyType ?? typeof(string);
             Control c;
-            if (type == typeof(bool)) { var cb = new CheckBox(); cb.CheckedChanged += (s, e) => PropertyValue = cb.Checked; c = cb; }
+            if (type == typeof(bool)) { var cb = new CheckBox(); cb.CheckedChanged += (s, e) => { if (!reading) PropertyValue = cb.Checked; }; c = cb; }
             else if (typeof(PersistentBase).IsAssignableFrom(type))
             {
                 var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
                 combo.Items.AddRange(((ObjectView)View).ObjectSpace.GetObjects(type, null).Cast<object>().ToArray());
-                combo.SelectedIndexChanged += (s, e) => PropertyValue = combo.SelectedItem;
+                combo.SelectedIndexChanged += (s, e) => { if (!reading) PropertyValue = combo.SelectedItem; };
                 c = combo;
             }
             else
@@ -269,16 +273,18 @@ namespace DevExpress.ExpressApp.Editors
             PropertyValue = value;
         }
 
-        bool unread;
-        /// <summary>Shows the member's value; one that cannot be computed yet (it reads a reference still empty) shows none until a value is written.</summary>
+        bool unread, reading;
+        /// <summary>Shows the member's value (writing nothing back); one that cannot be computed yet (it reads a reference still empty) shows none until a value is written.</summary>
         internal void ReadValue()
         {
             if (Control == null) return;
             object value = null;
             try { value = PropertyValue; unread = false; } catch (System.Reflection.TargetInvocationException) { unread = true; }
+            reading = true;
             if (Control is CheckBox cb) cb.Checked = value is bool b && b;
-            else if (Control is ComboBox combo) combo.SelectedItem = value;
+            else if (Control is ComboBox combo) { if (value != null && !combo.Items.Contains(value)) combo.Items.Add(value); combo.SelectedItem = value; }
             else Control.Text = Convert.ToString(value);
+            reading = false;
         }
     }
 }
