@@ -18,6 +18,34 @@ namespace XPVisiteMediche.Tests
 
         Window ShowList(Type type) { return app.Show(app.App.CreateListView(app.App.CreateObjectSpace(), type, true)); }
 
+        /// <summary>Closes the view's window with its close box, a message box it shows answered as given.</summary>
+        static void CloseAnswering(View view, System.Windows.Forms.DialogResult answer)
+        {
+            DevExpress.XtraEditors.XtraMessageBox.AnswerWithoutMessageLoop = answer;
+            try { ((System.Windows.Forms.Form)view.Frame.Template).Close(); }
+            finally { DevExpress.XtraEditors.XtraMessageBox.AnswerWithoutMessageLoop = System.Windows.Forms.DialogResult.OK; }
+        }
+
+        static object Value(DetailView view, string propertyName) { return view.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == propertyName).PropertyValue; }
+
+        [Fact]
+        public void ClosingTheChangedSettingsAsksWhetherToSaveThem()
+        {
+            DetailView settings = app.OpenSettings();
+            var form = (System.Windows.Forms.Form)settings.Frame.Template;
+            AppFixture.SetValue(settings, "EmailPayPal", "scartato@" + tag);
+            CloseAnswering(settings, System.Windows.Forms.DialogResult.Cancel);
+            Assert.False(form.IsDisposed);
+            CloseAnswering(settings, System.Windows.Forms.DialogResult.No);
+            Assert.True(form.IsDisposed);
+            Assert.NotEqual("scartato@" + tag, Value(app.OpenSettings(), "EmailPayPal"));
+
+            settings = app.OpenSettings();
+            AppFixture.SetValue(settings, "EmailPayPal", "salvato@" + tag);
+            CloseAnswering(settings, System.Windows.Forms.DialogResult.Yes);
+            Assert.Equal("salvato@" + tag, Value(app.OpenSettings(), "EmailPayPal"));
+        }
+
         int count;
 
         /// <summary>A new worker of the name, with a user name of its own (workers are the users).</summary>

@@ -122,7 +122,8 @@ namespace DevExpress.ExpressApp.SystemModule
         public SimpleAction SaveAction { get; }
         public SimpleAction SaveAndCloseAction { get; }
         public SimpleAction CancelAction { get; }
-        public ModificationsHandlingMode ModificationsHandlingMode { get; set; }
+        /// <summary>What closing the view's window does with changes not saved (WinModificationsController): Confirmation unless a controller sets another.</summary>
+        public ModificationsHandlingMode ModificationsHandlingMode { get; set; } = ModificationsHandlingMode.Confirmation;
     }
 
     /// <summary>Delete: deletes the selected objects and commits (a root view) the view's object space.</summary>

@@ -36,6 +36,7 @@ namespace DevExpress.ExpressApp.Win
                 if (security.User == null) return;
             }
             else if (security != null) Logon();
+            XtraEditors.XtraMessageBox.MainLoopRuns = true;
             System.Windows.Forms.Application.Run((Form)ShowStartupWindow().Template);
         }
 
@@ -91,6 +92,10 @@ namespace DevExpress.ExpressApp.Win
             Controls.Add(message);
             Controls.Add(buttons);
             ShowView(window.View);
+            // the close box of a view's window closes the window, which may ask about the view's changes and stay open
+            bool closed = false;
+            window.Closed += (s, e) => closed = true;
+            if (window.Context == TemplateContext.View) FormClosing += (s, e) => { if (!closed) { e.Cancel = true; window.Close(); } };
         }
 
         static TreeNode Node(ChoiceActionItem item)
@@ -150,5 +155,17 @@ namespace DevExpress.ExpressApp.Win.Utils
 
 namespace DevExpress.ExpressApp.Win.SystemModule
 {
-    public class WinModificationsController : ModificationsController { }
+    /// <summary>Closing a window (not a popup) whose view has changes not saved: AutoCommit saves, Confirmation asks (Yes saves, No discards, Cancel keeps the window open), AutoRollback discards.</summary>
+    public class WinModificationsController : ModificationsController
+    {
+        protected override void OnFrameAssigned() { base.OnFrameAssigned(); if (Frame is Window w && w.Context != TemplateContext.PopupWindow) w.Closing += Window_Closing; }
+        void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (!Active || !View.ObjectSpace.IsModified || ModificationsHandlingMode == ModificationsHandlingMode.AutoRollback) return;
+            DialogResult answer = ModificationsHandlingMode == ModificationsHandlingMode.AutoCommit ? DialogResult.Yes
+                : XtraEditors.XtraMessageBox.Show("Do you want to save changes?", Application.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (answer == DialogResult.Yes) View.ObjectSpace.CommitChanges();
+            else if (answer == DialogResult.Cancel) e.Cancel = true;
+        }
+    }
 }
