@@ -497,6 +497,40 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void TheClockTimesEnteredInANewAttendanceRowShowItsWorkedHoursAtOnce()
+        {
+            DetailView settings = app.OpenSettings();
+            AppFixture.SetValue(settings, "ArrotondamentoOrarioEntrata", 15);
+            AppFixture.SetValue(settings, "ArrotondamentoOrarioUscita", 15);
+            AppFixture.Save(settings);
+
+            DetailView row = app.New(app.Navigate("PresenzeGiorno_ListView"));
+            var day = new DateTime(2026, 6, 1);
+            foreach (var time in new[] { Tuple.Create("StartOn", day.AddHours(8)), Tuple.Create("EndOn", day.AddHours(16.5)) })
+            {
+                var date = (DevExpress.XtraEditors.DateEdit)row.GetItems<PropertyEditor>().Single(p => p.PropertyName == time.Item1).Control;
+                date.Text = time.Item2.ToString("g");
+                date.DoValidate();
+            }
+            Assert.Equal(8.5.ToString(), row.GetItems<PropertyEditor>().Single(p => p.PropertyName == "OreLavorate").Control.Text);
+        }
+
+        [Fact]
+        public void AnAppointmentsStartGivenATextThatIsNotADateKeepsItsValue()
+        {
+            var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");
+            action.DoExecute(action.Items[0]);
+            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            var appointment = (Appuntamenti)detail.CurrentObject;
+            DateTime start = appointment.StartOn;
+            var date = (DevExpress.XtraEditors.DateEdit)detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == "StartOn").Control;
+            date.Text = "domani";
+            date.DoValidate();
+            Assert.Equal(start, appointment.StartOn);
+            Assert.Equal(start, date.EditValue);
+        }
+
+        [Fact]
         public void TheAppointmentSchedulerShowsTheCurrentUserThenTheWorkersOfTheChosenDepartment()
         {
             IObjectSpace space = app.App.CreateObjectSpace();
