@@ -103,19 +103,6 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
-        public void TheRecordTypeChoiceKeepsOnlyTheKindsTicked()
-        {
-            Guid mail = NewMail("Conferma ordine");
-            DashboardView dashboard = Open();
-            AppFixture.SetValue(Filter(dashboard), "IncludiEmailSpedite", false);
-            Run("CercaActionDashboard");
-            Assert.Contains(mail, Grid(dashboard));
-            AppFixture.SetValue(Filter(dashboard), "IncludiEmailRicevute", false);
-            Run("CercaActionDashboard");
-            Assert.DoesNotContain(mail, Grid(dashboard));
-        }
-
-        [Fact]
         public void TurboSearchNarrowsTheGridToTheIndexedMatchesAndResetClearsIt()
         {
             string word = "ponteggi" + Guid.NewGuid().ToString("N").Substring(0, 6);

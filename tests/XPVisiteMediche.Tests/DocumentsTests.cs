@@ -47,9 +47,7 @@ namespace XPVisiteMediche.Tests
         /// <summary>A new document from the documents list's New, with one file, saved.</summary>
         Documenti NewDocument(string description, bool topSecret = false, string file = null)
         {
-            var action = ShowList(typeof(Documenti)).GetController<NewObjectViewController>().NewObjectAction;
-            action.DoExecute(action.Items[0]);
-            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            DetailView detail = app.New((ListView)ShowList(typeof(Documenti)).View);
             AppFixture.SetValue(detail, "DescrizioneDocumento", description);
             AppFixture.SetValue(detail, "Protocollo", ++protocollo);
             AppFixture.SetValue(detail, "TopSecret", topSecret);
@@ -180,9 +178,7 @@ namespace XPVisiteMediche.Tests
             appuntamento.Subject = "Riunione sicurezza";
             var nested = app.App.CreateListView("Documenti_ListView", new PropertyCollectionSource(space, typeof(Documenti), appuntamento), false);
             app.Show(nested);
-            var action = nested.Frame.GetController<NewObjectViewController>().NewObjectAction;
-            action.DoExecute(action.Items[0]);
-            Assert.Equal("Riunione sicurezza", ((Documenti)app.App.ShowViewStrategy.Windows.Last().View.CurrentObject).DescrizioneDocumento);
+            Assert.Equal("Riunione sicurezza", ((Documenti)app.New(nested).CurrentObject).DescrizioneDocumento);
         }
 
         [Fact]
@@ -287,9 +283,7 @@ namespace XPVisiteMediche.Tests
             IObjectSpace space = app.App.CreateObjectSpace();
             Lavoratore worker = space.CreateObject<Lavoratore>();
             worker.NomeLavoratore = worker.UserName = "Lavoratore " + ++protocollo;
-            var action = Nested(Show(space, worker), "Documenti").Frame.GetController<NewObjectViewController>().NewObjectAction;
-            action.DoExecute(action.Items[0]);
-            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            DetailView detail = app.New(Nested(Show(space, worker), "Documenti"));
             AppFixture.SetValue(detail, "Protocollo", ++protocollo);
             AppFixture.Save(detail);
             using (IObjectSpace check = app.App.CreateObjectSpace())

@@ -417,9 +417,7 @@ namespace XPVisiteMediche.Tests
             space.CommitChanges();
             foreach (var row in new[] { Tuple.Create(typeof(BudgetSettimanaReparto), "Reparto", "OreNecessarie"), Tuple.Create(typeof(ProduttivitaReparti), "Reparto", "IncassoNOIVA"), Tuple.Create(typeof(TabellaOrario), "NomeLavoratore", "Lavoratore") })
             {
-                var action = Action<SingleChoiceAction>(Show(row.Item1).Frame, "New");
-                action.DoExecute(action.Items[0]);
-                var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+                DetailView detail = app.New(Show(row.Item1));
                 var computed = detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == row.Item3).Control;
                 Assert.Equal("", computed.Text);
                 Lavoratore chosen = detail.ObjectSpace.GetObject(worker);
@@ -489,9 +487,7 @@ namespace XPVisiteMediche.Tests
         [Fact]
         public void ANewAppointmentWithItsReminderTimeClosesWithoutError()
         {
-            var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");
-            action.DoExecute(action.Items[0]);
-            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            DetailView detail = app.New(Show(typeof(Appuntamenti)));
             Assert.NotNull(((Appuntamenti)detail.CurrentObject).ReminderTime);
             Assert.Null(Close(detail));
         }
@@ -518,9 +514,7 @@ namespace XPVisiteMediche.Tests
         [Fact]
         public void AnAppointmentsStartGivenATextThatIsNotADateKeepsItsValue()
         {
-            var action = Action<SingleChoiceAction>(Show(typeof(Appuntamenti)).Frame, "New");
-            action.DoExecute(action.Items[0]);
-            var detail = (DetailView)app.App.ShowViewStrategy.Windows.Last().View;
+            DetailView detail = app.New(Show(typeof(Appuntamenti)));
             var appointment = (Appuntamenti)detail.CurrentObject;
             DateTime start = appointment.StartOn;
             var date = (DevExpress.XtraEditors.DateEdit)detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == "StartOn").Control;

@@ -105,7 +105,7 @@ namespace DevExpress.ExpressApp
         /// <summary>The logon window's refusal message, shown in the window.</summary>
         public string LogonError { get; set; }
         internal void SetTemplate(IFrameTemplate template) { Template = template; }
-        public event EventHandler<CancelEventArgs> Closing;
+        internal event EventHandler<CancelEventArgs> Closing;
         public event EventHandler Closed;
         /// <summary>Closes the window's form, unless a Closing handler keeps it open; the window, its controllers and its view are done with.</summary>
         public void Close() { var closing = new CancelEventArgs(); Closing?.Invoke(this, closing); if (closing.Cancel) return; Closed?.Invoke(this, EventArgs.Empty); Dispose(); (Template as System.Windows.Forms.Form)?.Close(); }
