@@ -7,7 +7,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using Form = System.Windows.Forms.Form;
-using TrialLicensing;
 using XPVisiteMediche.Module;
 using XPVisiteMediche.Module.Win;
 using Xunit;
@@ -19,15 +18,12 @@ namespace XPVisiteMediche.Tests
     /// SMS through the gateway stand-in (stubs/smsgateway/start.sh, 127.0.0.1:8089): the account is
     /// the one the settings screen saves to SyvoLia.ini; each accepted message is a line of the outbox.
     /// </summary>
-    public class SmsTests : IClassFixture<AppFixture>
+    public class SmsTests : LoggedOnTests
     {
         const string Outbox = "/tmp/xpvm-sms/outbox.jsonl";
-        readonly AppFixture app;
 
-        public SmsTests(AppFixture app)
+        public SmsTests(AppFixture app) : base(app)
         {
-            this.app = app;
-            LicenseManager2.WriteActivated(true);
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs/smsgateway/start.sh"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             Process.Start(new ProcessStartInfo("bash", Path.Combine(dir, "stubs/smsgateway/start.sh")) { UseShellExecute = false }).WaitForExit();
