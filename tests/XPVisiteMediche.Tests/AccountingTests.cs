@@ -133,6 +133,31 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void ASlipsListChosenAgainInTheNavigationReadsTheClosingsOfASlipSavedMeanwhile()
+        {
+            var day = new DateTime(2026, 4, 6);
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                Chart(space);
+                Closing(space, day.AddHours(13), 3, null).ConadCard = 10m;
+                Closing(space, day.AddHours(20), 5, null).ConadCard = 5.5m;
+                space.CommitChanges();
+            }
+            ListView slips = app.Navigate("StampaDistintaVersamento_ListView");
+            ListView closings = app.Navigate("ChiusuraCasse_ListView");
+            closings.CurrentObject = closings.Objects.Cast<ChiusuraCasse>().Single(c => c.DataChiusura == day.AddHours(20));
+            Action<SimpleAction>(closings.Frame, "StampaDistintaBancaSimpleAction1").DoExecute();
+            var slip = (StampaDistintaVersamento)LastWindowView.CurrentObject;
+            AppFixture.Save((DetailView)LastWindowView);
+
+            Assert.Same(slips, app.Navigate("StampaDistintaVersamento_ListView"));
+            slips.CurrentObject = slips.Objects.Cast<StampaDistintaVersamento>().Single(s => s.Oid == slip.Oid);
+            Action<SimpleAction>(slips.Frame, "RegistraMovimentosimpleAction1").DoExecute();
+            var rows = ((MovimentoPrimaNota)LastWindowView.CurrentObject).IncassiPagamenti.Where(r => !r.IsDeleted).ToList();
+            Assert.Equal(15.5m, rows.Single(r => r.DettaglioConto.Collegamento == CollegamentoContiPN.ConadCard).ImportoEntrata);
+        }
+
+        [Fact]
         public void ARegisteredSlipWithoutCardTakingsDropsTheCardRow()
         {
             using (IObjectSpace space = app.App.CreateObjectSpace())

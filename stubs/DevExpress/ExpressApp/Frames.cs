@@ -239,8 +239,11 @@ namespace DevExpress.ExpressApp
             Frame target = inPlace ? (source?.SourceFrame ?? application.MainWindow) : null;
             // tabbed MDI: the main window keeps the navigation and each of its views gets a child window of its own (a form of its own here)
             if (target == application.MainWindow && IsMdi) target = null;
-            // and a view already open in a window of its own is activated there (showing what was saved meanwhile) instead of opened twice
+            // and a view already open in a window of its own is activated there instead of opened twice, its object space reloaded
+            // (unless it holds changes not saved) so that it shows what was saved meanwhile
             var open = target == null && inPlace ? Windows.FirstOrDefault(w => w.View?.Id == view.Id && (w.Template as System.Windows.Forms.Form)?.IsDisposed == false) : null;
+            var openSpace = (open?.View as ObjectView)?.ObjectSpace;
+            if (openSpace != null && !openSpace.IsModified) openSpace.Refresh();
             if (open != null) { view.Dispose(); open.View.Refresh(); Windows.Remove(open); Windows.Add(open); ((System.Windows.Forms.Form)open.Template).Activate(); return; }
             if (target == null)
             {
