@@ -336,10 +336,47 @@ namespace XPVisiteMediche.Tests
             GridColumn saldo = grid.Columns["_RiepilogoValoriSaldo"];
             Assert.All(grid.Columns, c => Assert.Equal(DevExpress.Utils.DefaultBoolean.False, c.OptionsColumn.AllowSort));
             Assert.Equal(new object[] { 100m, 70m }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, saldo)));
+            Assert.Equal(new[] { "100", "70" }, list.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["_RiepilogoValoriSaldo"].Value));
 
             var kind = Action<SingleChoiceAction>(list.Frame, "TipoMovimentoAction");
             kind.DoExecute(kind.Items.First(i => (string)i.Data == "U"));
             Assert.Equal(new object[] { -30m }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, saldo)));
+        }
+
+        /// <summary>Types the text into the grid's cell as a user does, and leaves the cell.</summary>
+        static void Type(System.Windows.Forms.DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Assert.True(grid.Enabled && grid.BeginEdit(true));
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void TheRowsAJournalEntryGetsFromItsReasonTakeTheAmountsAndDatesTypedIntoTheirCellsAndItsNewRowAddsOne()
+        {
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                var reason = space.CreateObject<CausaliRegistrazionePN>();
+                reason.DescrizioneCausaleRegistrazione = reason.DescrizioneOperazione = "Rate " + tag;
+                reason.CausaliRigheIncPag.Add(space.CreateObject<CausaliRigheIncPag>());
+                space.CommitChanges();
+            }
+            DetailView view = app.New(app.Navigate("MovimentoPrimaNota_ListView"));
+            var reasons = (System.Windows.Forms.ComboBox)view.GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == "CausaleRegistrazione").Control;
+            Assert.True(reasons.Enabled);
+            reasons.SelectedItem = reasons.Items.Cast<CausaliRegistrazionePN>().Single(r => r.DescrizioneCausaleRegistrazione == "Rate " + tag);
+            var grid = view.GetItems<DevExpress.ExpressApp.Editors.ListPropertyEditor>().Single(p => p.PropertyName == "IncassiPagamenti").ListView.Grid;
+            Type(grid, 0, "ImportoEntrata", "250");
+            Type(grid, 0, "ScadenzaIncassoPagamento", "2026-07-31");
+            Type(grid, 0, "ImportoEntrata", "x");
+            Assert.Equal("250", grid.Rows[0].Cells["ImportoEntrata"].Value);
+            Type(grid, 1, "ImportoUscita", "40");
+            Type(grid, 1, "ScadenzaIncassoPagamento", "2026-08-31");
+            AppFixture.Save(view);
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+                Assert.Equal(new[] { (250m, 0m, new DateTime(2026, 7, 31)), (0m, 40m, new DateTime(2026, 8, 31)) },
+                    space.GetObject((MovimentoPrimaNota)view.CurrentObject).IncassiPagamenti.OrderBy(r => r.ScadenzaIncassoPagamento).Select(r => (r.ImportoEntrata, r.ImportoUscita, r.ScadenzaIncassoPagamento)));
         }
 
         [Fact]

@@ -53,6 +53,7 @@ namespace XPVisiteMediche.Tests
             preview.DoExecute(preview.Items.First(i => i.Id == "CORSI SICUREZZA"));
             int row = list.Objects.Cast<Lavoratore>().ToList().FindIndex(l => l.NomeLavoratore == "Lavoratore " + tag + " 1");
             Assert.Equal("Devi fare assolutamente le seguenti corsi: Primo soccorso " + tag, grid.GetPreviewText(row));
+            Assert.Equal(grid.GetPreviewText(row), list.Grid.Rows[row].Cells.Cast<System.Windows.Forms.DataGridViewCell>().Last().Value);
             preview.DoExecute(preview.Items.First(i => i.Id == "TUTTO"));
             Assert.Equal("", grid.GetPreviewText(row));
         }
@@ -315,6 +316,7 @@ namespace XPVisiteMediche.Tests
             Assert.False(column.OptionsColumn.AllowEdit);
             var rows = courses.ListView.Objects.Cast<TipoCorso>().ToList();
             Assert.Equal(new DateTime(2025, 4, 9), grid.GetRowCellValue(rows.IndexOf(dated), column));
+            Assert.Equal(new DateTime(2025, 4, 9).ToString(), courses.ListView.Grid.Rows[rows.IndexOf(dated)].Cells[0].Value);
             Assert.Null(grid.GetRowCellValue(rows.IndexOf(forLife), column));
         }
 

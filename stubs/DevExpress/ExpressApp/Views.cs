@@ -1,7 +1,8 @@
 // Stand-in for the application framework's views (DevExpress.ExpressApp: View, ObjectView, ListView,
 // DetailView, DashboardView, CollectionSource; DevExpress.ExpressApp.Editors: ViewItem,
 // PropertyEditor). A stand-in: views read the application model; a list view is a grid over its
-// collection source, a detail view a caption and an editor row per property editor.
+// collection source (edited in place where its model allows), a detail view a caption and an editor
+// row per property editor.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
 using DevExpress.Xpo;
 
 namespace DevExpress.ExpressApp
@@ -108,25 +110,54 @@ namespace DevExpress.ExpressApp
         protected override Control CreateControlsCore()
         {
             var grid = Editor?.Control as DataGridView ?? new DataGridView();
-            grid.Dock = DockStyle.Fill; grid.ReadOnly = true; grid.AllowUserToAddRows = false; grid.AutoGenerateColumns = false; grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            foreach (var c in Columns) grid.Columns.Add(c.PropertyName, c.Caption ?? c.PropertyName);
+            grid.Dock = DockStyle.Fill; grid.AutoGenerateColumns = false; grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.SelectionChanged += (s, e) => CurrentObject = grid.CurrentRow?.Tag;
-            grid.Disposed += (s, e) => ObjectSpace.Committed -= ObjectSpace_Committed; // its window or popup is gone
+            // a typed cell writes its text to its row's member as a detail view's editor does (the new-item row's first makes the object, as New does),
+            // then the row shows its members again
+            grid.CellValidating += (s, e) =>
+            {
+                if (!grid.IsCurrentCellInEditMode) return;
+                var row = grid.Rows[e.RowIndex];
+                if (row.Tag == null) { row.Tag = ObjectSpace.CreateObject(ObjectTypeInfo.Type); if (!IsRoot) CollectionSource.Add(row.Tag); }
+                var p = row.Tag.GetType().GetProperty(grid.Columns[e.ColumnIndex].Name);
+                if (p != null && PropertyEditor.TryParse(p.PropertyType, Convert.ToString(e.FormattedValue), out object value)) p.SetValue(row.Tag, value);
+            };
+            grid.CellEndEdit += (s, e) => { var row = grid.Rows[e.RowIndex]; if (row.Tag != null) row.SetValues(Texts(grid, row.Tag, e.RowIndex)); };
+            // a nested list shows what joins its master's collection; the grid shows again once on screen, with the columns its controllers added
+            var list = (CollectionSource as PropertyCollectionSource)?.Collection as System.ComponentModel.IBindingList;
+            System.ComponentModel.ListChangedEventHandler changed = (s, e) => { if (!grid.IsCurrentCellInEditMode) Fill(grid); };
+            if (list != null) list.ListChanged += changed;
+            grid.HandleCreated += (s, e) => Fill(grid);
+            grid.Disposed += (s, e) => { ObjectSpace.Committed -= ObjectSpace_Committed; if (list != null) list.ListChanged -= changed; }; // its window or popup is gone
             Fill(grid);
             return grid;
         }
 
+        const string Preview = "_Preview";
+        /// <summary>A grid control shows its view's columns (with those its controllers add; of two at one index, the one added later first) and its preview text last while shown;
+        /// editable where the list allows it, with a new-item row where it allows New.</summary>
         void Fill(DataGridView grid)
         {
-            grid.Rows.Clear();
-            // a grid control's cells show the texts its view gives (and its display-text handlers set)
+            grid.Rows.Clear(); grid.Columns.Clear();
             var view = (grid as XtraGrid.GridControl)?.MainView as XtraGrid.Views.Grid.GridView;
-            foreach (var obj in Objects)
+            grid.ReadOnly = !AllowEdit;
+            grid.AllowUserToAddRows = AllowEdit && AllowNew && (Model as ModelNode)?.GetValue<NewItemRowPosition>("NewItemRowPosition") > NewItemRowPosition.None;
+            foreach (var c in view?.Columns.OrderBy(c => c.VisibleIndex).ThenByDescending(view.Columns.IndexOf).ToList() ?? Columns.Select(c => new XtraGrid.Columns.GridColumn { FieldName = c.PropertyName, Caption = c.Caption }).ToList())
             {
-                var row = grid.Rows[grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)(view == null ? Convert.ToString(MemberValue(obj, c.Name))
-                    : view.GetColumnDisplayText(view.Columns.ColumnByFieldName(c.Name) ?? new XtraGrid.Columns.GridColumn { FieldName = c.Name }, MemberValue(obj, c.Name)))).ToArray())];
-                row.Tag = obj;
+                var p = ObjectTypeInfo.Type.GetProperty(c.FieldName);
+                grid.Columns[grid.Columns.Add(c.FieldName, c.Caption ?? c.FieldName)].ReadOnly = c.UnboundType != Data.UnboundColumnType.Bound || !c.OptionsColumn.AllowEdit || p?.CanWrite != true || typeof(PersistentBase).IsAssignableFrom(p.PropertyType);
             }
+            if (view?.OptionsView.ShowPreview == true) grid.Columns[grid.Columns.Add(Preview, "Preview")].ReadOnly = true;
+            int i = 0;
+            foreach (var obj in Objects) grid.Rows[grid.Rows.Add(Texts(grid, obj, i++))].Tag = obj;
+        }
+
+        /// <summary>The row's cell texts: its members', or those a grid view and its display-text, unbound-data and preview handlers give.</summary>
+        object[] Texts(DataGridView grid, object obj, int row)
+        {
+            var view = (grid as XtraGrid.GridControl)?.MainView as XtraGrid.Views.Grid.GridView;
+            return grid.Columns.Cast<DataGridViewColumn>().Select(c => view == null ? Convert.ToString(MemberValue(obj, c.Name)) : c.Name == Preview ? view.GetPreviewText(obj)
+                : view.GetColumnDisplayText(view.Columns.ColumnByFieldName(c.Name), view.GetRowCellValue(row, obj, view.Columns.ColumnByFieldName(c.Name)))).ToArray<object>();
         }
 
         /// <summary>The member's value; none for a member that cannot be computed, as a detail view's editor shows.</summary>
@@ -230,12 +261,12 @@ namespace DevExpress.ExpressApp.Editors
             }
         }
         readonly BoolList allowEdit = new BoolList();
-        /// <summary>Editable while the property can be written and the view is in edit mode, unless a named reason says otherwise.</summary>
+        /// <summary>Editable while the property can be written (a nested list's objects can) and the view is in edit mode, unless a named reason says otherwise.</summary>
         public BoolList AllowEdit
         {
             get
             {
-                allowEdit["Property"] = Property?.CanWrite == true && ((DetailView)View).ViewEditMode == ViewEditMode.Edit;
+                allowEdit["Property"] = (Property?.CanWrite == true || this is ListPropertyEditor) && ((DetailView)View).ViewEditMode == ViewEditMode.Edit;
                 return allowEdit;
             }
         }
@@ -264,14 +295,16 @@ namespace DevExpress.ExpressApp.Editors
             return c;
         }
 
-        void WriteText(string text)
+        void WriteText(string text) { if (TryParse(Property.PropertyType, text, out object value)) PropertyValue = value; }
+
+        /// <summary>The value of the member's type a typed text gives (a detail view's editor and a list's cell write it): none when it does not convert.</summary>
+        internal static bool TryParse(Type type, string text, out object value)
         {
-            Type type = Nullable.GetUnderlyingType(Property.PropertyType) ?? Property.PropertyType;
-            object value;
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            value = null;
             // a typed text the member's type cannot be made from is not written back
-            try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); }
-            catch (Exception e) when (e is InvalidCastException || e is FormatException) { return; }
-            PropertyValue = value;
+            try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); return true; }
+            catch (Exception e) when (e is InvalidCastException || e is FormatException) { return false; }
         }
 
         bool unread, reading;

@@ -65,10 +65,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public event CalcPreviewTextEventHandler CalcPreviewText;
         /// <summary>The preview line under the row: none while the preview is hidden.</summary>
-        public string GetPreviewText(int rowHandle)
+        public string GetPreviewText(int rowHandle) { return GetPreviewText(editor.List[rowHandle]); }
+        internal string GetPreviewText(object row)
         {
             if (!OptionsView.ShowPreview) return "";
-            var e = new CalcPreviewTextEventArgs(editor.List[rowHandle]);
+            var e = new CalcPreviewTextEventArgs(row);
             CalcPreviewText?.Invoke(this, e);
             return e.PreviewText;
         }

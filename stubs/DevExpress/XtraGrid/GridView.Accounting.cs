@@ -103,9 +103,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
 
         /// <summary>The cell's value as the grid shows it: the row's member, or for an unbound column the value its handlers give.</summary>
-        public object GetRowCellValue(int rowHandle, GridColumn column)
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, editor.List[rowHandle], column); }
+        internal object GetRowCellValue(int rowHandle, object row, GridColumn column)
         {
-            object row = editor.List[rowHandle];
             if (column.UnboundType == UnboundColumnType.Bound) return DevExpress.ExpressApp.ListView.MemberValue(row, column.FieldName);
             var e = new CustomColumnDataEventArgs(column, rowHandle, row, true);
             CustomUnboundColumnData?.Invoke(this, e);

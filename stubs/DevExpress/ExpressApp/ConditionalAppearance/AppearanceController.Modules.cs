@@ -3,7 +3,7 @@
 // class (on the class, its properties and its methods) whose context fits the view and whose
 // criteria the current object meets give the view items their enabled state, visibility and
 // colours, and the frame's actions their active and enabled state; they follow the object's changes.
-// In a list, each row's cells take the colours of the rules the row's object meets.
+// In a list, each row's cells take the colours of the rules the row's object meets, and are not edited where they disable them.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -37,22 +37,28 @@ namespace DevExpress.ExpressApp.ConditionalAppearance
         protected override void OnViewControlsCreated()
         {
             base.OnViewControlsCreated();
-            if (View is ListView list && list.Grid != null) list.Grid.CellFormatting += Grid_CellFormatting;
+            if (View is ListView list && list.Grid != null) { list.Grid.CellFormatting += Grid_CellFormatting; list.Grid.CellBeginEdit += Grid_CellBeginEdit; }
             Refresh();
         }
 
         /// <summary>A list's cells take the colours of the rules their row's object meets.</summary>
         void Grid_CellFormatting(object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
-            var grid = (System.Windows.Forms.DataGridView)sender;
             if (View == null || e.RowIndex < 0) return;
-            object obj = grid.Rows[e.RowIndex].Tag;
-            string column = grid.Columns[e.ColumnIndex].Name;
-            foreach (var r in RulesOf(View.ObjectTypeInfo.Type).Where(r => r.A.AppearanceItemType != "Action" && FitsContext(r.A) && Targets(r, column) && Fits(r, obj)))
+            foreach (var r in CellRules((System.Windows.Forms.DataGridView)sender, e.RowIndex, e.ColumnIndex))
             {
                 if (r.A.BackColor != null) e.CellStyle.BackColor = Color.FromName(r.A.BackColor);
                 if (r.A.FontColor != null) e.CellStyle.ForeColor = Color.FromName(r.A.FontColor);
             }
+        }
+        /// <summary>A list's cell that such a rule disables is not edited.</summary>
+        void Grid_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
+        {
+            if (View != null && e.RowIndex >= 0) e.Cancel = CellRules((System.Windows.Forms.DataGridView)sender, e.RowIndex, e.ColumnIndex).Any(r => !r.A.Enabled);
+        }
+        IEnumerable<Rule> CellRules(System.Windows.Forms.DataGridView grid, int row, int column)
+        {
+            return RulesOf(View.ObjectTypeInfo.Type).Where(r => r.A.AppearanceItemType != "Action" && FitsContext(r.A) && Targets(r, grid.Columns[column].Name) && Fits(r, grid.Rows[row].Tag));
         }
         protected override void OnDeactivated()
         {
@@ -102,8 +108,8 @@ namespace DevExpress.ExpressApp.ConditionalAppearance
 
         static bool Targets(Rule r, string id)
         {
-            string targets = r.A.TargetItems ?? r.Target ?? "*";
-            return targets.Split(';', ',').Select(t => t.Trim()).Any(t => t == "*" || t == id);
+            var targets = (r.A.TargetItems ?? r.Target ?? "*").Split(';', ',').Select(t => t.Trim()).ToList();
+            return targets.Contains("*") ? !targets.Contains(id) : targets.Contains(id); // "*;A;B": every item but A and B
         }
 
         /// <summary>Resets the items and actions, then applies the fitting rules in priority order.</summary>
