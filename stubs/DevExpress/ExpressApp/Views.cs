@@ -66,9 +66,17 @@ namespace DevExpress.ExpressApp
         public IObjectSpace ObjectSpace { get; }
         public ITypeInfo ObjectTypeInfo { get; }
         /// <summary>Named criteria, joined with And.</summary>
-        public Dictionary<string, CriteriaOperator> Criteria { get; } = new Dictionary<string, CriteriaOperator>();
+        public CriteriaDictionary Criteria { get; } = new CriteriaDictionary();
         public abstract IList List { get; }
         public virtual void Reload() { }
+    }
+
+    /// <summary>Named criteria that report a criterion set or removed (a list view shows its objects anew).</summary>
+    public class CriteriaDictionary : Dictionary<string, CriteriaOperator>
+    {
+        public event EventHandler Changed;
+        public new CriteriaOperator this[string key] { get { return base[key]; } set { base[key] = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public new bool Remove(string key) { bool removed = base.Remove(key); Changed?.Invoke(this, EventArgs.Empty); return removed; }
     }
 
     public class CollectionSource : CollectionSourceBase
@@ -94,6 +102,7 @@ namespace DevExpress.ExpressApp
             CollectionSource = collectionSource;
             if (!string.IsNullOrEmpty(model?.Criteria)) collectionSource.Criteria["Model"] = CriteriaOperator.Parse(model.Criteria);
             collectionSource.ObjectSpace.Committed += ObjectSpace_Committed;
+            collectionSource.Criteria.Changed += (s, e) => Refresh();
         }
         void ObjectSpace_Committed(object sender, EventArgs e) { Refresh(); }
         public CollectionSourceBase CollectionSource { get; }
@@ -111,6 +120,7 @@ namespace DevExpress.ExpressApp
             grid.Dock = DockStyle.Fill; grid.ReadOnly = true; grid.AllowUserToAddRows = false; grid.AutoGenerateColumns = false; grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             foreach (var c in Columns) grid.Columns.Add(c.PropertyName, c.Caption ?? c.PropertyName);
             grid.SelectionChanged += (s, e) => CurrentObject = grid.CurrentRow?.Tag;
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Frame?.GetController<SystemModule.ListViewProcessCurrentObjectController>()?.ProcessCurrentObjectAction.DoExecute(); }; // a row's double click opens it
             grid.Disposed += (s, e) => ObjectSpace.Committed -= ObjectSpace_Committed; // its window or popup is gone
             Fill(grid);
             return grid;
@@ -230,12 +240,12 @@ namespace DevExpress.ExpressApp.Editors
             }
         }
         readonly BoolList allowEdit = new BoolList();
-        /// <summary>Editable while the property can be written and the view is in edit mode, unless a named reason says otherwise.</summary>
+        /// <summary>Editable (a nested list's collection is edited in place) while the property can be written and the view is in edit mode, unless a named reason says otherwise.</summary>
         public BoolList AllowEdit
         {
             get
             {
-                allowEdit["Property"] = Property?.CanWrite == true && ((DetailView)View).ViewEditMode == ViewEditMode.Edit;
+                allowEdit["Property"] = (Property?.CanWrite == true || this is ListPropertyEditor) && ((DetailView)View).ViewEditMode == ViewEditMode.Edit;
                 return allowEdit;
             }
         }
@@ -264,14 +274,16 @@ namespace DevExpress.ExpressApp.Editors
             return c;
         }
 
-        void WriteText(string text)
+        // a typed text the member's type cannot be made from is not written back
+        void WriteText(string text) { if (TryParse(text, Property.PropertyType, out object value)) PropertyValue = value; }
+
+        /// <summary>The value of the type a typed text makes; false when the type cannot be made from it.</summary>
+        internal static bool TryParse(string text, Type type, out object value)
         {
-            Type type = Nullable.GetUnderlyingType(Property.PropertyType) ?? Property.PropertyType;
-            object value;
-            // a typed text the member's type cannot be made from is not written back
-            try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); }
-            catch (Exception e) when (e is InvalidCastException || e is FormatException) { return; }
-            PropertyValue = value;
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            value = null;
+            try { value = text.Length == 0 && !type.IsValueType ? null : type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type); return true; }
+            catch (Exception e) when (e is InvalidCastException || e is FormatException) { return false; }
         }
 
         bool unread, reading;

@@ -2,7 +2,8 @@
 // DevExpress.ExpressApp.NestedFrame, the master collection of PropertyCollectionSource) and the link/unlink
 // of their objects (DevExpress.ExpressApp.SystemModule.LinkUnlinkController). A stand-in: a detail view's
 // collection member is shown as a nested list view "<Master>_<Member>_ListView" (the element class's columns)
-// of the master's collection, less what its criteria leave out, in a nested frame with its own controllers;
+// of the master's collection, less what its criteria leave out, in a nested frame with its own controllers
+// and their actions in a tool strip above its grid;
 // Link adds the objects chosen in a popup list to the master's collection, Unlink removes the selected ones.
 using System;
 using System.Collections;
@@ -65,7 +66,7 @@ namespace DevExpress.ExpressApp.Editors
         }
 
         /// <summary>The nested list view of the master's collection, shown in a nested frame with the application's
-        /// controllers; ControlCreated comes before the nested view makes its controls.</summary>
+        /// controllers, their actions in a tool strip above it; ControlCreated comes before the nested view makes its controls.</summary>
         protected override Control CreateControlCore()
         {
             Type type = ElementType;
@@ -75,7 +76,9 @@ namespace DevExpress.ExpressApp.Editors
             Frame.RegisterControllers(View.Application.CreateControllers());
             ControlCreated?.Invoke(this, EventArgs.Empty);
             Frame.SetView(ListView);
-            return ListView.Control;
+            var actions = new Win.ActionsToolStrip(Frame);
+            actions.ShowView(ListView);
+            return new Panel { Width = 500, Height = 250, Controls = { ListView.Control, actions } };
         }
     }
 }

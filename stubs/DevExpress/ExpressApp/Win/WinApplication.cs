@@ -2,11 +2,13 @@
 // (DevExpress.ExpressApp.Win: WinApplication; DevExpress.ExpressApp.Win.Utils: DXSplashScreen;
 // DevExpress.ExpressApp.Templates). A stand-in in plain WinForms: the logon window and popups are a
 // form with the view and OK/Cancel; the main window has the navigation on the left, the actions in
-// a tool strip and the current view in the rest.
+// a tool strip that follows their state (as a nested list has) and the current view in the rest.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Security;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Templates;
@@ -69,7 +71,7 @@ namespace DevExpress.ExpressApp.Win
     internal class WinWindowTemplate : Form, IFrameTemplate, IViewHolder
     {
         readonly Window window;
-        readonly ToolStrip actions = new ToolStrip { Dock = DockStyle.Top };
+        readonly ActionsToolStrip actions;
         readonly Panel viewPanel = new Panel { Dock = DockStyle.Fill };
         readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
         readonly Label message = new Label { Dock = DockStyle.Bottom, AutoSize = true, ForeColor = System.Drawing.Color.DarkRed };
@@ -77,6 +79,7 @@ namespace DevExpress.ExpressApp.Win
         public WinWindowTemplate(Window window)
         {
             this.window = window;
+            actions = new ActionsToolStrip(window);
             Text = window.Application.ApplicationName;
             Width = 900; Height = 600;
             Controls.Add(viewPanel);
@@ -108,19 +111,12 @@ namespace DevExpress.ExpressApp.Win
         public void ShowView(View view)
         {
             viewPanel.Controls.Clear();
-            actions.Items.Clear();
+            actions.ShowView(view);
             buttons.Controls.Clear();
             message.Text = window.LogonError;
             if (view == null) return;
             Text = view.Caption ?? view.Id;
             viewPanel.Controls.Add(view.Control);
-            foreach (var action in window.Actions.Where(a => a.Category != PredefinedCategory.PopupActions.ToString() && !(a.Controller is ShowNavigationItemController)))
-            {
-                var button = new ToolStripButton(action.Caption ?? action.Id) { Enabled = action.Available };
-                var a = action;
-                button.Click += (s, e) => Run(a);
-                actions.Items.Add(button);
-            }
             foreach (var action in window.Actions.OfType<SimpleAction>().Where(a => a.Category == PredefinedCategory.PopupActions.ToString()))
             {
                 var button = new Button { Text = action.Caption };
@@ -129,13 +125,82 @@ namespace DevExpress.ExpressApp.Win
                 buttons.Controls.Add(button);
             }
         }
+    }
+
+    /// <summary>A frame's actions in a tool strip (not the navigation's nor a popup's OK/Cancel): a button per action, a drop-down
+    /// of its items (built as it opens) for a choice action, a text box beside the button of a parametrized action. Each shows
+    /// while its controller and itself are active and is enabled while it is available, following their changes and the view's selection.</summary>
+    internal class ActionsToolStrip : ToolStrip
+    {
+        public ActionsToolStrip(Frame frame)
+        {
+            Dock = DockStyle.Top;
+            foreach (var controller in frame.Controllers.Where(c => !(c is ShowNavigationItemController)))
+            {
+                controller.Active.ResultValueChanged += (s, e) => UpdateItems();
+                foreach (var action in controller.Actions.Where(a => a.Category != PredefinedCategory.PopupActions.ToString()))
+                {
+                    action.Active.ResultValueChanged += (s, e) => UpdateItems();
+                    action.Enabled.ResultValueChanged += (s, e) => UpdateItems();
+                    Items.AddRange(ItemsOf(action));
+                }
+            }
+        }
+
+        /// <summary>The frame shows the view: the items follow its selection; a parametrized action's box shows the action's value.</summary>
+        public void ShowView(View view)
+        {
+            if (view != null) view.SelectionChanged += (s, e) => UpdateItems();
+            foreach (var box in Items.OfType<ToolStripTextBox>()) box.Text = Convert.ToString(((ParametrizedAction)box.Tag).Value);
+            UpdateItems();
+        }
+
+        void UpdateItems()
+        {
+            foreach (ToolStripItem item in Items)
+            {
+                var action = (ActionBase)item.Tag;
+                item.Available = action.Controller.Active && action.Active;
+                item.Enabled = action.Available;
+            }
+        }
+
+        static ToolStripItem[] ItemsOf(ActionBase action)
+        {
+            string caption = action.Caption ?? action.Id;
+            if (action is SingleChoiceAction choice)
+            {
+                var menu = new ToolStripDropDownButton(caption) { Tag = action };
+                menu.DropDownOpening += (s, e) => AddItems(menu.DropDownItems, choice.Items, choice);
+                return new ToolStripItem[] { menu };
+            }
+            if (action is ParametrizedAction parametrized)
+            {
+                var box = new ToolStripTextBox { Tag = action };
+                GC.SuppressFinalize(box); // Mono's finalizer lays out the gone tool strip again and crashes the process
+                // a typed text the action's value type cannot be made from does not run it
+                return new ToolStripItem[] { box, new ToolStripButton(caption, null, (s, e) => { if (PropertyEditor.TryParse(box.Text, parametrized.ValueType, out object value)) parametrized.DoExecute(value); }) { Tag = action } };
+            }
+            return new ToolStripItem[] { new ToolStripButton(caption, null, (s, e) => Run(action)) { Tag = action } };
+        }
 
         static void Run(ActionBase action)
         {
             if (action is SimpleAction simple) simple.DoExecute();
-            else if (action is SingleChoiceAction choice) choice.DoExecute(choice.Items.FirstOrDefault());
             else if (action is PopupWindowShowAction popup) (popup.ShowPopupWindow()?.Template as Form)?.ShowDialog();
-            else if (action is ParametrizedAction parametrized) parametrized.DoExecute(parametrized.Value);
+        }
+
+        /// <summary>The choice items, with their sub-items, as menu items; picking one without sub-items runs the action with it.</summary>
+        static void AddItems(ToolStripItemCollection menu, IEnumerable<ChoiceActionItem> items, SingleChoiceAction action)
+        {
+            menu.Clear();
+            foreach (var item in items.Where(i => i.Active))
+            {
+                var entry = new ToolStripMenuItem(item.Caption) { Enabled = item.Enabled };
+                if (item.Items.Count > 0) AddItems(entry.DropDownItems, item.Items, action);
+                else entry.Click += (s, e) => action.DoExecute(item);
+                menu.Add(entry);
+            }
         }
     }
 }
