@@ -68,9 +68,17 @@ namespace DevExpress.ExpressApp
         public IObjectSpace ObjectSpace { get; }
         public ITypeInfo ObjectTypeInfo { get; }
         /// <summary>Named criteria, joined with And.</summary>
-        public Dictionary<string, CriteriaOperator> Criteria { get; } = new Dictionary<string, CriteriaOperator>();
+        public CriteriaDictionary Criteria { get; } = new CriteriaDictionary();
         public abstract IList List { get; }
         public virtual void Reload() { }
+    }
+
+    /// <summary>Named criteria that report a criterion set or removed (a list view shows its objects anew).</summary>
+    public class CriteriaDictionary : Dictionary<string, CriteriaOperator>
+    {
+        public event EventHandler Changed;
+        public new CriteriaOperator this[string key] { get { return base[key]; } set { base[key] = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public new bool Remove(string key) { bool removed = base.Remove(key); Changed?.Invoke(this, EventArgs.Empty); return removed; }
     }
 
     public class CollectionSource : CollectionSourceBase
@@ -96,6 +104,7 @@ namespace DevExpress.ExpressApp
             CollectionSource = collectionSource;
             if (!string.IsNullOrEmpty(model?.Criteria)) collectionSource.Criteria["Model"] = CriteriaOperator.Parse(model.Criteria);
             collectionSource.ObjectSpace.Committed += ObjectSpace_Committed;
+            collectionSource.Criteria.Changed += (s, e) => Refresh();
         }
         void ObjectSpace_Committed(object sender, EventArgs e) { Refresh(); }
         public CollectionSourceBase CollectionSource { get; }
@@ -128,6 +137,7 @@ namespace DevExpress.ExpressApp
             System.ComponentModel.ListChangedEventHandler changed = (s, e) => { if (!grid.IsCurrentCellInEditMode) Fill(grid); };
             if (list != null) list.ListChanged += changed;
             grid.HandleCreated += (s, e) => Fill(grid);
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Frame?.GetController<SystemModule.ListViewProcessCurrentObjectController>()?.ProcessCurrentObjectAction.DoExecute(); }; // a row's double click opens it
             grid.Disposed += (s, e) => { ObjectSpace.Committed -= ObjectSpace_Committed; if (list != null) list.ListChanged -= changed; }; // its window or popup is gone
             Fill(grid);
             return grid;
