@@ -25,12 +25,13 @@ namespace XPVisiteMediche.Tests
         static AppFixture started;
 
         public XPVisiteMedicheWindowsFormsApplication App { get; }
-        public Window MainWindow { get; }
+        /// <summary>The application's main window (a new one after Log Off and a logon).</summary>
+        public Window MainWindow { get { return App.MainWindow; } }
 
         public AppFixture()
         {
             LicenseManager2.WriteActivated(true);
-            if (started != null) { App = started.App; MainWindow = started.MainWindow; return; }
+            if (started != null) { App = started.App; return; }
             started = this;
             App = new XPVisiteMedicheWindowsFormsApplication { ConnectionString = "XpoProvider=InMemoryDataStore" };
             AuditTrailService.Instance.CustomizeAuditTrailSettings += (CustomizeAuditSettingsEventHandler)Delegate.CreateDelegate(typeof(CustomizeAuditSettingsEventHandler),
@@ -40,13 +41,13 @@ namespace XPVisiteMediche.Tests
             App.Setup();
             string refused = Logon("Admin", "", "AGENZIA GENERICA");
             if (refused != null) throw new InvalidOperationException(refused);
-            MainWindow = App.ShowStartupWindow();
+            App.ShowStartupWindow();
         }
 
-        /// <summary>Fills the logon window and presses OK: null when logged on, else the message the window shows.</summary>
-        public string Logon(string userName, string password, string companyName)
+        /// <summary>Fills the logon window (a new one unless given) and presses OK: null when logged on, else the message the window shows.</summary>
+        public string Logon(string userName, string password, string companyName, Window window = null)
         {
-            Window window = App.CreateLogonWindow();
+            window = window ?? App.CreateLogonWindow();
             var parameters = (CustomLogonParameters)window.View.CurrentObject;
             parameters.UserName = userName;
             parameters.Password = password;

@@ -2,7 +2,7 @@
 // XafApplication, ModuleBase, logon and database-version events; DevExpress.ExpressApp.Updating).
 // A stand-in written from the program's calls: Setup gathers the modules, builds the model, makes
 // the object-space provider and updates the database through the modules' updaters; logon runs the
-// security's authentication and raises LoggedOn.
+// security's authentication and raises LoggedOn; Log Off closes the open windows and logs off.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -196,6 +196,21 @@ namespace DevExpress.ExpressApp
             window.SetController(dialog);
             window.SetView(CreateDetailView(space, security.LogonParameters, true));
             return window;
+        }
+
+        /// <summary>Log Off: closes the open windows (one kept open by its Closing, e.g. changes whose question is answered Cancel, keeps the user
+        /// logged on) and logs off through the security; true when logged off.</summary>
+        public virtual bool Logoff()
+        {
+            foreach (Window window in ShowViewStrategy.Windows.Where(w => (w.Template as System.Windows.Forms.Form)?.IsDisposed == false).ToList())
+            {
+                bool closed = false;
+                window.Closed += (s, e) => closed = true;
+                window.Close();
+                if (!closed) return false;
+            }
+            ((SecurityStrategy)Security).Logoff();
+            return true;
         }
 
         public virtual void Start() { }

@@ -1,6 +1,6 @@
 // Stand-in for the application framework's system module (DevExpress.ExpressApp.SystemModule):
-// navigation, New, Save, Delete and open-the-current-object controllers. A stand-in written from
-// the program's calls.
+// navigation, New, Save, Delete, open-the-current-object and Log Off controllers. A stand-in
+// written from the program's calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,9 +14,22 @@ namespace DevExpress.ExpressApp.SystemModule
         protected override IEnumerable<Type> GetDeclaredControllerTypes()
         {
             return new[] { typeof(ShowNavigationItemController), typeof(NewObjectViewController), typeof(Win.SystemModule.WinModificationsController),
-                typeof(DeleteObjectsViewController), typeof(ListViewProcessCurrentObjectController) };
+                typeof(DeleteObjectsViewController), typeof(ListViewProcessCurrentObjectController), typeof(LogoffController) };
         }
         protected override IEnumerable<Type> GetDeclaredExportedTypes() { return new[] { typeof(Updating.ModuleInfo) }; }
+    }
+
+    /// <summary>Log Off on the main window, while the authentication allows it: the application closes the windows, logs off and asks for a logon again.</summary>
+    public class LogoffController : WindowController
+    {
+        public LogoffController()
+        {
+            TargetWindowType = WindowType.Main;
+            LogoffAction = new SimpleAction(this, "Logoff", PredefinedCategory.Unspecified) { Caption = "Log Off" };
+            LogoffAction.Execute += (s, e) => Application.Logoff();
+        }
+        public SimpleAction LogoffAction { get; }
+        protected override void OnActivated() { base.OnActivated(); LogoffAction.Active["IsLogoffEnabled"] = (Application.Security as Security.SecurityStrategy)?.Authentication.IsLogoffEnabled == true; }
     }
 
     public class CustomShowNavigationItemEventArgs : EventArgs

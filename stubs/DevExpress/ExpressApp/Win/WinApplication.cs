@@ -24,21 +24,42 @@ namespace DevExpress.ExpressApp.Win
         public bool UseLightStyle { get; set; }
         public bool UseOldTemplates { get; set; }
 
-        /// <summary>Logon (through the logon window when the authentication asks for it), then the main window until it closes.</summary>
+        ApplicationContext loop;
+
+        /// <summary>Logon (through the logon window when the authentication asks for it), then the main window; the loop's main form is the
+        /// logon window while no one is logged on, else the main window: it ends when that form closes (Cancel in the logon window).</summary>
         public override void Start()
         {
             SplashScreen?.Stop();
             var security = Security as SecurityStrategy;
-            if (security != null && security.Authentication.AskLogonParametersViaUI)
-            {
-                var logon = CreateLogonWindow();
-                ((Form)CreateTemplate(logon)).ShowDialog();
-                if (security.User == null) return;
-            }
-            else if (security != null) Logon();
             XtraEditors.XtraMessageBox.MainLoopRuns = true;
-            System.Windows.Forms.Application.Run((Form)ShowStartupWindow().Template);
+            loop = new ApplicationContext();
+            if (security != null && security.Authentication.AskLogonParametersViaUI) ShowLogonWindow();
+            else { if (security != null) Logon(); ShowMainWindow(); }
+            System.Windows.Forms.Application.Run(loop);
         }
+
+        /// <summary>Log Off: the open windows close and the user is logged off (XafApplication.Logoff), then the logon window takes the main window's place.</summary>
+        public override bool Logoff()
+        {
+            Window main = MainWindow;
+            if (!base.Logoff()) return false;
+            ShowLogonWindow();
+            main?.Close();
+            return true;
+        }
+
+        /// <summary>The logon window, not modal (the last of ShowViewStrategy.Windows); once it closes logged on, the main window opens.</summary>
+        void ShowLogonWindow()
+        {
+            Window logon = CreateLogonWindow();
+            logon.Closed += (s, e) => { if (((SecurityStrategy)Security).User != null) ShowMainWindow(); };
+            ShowViewStrategy.Windows.Add(logon);
+            Show((Form)CreateTemplate(logon));
+        }
+
+        void ShowMainWindow() { Show((Form)ShowStartupWindow().Template); }
+        void Show(Form form) { if (loop != null) loop.MainForm = form; form.Show(); }
 
         public override Window ShowStartupWindow()
         {
