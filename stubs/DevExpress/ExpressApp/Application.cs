@@ -2,7 +2,8 @@
 // XafApplication, ModuleBase, logon and database-version events; DevExpress.ExpressApp.Updating).
 // A stand-in written from the program's calls: Setup gathers the modules, builds the model, makes
 // the object-space provider and updates the database through the modules' updaters; logon runs the
-// security's authentication and raises LoggedOn; Log Off closes the open windows and logs off.
+// security's authentication and raises LoggedOn (asking a new password when the user must change
+// it); Log Off closes the open windows and logs off.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -153,7 +154,8 @@ namespace DevExpress.ExpressApp
         IEnumerable<Type> SecurityTypes()
         {
             var s = Security as SecurityStrategy;
-            return s == null ? Enumerable.Empty<Type>() : new[] { s.UserType, s.RoleType }.Concat(s.Authentication.GetBusinessClasses()).Where(t => t != null);
+            return s == null ? Enumerable.Empty<Type>() : new[] { s.UserType, s.RoleType, typeof(ChangePasswordParameters), typeof(ChangePasswordOnLogonParameters), typeof(ResetPasswordParameters) }
+                .Concat(s.Authentication.GetBusinessClasses()).Where(t => t != null);
         }
 
         /// <summary>Raises DatabaseVersionMismatch when a module is newer than the database records; unhandled, the start stops.</summary>
@@ -180,7 +182,8 @@ namespace DevExpress.ExpressApp
             LoggedOn?.Invoke(this, new LogonEventArgs(security.LogonParameters));
         }
 
-        /// <summary>The logon window: a popup editing the logon parameters; OK logs on (a refusal stays in the window with its message).</summary>
+        /// <summary>The logon window: a popup editing the logon parameters; OK logs on (a refusal stays in the window with its message).
+        /// A user to change his password at the first logon is asked there for a new one (twice); Cancel then logs him off.</summary>
         public Window CreateLogonWindow()
         {
             var security = (SecurityStrategy)Security;
@@ -190,9 +193,16 @@ namespace DevExpress.ExpressApp
             var dialog = new DialogController();
             dialog.Accepting += (s, e) =>
             {
-                try { Logon(); window.LogonError = null; }
+                try
+                {
+                    if (window.View.CurrentObject is ChangePasswordOnLogonParameters p) p.SetPassword(this, security.User);
+                    else { Logon(); e.Cancel = (security.User as IAuthenticationStandardUser)?.ChangePasswordOnFirstLogon == true; }
+                    if (e.Cancel) window.SetView(CreateDetailView(CreateObjectSpace(), new ChangePasswordOnLogonParameters(), true));
+                    window.LogonError = null;
+                }
                 catch (Exception ex) { window.LogonError = ex.Message; e.Cancel = true; }
             };
+            dialog.Cancelling += (s, e) => { if (window.View.CurrentObject is ChangePasswordOnLogonParameters) security.Logoff(); };
             window.SetController(dialog);
             window.SetView(CreateDetailView(space, security.LogonParameters, true));
             return window;

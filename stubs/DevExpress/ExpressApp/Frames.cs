@@ -102,7 +102,7 @@ namespace DevExpress.ExpressApp
     {
         public Window(XafApplication application, TemplateContext context, bool isMain) : base(application, context) { IsMain = isMain; }
         public bool IsMain { get; }
-        /// <summary>The logon window's refusal message, shown in the window.</summary>
+        /// <summary>The refusal message of the logon window or a password popup, shown in the window.</summary>
         public string LogonError { get; set; }
         internal void SetTemplate(IFrameTemplate template) { Template = template; }
         internal event EventHandler<CancelEventArgs> Closing;

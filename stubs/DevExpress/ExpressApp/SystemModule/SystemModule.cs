@@ -1,6 +1,6 @@
 // Stand-in for the application framework's system module (DevExpress.ExpressApp.SystemModule):
-// navigation, New, Save, Delete, open-the-current-object and Log Off controllers. A stand-in
-// written from the program's calls.
+// navigation, New, Save, Delete, open-the-current-object and Log Off controllers (with the
+// security's password controllers). A stand-in written from the program's calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +14,8 @@ namespace DevExpress.ExpressApp.SystemModule
         protected override IEnumerable<Type> GetDeclaredControllerTypes()
         {
             return new[] { typeof(ShowNavigationItemController), typeof(NewObjectViewController), typeof(Win.SystemModule.WinModificationsController),
-                typeof(DeleteObjectsViewController), typeof(ListViewProcessCurrentObjectController), typeof(LogoffController) };
+                typeof(DeleteObjectsViewController), typeof(ListViewProcessCurrentObjectController), typeof(LogoffController),
+                typeof(Security.ChangePasswordController), typeof(Security.ResetPasswordController) };
         }
         protected override IEnumerable<Type> GetDeclaredExportedTypes() { return new[] { typeof(Updating.ModuleInfo) }; }
     }
