@@ -230,6 +230,8 @@ namespace XPVisiteMediche.Tests
                 user.NomeLavoratore = "Archivista";
                 user.Company = space.FindObject<Aziende>(new BinaryOperator("Name", "AGENZIA GENERICA"));
                 user.LivelloSecretazione = space.FindObject<LivelloSecretazione>(new BinaryOperator("Livello", 1));
+                user.IsActive = true; // an active worker logs on, with a role
+                user.EmployeeRoles.Add(space.FindObject<EmployeeRole>(new BinaryOperator("Name", "LPU")));
                 Documenti doc = space.CreateObject<Documenti>(); doc.Protocollo = ++protocollo; doc.Owners.Add(user);
                 Documenti high = space.CreateObject<Documenti>(); high.Protocollo = ++protocollo; high.Owners.Add(user);
                 high.LivelloSecretazione = space.FindObject<LivelloSecretazione>(new BinaryOperator("Livello", 3));

@@ -145,5 +145,19 @@ namespace XPVisiteMediche.Tests
             }
             finally { Assert.Null(app.Logon("Admin", "", "AGENZIA GENERICA")); }
         }
+
+        /// <summary>#31, 4: a worker made inactive is refused in the logon window.</summary>
+        [Fact]
+        public void AWorkerMadeInactiveCannotLogOn()
+        {
+            string user = Worker("uno");
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                space.FindObject<Lavoratore>(new BinaryOperator("UserName", user)).IsActive = false;
+                space.CommitChanges();
+            }
+            Assert.Equal("The user is not active.", app.Logon(user, "uno", "AGENZIA GENERICA"));
+            Assert.Equal("Admin", ((Lavoratore)SecuritySystem.CurrentUser).UserName);
+        }
     }
 }

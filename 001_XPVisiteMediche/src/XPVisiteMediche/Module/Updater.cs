@@ -269,6 +269,7 @@ namespace XPVisiteMediche.Module {
 				AdminUser.Company = DefaultCustomer;
 				AdminUser.CodiceAzienda = DefaultCustomer;
 				AdminUser.AncoraInForza = true;
+				AdminUser.IsActive = true;
 				AdminUser.SetPassword("");
 				AdminUser.EmployeeRoles.Add(DefaultRole);
 			}

@@ -46,10 +46,13 @@ namespace DevExpress.ExpressApp.Security
         /// <summary>True when the user has a role marked administrative.</summary>
         public bool IsAdministrator { get { return (User as IPermissionPolicyUser)?.Roles.Any(r => r.IsAdministrative) == true; } }
 
+        /// <summary>The user the authentication gives; a user who is not active is refused.</summary>
         public void Logon(IObjectSpace objectSpace)
         {
-            User = Authentication.Authenticate(objectSpace);
+            object user = Authentication.Authenticate(objectSpace);
             Authentication.ClearSecuredLogonParameters();
+            if (user is ISecurityUser u && !u.IsActive) throw new AuthenticationException(u.UserName, "The user is not active.");
+            User = user;
         }
 
         public void Logoff() { Authentication.Logoff(); User = null; }
