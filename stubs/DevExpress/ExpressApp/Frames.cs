@@ -242,9 +242,12 @@ namespace DevExpress.ExpressApp
             // and a view already open in a window of its own is activated there instead of opened twice, its object space reloaded
             // (unless it holds changes not saved) so that it shows what was saved meanwhile
             var open = target == null && inPlace ? Windows.FirstOrDefault(w => w.View?.Id == view.Id && (w.Template as System.Windows.Forms.Form)?.IsDisposed == false) : null;
-            var openSpace = (open?.View as ObjectView)?.ObjectSpace;
-            if (openSpace != null && !openSpace.IsModified) openSpace.Refresh();
-            if (open != null) { view.Dispose(); open.View.Refresh(); Windows.Remove(open); Windows.Add(open); ((System.Windows.Forms.Form)open.Template).Activate(); return; }
+            if (open != null)
+            {
+                var openSpace = (open.View as ObjectView)?.ObjectSpace;
+                if (openSpace != null && !openSpace.IsModified) openSpace.Refresh();
+                view.Dispose(); open.View.Refresh(); Windows.Remove(open); Windows.Add(open); ((System.Windows.Forms.Form)open.Template).Activate(); return;
+            }
             if (target == null)
             {
                 var window = application.CreateWindow(parameters.TargetWindow == TargetWindow.NewModalWindow ? TemplateContext.PopupWindow : TemplateContext.View, parameters.Controllers, false);

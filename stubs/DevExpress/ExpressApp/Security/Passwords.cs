@@ -46,8 +46,8 @@ namespace DevExpress.ExpressApp.Security
         public ChangePasswordController()
         {
             TargetWindowType = WindowType.Main;
-            ChangeMyPasswordAction = new PopupWindowShowAction(this, "ChangePasswordByUser", PredefinedCategory.Edit) { Caption = "Change My Password" };
-            ChangeMyPasswordAction.CustomizePopupWindowParams += (s, e) =>
+            changeMyPasswordAction = new PopupWindowShowAction(this, "ChangePasswordByUser", PredefinedCategory.Edit) { Caption = "Change My Password" };
+            changeMyPasswordAction.CustomizePopupWindowParams += (s, e) =>
             {
                 e.View = Application.CreateDetailView(Application.CreateObjectSpace(), new ChangePasswordParameters(), true);
                 e.DialogController.Accepting += (d, a) =>
@@ -58,8 +58,8 @@ namespace DevExpress.ExpressApp.Security
                 };
             };
         }
-        public PopupWindowShowAction ChangeMyPasswordAction { get; }
-        protected override void OnActivated() { base.OnActivated(); ChangeMyPasswordAction.Active["User"] = Application.Security?.User is IAuthenticationStandardUser; }
+        readonly PopupWindowShowAction changeMyPasswordAction;
+        protected override void OnActivated() { base.OnActivated(); changeMyPasswordAction.Active["User"] = Application.Security?.User is IAuthenticationStandardUser; }
     }
 
     /// <summary>Reset Password on a user's list or detail view, for administrators: the new password is set and the view's object space saved.</summary>
@@ -68,15 +68,15 @@ namespace DevExpress.ExpressApp.Security
         public ResetPasswordController()
         {
             TargetObjectType = typeof(IAuthenticationStandardUser);
-            ResetPasswordAction = new PopupWindowShowAction(this, "ResetPassword", PredefinedCategory.Edit) { Caption = "Reset Password", SelectionDependencyType = SelectionDependencyType.RequireSingleObject };
-            ResetPasswordAction.CustomizePopupWindowParams += (s, e) => e.View = Application.CreateDetailView(Application.CreateObjectSpace(), new ResetPasswordParameters(), true);
-            ResetPasswordAction.Execute += (s, e) =>
+            resetPasswordAction = new PopupWindowShowAction(this, "ResetPassword", PredefinedCategory.Edit) { Caption = "Reset Password", SelectionDependencyType = SelectionDependencyType.RequireSingleObject };
+            resetPasswordAction.CustomizePopupWindowParams += (s, e) => e.View = Application.CreateDetailView(Application.CreateObjectSpace(), new ResetPasswordParameters(), true);
+            resetPasswordAction.Execute += (s, e) =>
             {
                 ((IAuthenticationStandardUser)e.CurrentObject).SetPassword(((ResetPasswordParameters)e.PopupWindowViewCurrentObject).Password ?? "");
                 View.ObjectSpace.CommitChanges();
             };
         }
-        public PopupWindowShowAction ResetPasswordAction { get; }
-        protected override void OnActivated() { base.OnActivated(); ResetPasswordAction.Active["IsAdministrator"] = (Application.Security as SecurityStrategy)?.IsAdministrator == true; }
+        readonly PopupWindowShowAction resetPasswordAction;
+        protected override void OnActivated() { base.OnActivated(); resetPasswordAction.Active["IsAdministrator"] = (Application.Security as SecurityStrategy)?.IsAdministrator == true; }
     }
 }

@@ -26,11 +26,11 @@ namespace DevExpress.ExpressApp.SystemModule
         public LogoffController()
         {
             TargetWindowType = WindowType.Main;
-            LogoffAction = new SimpleAction(this, "Logoff", PredefinedCategory.Unspecified) { Caption = "Log Off" };
-            LogoffAction.Execute += (s, e) => Application.Logoff();
+            logoffAction = new SimpleAction(this, "Logoff", PredefinedCategory.Unspecified) { Caption = "Log Off" };
+            logoffAction.Execute += (s, e) => Application.Logoff();
         }
-        public SimpleAction LogoffAction { get; }
-        protected override void OnActivated() { base.OnActivated(); LogoffAction.Active["IsLogoffEnabled"] = (Application.Security as Security.SecurityStrategy)?.Authentication.IsLogoffEnabled == true; }
+        readonly SimpleAction logoffAction;
+        protected override void OnActivated() { base.OnActivated(); logoffAction.Active["IsLogoffEnabled"] = (Application.Security as Security.SecurityStrategy)?.Authentication.IsLogoffEnabled == true; }
     }
 
     public class CustomShowNavigationItemEventArgs : EventArgs
