@@ -512,6 +512,39 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void TheAttendanceListShowsTheRowsBetweenTheDatesTypedBesideDataDaAndDataA()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = Worker(space, 8);
+            var days = new[] { new DateTime(2026, 2, 10), new DateTime(2026, 3, 31), new DateTime(2026, 4, 1) };
+            foreach (var day in days) Days(space, worker, day, 1, 8);
+            space.CommitChanges();
+            foreach (var day in days)
+            {
+                var p = space.CreateObject<PresenzeGiorno>();
+                p.Lavoratore = worker;
+                p.DataPrestazione = day;
+            }
+            space.CommitChanges();
+            ListView list = app.Navigate("PresenzeGiorno_ListView");
+            var strip = ((System.Windows.Forms.Control)list.Frame.Template).Controls.OfType<System.Windows.Forms.ToolStrip>().Single(s => !(s is System.Windows.Forms.StatusStrip));
+            void Type(string caption, string text)
+            {
+                var button = strip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == caption);
+                strip.Items[strip.Items.IndexOf(button) - 1].Text = text; // the box beside its button
+                button.PerformClick();
+            }
+            int[] Months() => list.Objects.Cast<PresenzeGiorno>().Where(p => p.Lavoratore.Oid == worker.Oid).Select(p => p.DataPrestazione.Month).OrderBy(m => m).ToArray();
+
+            Type("Data da", "abc");
+            Type("Data a", "abc");
+            Assert.Equal(new[] { 2, 3, 4 }, Months());
+            Type("Data da", new DateTime(2026, 3, 1).ToString("d"));
+            Type("Data a", new DateTime(2026, 3, 31).ToString("d"));
+            Assert.Equal(new[] { 3 }, Months());
+        }
+
+        [Fact]
         public void AnAppointmentsStartGivenATextThatIsNotADateKeepsItsValue()
         {
             DetailView detail = app.New(Show(typeof(Appuntamenti)));

@@ -58,9 +58,9 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers {
         }
         private void FiltraPresenze(DateTime dataDa, DateTime dataA) {
             CriteriaOperator co;
-            // Giorno.Date drops the time of day on both sides, so a row dated on the end day still
-            // matches even if its time is after midnight.
-            co = CriteriaOperator.Parse("Giorno.Date >= ? AND Giorno.Date <= ?", dataDa, dataA);
+            // DataPrestazione.Date drops the time of day on both sides, so a row dated on the end day
+            // still matches even if its time is after midnight.
+            co = CriteriaOperator.Parse("DataPrestazione.Date >= ? AND DataPrestazione.Date <= ?", dataDa, dataA);
             // The criterion is kept under its own key so each new range replaces the previous one
             // instead of stacking with it or with other criteria on the collection source.
             if (!((DevExpress.ExpressApp.ListView)this.View).CollectionSource.Criteria.ContainsKey("DateTime Filter")) {
