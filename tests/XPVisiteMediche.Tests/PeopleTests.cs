@@ -37,6 +37,29 @@ namespace XPVisiteMediche.Tests
             return worker;
         }
 
+        /// <summary>The texts a detail view's reference combo offers.</summary>
+        static string[] Offered(Window window, string propertyName)
+        {
+            var combo = (System.Windows.Forms.ComboBox)((DetailView)window.View).GetItems<DevExpress.ExpressApp.Editors.PropertyEditor>().Single(p => p.PropertyName == propertyName).Control;
+            return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+        }
+
+        [Fact]
+        public void AReferenceShowsAsItsDeclaredDefaultPropertyElseItsNameOrNomeElseItsOwnText()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var worker = Worker(space);
+            worker.Reparto = space.CreateObject<Reparto>();
+            worker.Reparto.Nome = "Reparto " + tag;
+            space.CreateObject<BudgetSettimana>();
+            space.CommitChanges();
+
+            Assert.Contains(worker.NomeLavoratore, Offered(Show(space, space.CreateObject<VisitaMedica>()), "Lavoratore"));
+            var list = (ListView)Show(app.App.CreateObjectSpace(), typeof(Lavoratore)).View;
+            Assert.Equal("Reparto " + tag, list.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((Lavoratore)r.Tag).Oid == worker.Oid).Cells["Reparto"].Value);
+            Assert.Contains(typeof(BudgetSettimana).FullName, Offered(Show(space, space.CreateObject<BudgetSettimanaReparto>()), "BudgetSettimana"));
+        }
+
         [Fact]
         public void ThePreviewChoiceShowsTheWorkersMandatoryCoursesUnderItsRow()
         {

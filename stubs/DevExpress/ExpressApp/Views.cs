@@ -166,7 +166,7 @@ namespace DevExpress.ExpressApp
         object[] Texts(DataGridView grid, object obj, int row)
         {
             var view = (grid as XtraGrid.GridControl)?.MainView as XtraGrid.Views.Grid.GridView;
-            return grid.Columns.Cast<DataGridViewColumn>().Select(c => view == null ? Convert.ToString(MemberValue(obj, c.Name)) : c.Name == Preview ? view.GetPreviewText(obj)
+            return grid.Columns.Cast<DataGridViewColumn>().Select(c => view == null ? Utils.ReflectionHelper.GetObjectDisplayText(MemberValue(obj, c.Name)) : c.Name == Preview ? view.GetPreviewText(obj)
                 : view.GetColumnDisplayText(view.Columns.ColumnByFieldName(c.Name), view.GetRowCellValue(row, obj, view.Columns.ColumnByFieldName(c.Name)))).ToArray<object>();
         }
 
@@ -288,7 +288,8 @@ namespace DevExpress.ExpressApp.Editors
             if (type == typeof(bool)) { var cb = new CheckBox(); cb.CheckedChanged += (s, e) => { if (!reading) PropertyValue = cb.Checked; }; c = cb; }
             else if (typeof(PersistentBase).IsAssignableFrom(type))
             {
-                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
+                combo.Format += (s, e) => e.Value = Utils.ReflectionHelper.GetObjectDisplayText(e.ListItem);
                 combo.Items.AddRange(((ObjectView)View).ObjectSpace.GetObjects(type, null).Cast<object>().ToArray());
                 combo.SelectedIndexChanged += (s, e) => { if (!reading) PropertyValue = combo.SelectedItem; };
                 c = combo;

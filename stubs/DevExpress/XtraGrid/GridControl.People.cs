@@ -40,7 +40,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value) { Column = column; Value = value; DisplayText = Convert.ToString(value); }
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value) { Column = column; Value = value; DisplayText = DevExpress.ExpressApp.Utils.ReflectionHelper.GetObjectDisplayText(value); }
         public GridColumn Column { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
