@@ -526,7 +526,7 @@ namespace XPVisiteMediche.Tests
                 p.DataPrestazione = day;
             }
             space.CommitChanges();
-            ListView list = app.Navigate("PresenzeGiorno_ListView");
+            ListView list = Show(typeof(PresenzeGiorno));
             var strip = ((System.Windows.Forms.Control)list.Frame.Template).Controls.OfType<System.Windows.Forms.ToolStrip>().Single(s => !(s is System.Windows.Forms.StatusStrip));
             void Type(string caption, string text)
             {
