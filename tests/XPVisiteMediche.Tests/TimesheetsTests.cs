@@ -527,13 +527,7 @@ namespace XPVisiteMediche.Tests
             }
             space.CommitChanges();
             ListView list = Show(typeof(PresenzeGiorno));
-            var strip = ((System.Windows.Forms.Control)list.Frame.Template).Controls.OfType<System.Windows.Forms.ToolStrip>().Single(s => !(s is System.Windows.Forms.StatusStrip));
-            void Type(string caption, string text)
-            {
-                var button = strip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == caption);
-                strip.Items[strip.Items.IndexOf(button) - 1].Text = text; // the box beside its button
-                button.PerformClick();
-            }
+            void Type(string caption, string text) { ToolbarTests.Type(list.Frame.Template, caption, text); }
             int[] Months() => list.Objects.Cast<PresenzeGiorno>().Where(p => p.Lavoratore.Oid == worker.Oid).Select(p => p.DataPrestazione.Month).OrderBy(m => m).ToArray();
 
             Type("Data da", "abc");

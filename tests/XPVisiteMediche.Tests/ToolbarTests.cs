@@ -18,6 +18,14 @@ namespace XPVisiteMediche.Tests
         static ToolStrip Toolbar(object template) { return ((Control)template).Controls.OfType<ToolStrip>().Single(s => !(s is StatusStrip)); }
         static ToolStripItem Button(object template, string caption) { return Toolbar(template).Items.Cast<ToolStripItem>().Single(i => i.Text == caption && i.Available); }
 
+        /// <summary>Types the text into the box beside a parametrized action's button and clicks the button.</summary>
+        internal static void Type(object template, string caption, string text)
+        {
+            ToolStrip strip = Toolbar(template);
+            strip.Items[strip.Items.IndexOf(Button(template, caption)) - 1].Text = text;
+            Button(template, caption).PerformClick();
+        }
+
         /// <summary>Opens the drop-down button's items (and their sub-items along the path) and clicks the last one.</summary>
         static void Choose(object template, string caption, params string[] path)
         {
@@ -79,9 +87,7 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(StatoVisitaMedica.Eseguita, visit.StatoVisitaMedica);
 
             Window month = ShowList(typeof(OreOrdinarie));
-            ToolStrip strip = Toolbar(month.Template);
-            strip.Items[strip.Items.IndexOf(Button(month.Template, "Anno")) - 1].Text = "2021"; // the box beside its button
-            Button(month.Template, "Anno").PerformClick();
+            Type(month.Template, "Anno", "2021");
             Assert.Contains(hours.Oid, ((ListView)month.View).Objects.Cast<OreOrdinarie>().Select(o => o.Oid));
         }
 
