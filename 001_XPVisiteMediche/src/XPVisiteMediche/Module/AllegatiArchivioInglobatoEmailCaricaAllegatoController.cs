@@ -46,7 +46,7 @@ namespace XPVisiteMediche.Module {
                 }
 
                 foreach (FileLista xObj in xFile) {
-                    if (msg.Attachments.Count >= xEmail.IDAllegato) {
+                    if (xEmail.IDAllegato > 0 && msg.Attachments.Count >= xEmail.IDAllegato) {
                         // IDAllegato is 1-based. For example, IDAllegato 3 reads Attachments[2],
                         // and the check above keeps the index inside the list.
                         Attachment xAllegato = msg.Attachments[(xEmail.IDAllegato - 1)];
