@@ -256,6 +256,17 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void AReminderTimePickedOnAnAppointmentSetsItsAlarmWhenItIsSaved()
+        {
+            var start = new DateTime(2024, 6, 1, 10, 0, 0);
+            var appointment = new Appuntamenti(uow) { StartOn = start, EndOn = start.AddHours(1) };
+            appointment.ReminderTime = appointment.PostponeTimeList.Single(p => p.RemindIn == TimeSpan.FromMinutes(15));
+            uow.CommitChanges();
+            Assert.Equal(start.AddMinutes(-15), appointment.AlarmTime);
+            Assert.Equal(TimeSpan.FromMinutes(15), appointment.RemindIn);
+        }
+
+        [Fact]
         public void SuspendingADocumentStampsTheDate()
         {
             var doc = new Documenti(uow) { StatoDocumento = StatoDocumento.Sospeso };

@@ -576,6 +576,12 @@ private bool _AllDay;
 
         protected override void OnSaving()
         {
+            // A chosen lead time without an alarm derives the alarm from the start time.
+            if (RemindIn.HasValue && AlarmTime == null)
+            {
+                AlarmTime = StartOn - RemindIn.Value;
+                IsPostponed = false;
+            }
             // Without an alarm, the lead time and postponed flag are cleared before saving so they
             // cannot outlive it.
             if (AlarmTime == null)
