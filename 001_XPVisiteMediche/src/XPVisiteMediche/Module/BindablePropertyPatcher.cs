@@ -44,7 +44,12 @@ namespace XPVisiteMediche.Module {
             }
             else if (name.EndsWith(".Oid")) {
                 string p1 = (string)(name.Substring(0, name.Length - 4));
-                string q2 = (string)(((classInfo.GetMember((string)(p1))).ReferenceType).KeyProperty).Name;
+                var path = classInfo.ParsePath(p1);
+                XPMemberInfo member = path.Count > 0 ? path[path.Count - 1] : null;
+                if (member == null || member.ReferenceType == null) {
+                    return base.Visit(operand);
+                }
+                string q2 = (string)((member.ReferenceType).KeyProperty).Name;
                 return new OperandProperty((string)(p1 + "." + q2));
             }
             // Any other property goes to the base visitor unchanged.

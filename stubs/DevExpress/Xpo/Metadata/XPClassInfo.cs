@@ -137,8 +137,25 @@ namespace DevExpress.Xpo.Metadata
             return m;
         }
 
+        /// <summary>The members along a dotted path, each looked up on the class the one before refers to.</summary>
+        public MemberInfoCollection ParsePath(string path)
+        {
+            var result = new MemberInfoCollection();
+            XPClassInfo current = this;
+            foreach (string name in path.Split('.'))
+            {
+                if (current == null) throw new Exceptions.InvalidPropertyPathException("'" + path + "' is not a path of '" + ClassType.FullName + "'");
+                XPMemberInfo member = current.GetMember(name);
+                result.Add(member);
+                current = member.ReferenceType ?? member.CollectionElementType;
+            }
+            return result;
+        }
+
         public override string ToString() { return FullName; }
     }
+
+    public class MemberInfoCollection : List<XPMemberInfo> { }
 
     public class XPMemberInfo
     {
