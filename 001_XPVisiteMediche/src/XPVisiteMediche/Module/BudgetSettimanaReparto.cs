@@ -79,6 +79,8 @@ namespace XPVisiteMediche.Module {
         {
             get
             {
+                if (Reparto == null)
+                    return decimal.Zero;
                 // The two branches take the amount from different places: this one evaluates a
                 // configuration value instead of this row's Importo.
                 if (Reparto.CalcoloProduttivitaSuTotReparti)
