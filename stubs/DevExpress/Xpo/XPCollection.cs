@@ -293,6 +293,7 @@ namespace DevExpress.Xpo
     public class XPCollection<T> : XPBaseCollection, IList<T> where T : class
     {
         public XPCollection(Session session) : this(session, (CriteriaOperator)null) { }
+        public XPCollection(Session session, bool loadingEnabled) : this(session) { LoadingEnabled = loadingEnabled; }
         public XPCollection(Session session, CriteriaOperator theCriteria, params SortProperty[] sortProperties)
             : base(session, XPDictionary.Info(typeof(T)), theCriteria, new SortingCollection(sortProperties), PersistentCriteriaEvaluationBehavior.BeforeTransaction) { }
         public XPCollection(PersistentCriteriaEvaluationBehavior behavior, Session session, CriteriaOperator theCriteria, params SortProperty[] sortProperties)

@@ -58,6 +58,10 @@ namespace XPVisiteMediche.Module {
                 // object is read back from the database.
                 if (!IsLoading && !IsSaving && changed) {
                     RefreshAvailableAccessories();
+                    // Clearing the sub-account keeps it from pointing into the previous account's
+                    // sub-accounts after the account changes.
+                    DettaglioConto = null;
+                    OnChanged(nameof(DettaglioConto));
                 }
             }
         }
@@ -89,18 +93,13 @@ namespace XPVisiteMediche.Module {
             // lazy getter does the first fill.
             if(_ContiDettaglioFiltrati1 != null) {
                 // Sub-accounts are offered only when the chosen account is a Conti. For any other
-                // account, or none, the list becomes null and the getter rebuilds it on the next
-                // read.
+                // account, or none, the list is empty.
                 if(ContoMovimento is Conti) {
                     _ContiDettaglioFiltrati1 = ((Conti)ContoMovimento).ContiDettaglio;
                 }
                 else {
-                    _ContiDettaglioFiltrati1 = null;
+                    _ContiDettaglioFiltrati1 = new DevExpress.Xpo.XPCollection<ContiDettaglio>(Session, false);
                 }
-                // Clearing the sub-account keeps it from pointing into the previous account's
-                // sub-accounts after the account changes.
-                DettaglioConto = null;
-                OnChanged(nameof(DettaglioConto));
             }
         }
         [Association("CausaliRigheIncPag-MovimentoIncassoPagamento")]
