@@ -50,6 +50,10 @@ namespace XPVisiteMediche.Module {
         protected override void OnDeactivated()
         {
             base.OnDeactivated();
+            if (newController != null)
+            {
+                newController.NewObjectAction.Active.RemoveItem("autorizzazioneazienda");
+            }
             newController = null;
         }
     }
