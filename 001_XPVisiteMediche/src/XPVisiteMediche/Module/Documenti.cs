@@ -544,6 +544,7 @@ namespace XPVisiteMediche.Module {
                // pages are then appended to outputDocument after any pages already there.
                using (FileStream pdfFileStream = new FileStream(CALUtilities.CALHelperClass.CreaTMPFile(dataLayer, "TempDocuments.pdf"), FileMode.Create)) {
                   workbook.ExportToPdf(pdfFileStream);
+                  pdfFileStream.Seek(0, SeekOrigin.Begin);
                   using (GdPicturePDF outputDocument1 = new GdPicturePDF()) {
                      if (outputDocument1.LoadFromStream(pdfFileStream) == GdPictureStatus.OK) {
                         int PageCount = outputDocument1.GetPageCount();
