@@ -19,6 +19,9 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, Inherited = true)]
     public sealed class AggregatedAttribute : Attribute { }
 
+    [AttributeUsage(AttributeTargets.Property, Inherited = true)]
+    public sealed class DelayedAttribute : Attribute { }
+
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class, Inherited = true)]
     public sealed class PersistentAttribute : Attribute
     {

@@ -29,6 +29,7 @@ namespace XPVisiteMediche.Module
         {
         }
 
+        [Delayed]
         public string Description
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
