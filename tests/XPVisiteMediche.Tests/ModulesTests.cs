@@ -111,10 +111,10 @@ namespace XPVisiteMediche.Tests
         {
             DetailView view = Open<IndirizziEmail>(i => i.IndirizzoEmail = "non-un-indirizzo");
             Assert.Contains("Indirizzo email non corretto", SaveRefused(view));
-            ((IndirizziEmail)view.CurrentObject).IndirizzoEmail = "posta@esempio.it";
+            ((IndirizziEmail)view.CurrentObject).IndirizzoEmail = "Posta@Esempio.it";
             AppFixture.Save(view);
             using (IObjectSpace space = app.App.CreateObjectSpace())
-                Assert.NotNull(space.FindObject<IndirizziEmail>(new BinaryOperator("IndirizzoEmail", "posta@esempio.it")));
+                Assert.NotNull(space.FindObject<IndirizziEmail>(new BinaryOperator("IndirizzoEmail", "Posta@Esempio.it")));
         }
 
         [Fact]

@@ -52,7 +52,7 @@ namespace XPVisiteMediche.Module {
         /// </summary>
         [RuleRequiredField("RuleRequiredField for IndirizzoEmail", DefaultContexts.Save)]
         //RegEx from https://www.owasp.org/index.php/OWASP_Validation_Regex_Repository https://www.regular-expressions.info/email.html
-        [RuleRegularExpression("", DefaultContexts.Save, @"^(?!\.)(""([^""\r\\]|\\[""\r\\])*""|([-a-z0-9!#$%&'*+/=?^_`{|}~]|(?<!\.)\.)*)(?<!\.)@[a-z0-9][\w\.-]*[a-z0-9]\.[a-z][a-z\.]*[a-z]$", "Indirizzo email non corretto")]
+        [RuleRegularExpression("", DefaultContexts.Save, @"(?i)^(?!\.)(""([^""\r\\]|\\[""\r\\])*""|([-a-z0-9!#$%&'*+/=?^_`{|}~]|(?<!\.)\.)*)(?<!\.)@[a-z0-9][\w\.-]*[a-z0-9]\.[a-z][a-z\.]*[a-z]$", "Indirizzo email non corretto")]
         [Size(200)]
         [RuleUniqueValue("", DefaultContexts.Save, CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction)]
         public string IndirizzoEmail {

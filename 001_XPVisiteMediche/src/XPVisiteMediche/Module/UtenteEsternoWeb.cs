@@ -49,7 +49,7 @@ namespace XPVisiteMediche.Module {
         private string _IndirizzoEmail;
         [Size(150)]
         [RuleRequiredField("RuleRequiredField2 for IndirizzoEmail", DefaultContexts.Save)]
-        [RuleRegularExpression("", DefaultContexts.Save, @"^(?!\.)(""([^""\r\\]|\\[""\r\\])*""|([-a-z0-9!#$%&'*+/=?^_`{|}~]|(?<!\.)\.)*)(?<!\.)@[a-z0-9][\w\.-]*[a-z0-9]\.[a-z][a-z\.]*[a-z]$", "Indirizzo email non corretto")]
+        [RuleRegularExpression("", DefaultContexts.Save, @"(?i)^(?!\.)(""([^""\r\\]|\\[""\r\\])*""|([-a-z0-9!#$%&'*+/=?^_`{|}~]|(?<!\.)\.)*)(?<!\.)@[a-z0-9][\w\.-]*[a-z0-9]\.[a-z][a-z\.]*[a-z]$", "Indirizzo email non corretto")]
         public string IndirizzoEmail {
             get { return _IndirizzoEmail; }
             set { SetPropertyValue("IndirizzoEmail", ref _IndirizzoEmail, value); }
