@@ -339,6 +339,7 @@ namespace XPVisiteMediche.Module.LuceneNet
                     using (FileStream fileOut = new FileStream(CALHelperClass.CreaTMPFile(dataLayer, "pdf"), FileMode.Create))
                     {
                         workbook.ExportToPdf(fileOut);
+                        fileOut.Position = 0;
 
                         // PDF
                         using (var pdf = new GdPicture10.GdPicturePDF())
@@ -519,6 +520,7 @@ namespace XPVisiteMediche.Module.LuceneNet
                     using (FileStream fileOut = new FileStream(CALHelperClass.CreaTMPFile(dataLayer, "pdf"), FileMode.Create))
                     {
                         workbook.ExportToPdf(fileOut);
+                        fileOut.Position = 0;
 
                         // PDF
                         using (var pdf = new GdPicture10.GdPicturePDF())
@@ -619,6 +621,9 @@ namespace XPVisiteMediche.Module.LuceneNet
                     catch (Exception ex)
                     {
                         ErroreCreazioneIndice = true;
+                        _sb.Clear();
+                        _sb1.Clear();
+                        _sb2.Clear();
                         DevExpress.Persistent.Base.Tracing.Tracer.LogText(string.Format("Creazione indice - Errore gusid:{0} - Errore:{1}", item.Protocollo, ex.Message));
                     }
                 }
