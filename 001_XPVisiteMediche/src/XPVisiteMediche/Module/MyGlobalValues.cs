@@ -66,8 +66,8 @@ namespace XPVisiteMediche.Module
             #endregion
             #region ICustomFunctionOperatorFormattable
             /// <summary>
-            /// The formatted text is the current value itself, not a call to the function, so the
-            /// query carries the padded code as it stands when the query is built.
+            /// The formatted text is the current value as a quoted string literal, not a call to the
+            /// function, so the query carries the padded code as it stands when the query is built.
             /// </summary>
             public string Format(Type providerType, params string[] operands)
             {
@@ -75,11 +75,11 @@ namespace XPVisiteMediche.Module
                 // formatted results would differ.
                 if (MyGlobalValues.CodiceMastroCosti.Value != null)
                 {
-                    return ((string)MyGlobalValues.CodiceMastroCosti.Value).PadRight(3);
+                    return "'" + ((string)MyGlobalValues.CodiceMastroCosti.Value).PadRight(3).Replace("'", "''") + "'";
                 }
                 else
                 {
-                    return string.Empty;
+                    return "''";
                 }
             }
 
