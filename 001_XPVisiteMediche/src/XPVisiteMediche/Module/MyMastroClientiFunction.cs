@@ -105,11 +105,11 @@ namespace XPVisiteMediche.Module
 			// call, so the code is fixed at the moment the criteria is formatted.
 			if (MyGlobalValues.MastroCliente.Value != null)
 			{
-				return MyGlobalValues.MastroCliente.Value.ToString().PadRight(3);
+				return "'" + MyGlobalValues.MastroCliente.Value.ToString().PadRight(3).Replace("'", "''") + "'";
 			}
 			else
 			{
-				return string.Empty;
+				return "''";
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
