@@ -105,11 +105,11 @@ namespace XPVisiteMediche.Module
 			// call, so the code is fixed at the moment the criteria is formatted.
 			if (MyGlobalValues.MastroFornitore.Value != null)
 			{
-				return MyGlobalValues.MastroFornitore.Value.ToString().PadRight(3);
+				return "'" + MyGlobalValues.MastroFornitore.Value.ToString().PadRight(3).Replace("'", "''") + "'";
 			}
 			else
 			{
-				return string.Empty;
+				return "''";
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
