@@ -38,6 +38,10 @@ namespace XPVisiteMediche.Module {
             if (View.ObjectTypeInfo != null) {
                 RefreshAction.Active.RemoveItem(base.GetType().Name);
             }
+            StateMachineController controller = Frame.GetController<StateMachineController>();
+            if (controller != null) {
+                controller.Active.RemoveItem(GetType().Name);
+            }
         }
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
