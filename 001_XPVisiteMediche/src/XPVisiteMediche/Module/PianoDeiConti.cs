@@ -105,8 +105,8 @@ namespace XPVisiteMediche.Module
             get
             {
                // Keep this check in step with the Codice1 alias: both must pick the same three
-               // ledgers. If such an account has no linked company, this line throws.
-               if (this is Conti && ((Conti)this).Mastri != null && (((Conti)this).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.MastroCliente.Value.PadRight(3) || ((Conti)this).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.MastroFornitore.Value.PadRight(3) || ((Conti)this).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.MastroAltri.Value.PadRight(3)))
+               // ledgers. If such an account has no linked company, its own name is shown.
+               if (this is Conti && ((Conti)this).Mastri != null && ((Conti)this).ClientiFornitori != null && (((Conti)this).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.MastroCliente.Value.PadRight(3) || ((Conti)this).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.MastroFornitore.Value.PadRight(3) || ((Conti)this).Mastri.CodiceMastro.PadRight(3) == MyGlobalValues.MastroAltri.Value.PadRight(3)))
                     return ((Conti)this).ClientiFornitori.Descrizione;
                 return name;
             }
