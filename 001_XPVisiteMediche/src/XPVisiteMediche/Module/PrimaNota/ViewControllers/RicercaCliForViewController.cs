@@ -66,6 +66,8 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 		private void RicercaClienteAction_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
 		{
 			Conti CC=null;
+			if(e.PopupWindowViewCurrentObject==null)
+				return;
 			// Uses the Oid of the company chosen in the popup. If no account matches, the entry is
 			// left unchanged and no message is shown.
 			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ? And PadRight(Mastri.CodiceMastro,3) == MastroClienti()",((Aziende)e.PopupWindowViewCurrentObject).Oid));
@@ -86,6 +88,8 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 		private void RicercaFornitoreAction_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
 		{
 			Conti CC=null;
+			if(e.PopupWindowViewCurrentObject==null)
+				return;
 			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ? And PadRight(Mastri.CodiceMastro,3) == MastroFornitori()",((Aziende)e.PopupWindowViewCurrentObject).Oid));
 			if(CC!=null)			
 			((MovimentoPrimaNota)View.CurrentObject).SoggettoClienteFornit= CC;
@@ -103,6 +107,8 @@ namespace XPVisiteMediche.Module.PrimaNota.ViewControllers
 		private void RicercaAltriAction1_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
 		{
 			Conti CC=null;
+			if(e.PopupWindowViewCurrentObject==null)
+				return;
 			CC= View.ObjectSpace.FindObject<Conti>(CriteriaOperator.Parse("ClientiFornitori.Oid = ? And PadRight(Mastri.CodiceMastro,3) == MastroAltri()",((Aziende)e.PopupWindowViewCurrentObject).Oid));
 			if(CC!=null)			
 			((MovimentoPrimaNota)View.CurrentObject).SoggettoClienteFornit= CC;
