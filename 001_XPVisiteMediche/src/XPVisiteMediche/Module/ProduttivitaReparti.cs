@@ -87,8 +87,8 @@ namespace XPVisiteMediche.Module
             get
             {
                 // Strips VAT using the department's percentage, e.g. 122 takings at 22 give 122 /
-                // 1.22 = 100. Reparto must be set, or reading this throws a
-                // NullReferenceException.
+                // 1.22 = 100. Returns 0 while Reparto is not set.
+                if (Reparto == null) return 0;
                 return IncassoIvato / (1 + (Reparto.IVAPercentuale / 100));
             }
         }
@@ -370,7 +370,7 @@ namespace XPVisiteMediche.Module
                 // A zero IncassoIvato makes IncassoNOIVA zero too, so that case returns 0 to avoid
                 // a division by zero. Worked figure: cost 250 on net takings 1000 gives 25
                 // (percent).
-                if ((IsLoading) || (IsSaving) || (IncassoIvato==0)) return 0;
+                if ((IsLoading) || (IsSaving) || (IncassoIvato==0) || (Reparto == null)) return 0;
                 else return (CostoTotaleLavoroReparto/IncassoNOIVA)*100;
             }
         }
@@ -380,7 +380,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                if ((IsLoading) || (IsSaving)) return 0;
+                if ((IsLoading) || (IsSaving) || (Reparto == null)) return 0;
                 else return ( IncassoNOIVA-((((IncassoNOIVA * Reparto.Margine) / 100)- IncassoNOIVA) * -1)-CostoTotaleLavoroReparto);
             }
         }
@@ -394,7 +394,7 @@ namespace XPVisiteMediche.Module
                 // TotaleCostoImproduttivo. Continuing that example with 40 of unproductive cost
                 // gives 100 - 40 = 60. Both properties use the IsLoading/IsSaving guard, so both
                 // read 0 at the same moments.
-                if ((IsLoading) || (IsSaving)) return 0;
+                if ((IsLoading) || (IsSaving) || (Reparto == null)) return 0;
                 else return (IncassoNOIVA - ((((IncassoNOIVA * Reparto.Margine) / 100) - IncassoNOIVA) * -1) - CostoTotaleLavoroReparto - TotaleCostoImproduttivo);
             }
         }
