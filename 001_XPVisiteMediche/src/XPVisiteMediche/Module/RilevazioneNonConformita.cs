@@ -17,7 +17,7 @@ namespace XPVisiteMediche.Module {
     [AppearanceAttribute("RilevazioneNonConformita2", AppearanceItemType = "ViewItem", TargetItems = "*", Criteria = "DateDiffDay(DataLimiteAzioneCorrettiva,Today())>25", Context = "ListView", BackColor = "Red", Priority = 2)]
     [DevExpress.Persistent.Base.DefaultClassOptionsAttribute]
     [ImageName("nonconforme")]
-    [AppearanceAttribute("RilevazioneNonConformitaOK1", AppearanceItemType = "ViewItem", TargetItems = "*", Criteria = "DataApprovazioneAzioniCorrettive is not null", Context = "ListView", BackColor = "Green", Priority = 1)]
+    [AppearanceAttribute("RilevazioneNonConformitaOK1", AppearanceItemType = "ViewItem", TargetItems = "*", Criteria = "DataApprovazioneAzioniCorrettive is not null And DataApprovazioneAzioniCorrettive > #0001-01-01#", Context = "ListView", BackColor = "Green", Priority = 1)]
 
     public class RilevazioneNonConformita : MyFilterAziendaBaseObject, INotAllowDeleteOnNonAggregateCollections {
         string _NomeImmagine;
@@ -74,8 +74,8 @@ namespace XPVisiteMediche.Module {
         }
        
         /// <summary>
-        /// A DateTime value type is never null, so a green row needs this column to be stored as
-        /// NULL when no approval date is set.
+        /// A DateTime value type is never null, so a green row needs this column to hold a date
+        /// later than the empty default value.
         /// </summary>
         public DateTime DataApprovazioneAzioniCorrettive
         {
