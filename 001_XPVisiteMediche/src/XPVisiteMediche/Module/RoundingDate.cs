@@ -24,9 +24,9 @@ namespace XPVisiteMediche.Module
             var modTicks = (d.Ticks - dt.Ticks % d.Ticks) % d.Ticks;
 
             var diff = CALHelperClass.CALMinutesBetween(dt, new DateTime(dt.Ticks + modTicks));
-            // Uses the Minutes component, not TotalMinutes. 15 and 5 minutes give a threshold of
+            // Uses TotalMinutes. 15 and 5 minutes give a threshold of
             // 10.
-            if (diff >= d.Minutes - tolleranza.Minutes)
+            if (diff >= d.TotalMinutes - tolleranza.TotalMinutes)
                 return RoundDown(dt, d);
 
             return new DateTime(dt.Ticks + modTicks);
@@ -53,7 +53,7 @@ namespace XPVisiteMediche.Module
             var diff = CALHelperClass.CALMinutesBetween(dt, new DateTime(dt.Ticks - delta));
             // The threshold is tolleranza minus d, so it is negative when the tolerance is
             // smaller. 5 and 15 give -10.
-            if (diff <= tolleranza.Minutes-d.Minutes)
+            if (diff <= tolleranza.TotalMinutes-d.TotalMinutes)
                 return RoundUp(dt, d);
 
             return new DateTime(dt.Ticks - delta);
