@@ -115,12 +115,17 @@ namespace XPVisiteMediche.Tests
             ListView slips = OpenList(typeof(StampaDistintaVersamento), slip);
             Assert.NotNull(slips.CurrentObject);
             Assert.True(Action<SimpleAction>(slips.Frame, "RegistraMovimentosimpleAction1").DoExecute(), "RegistraMovimentosimpleAction1");
-            var takings = (MovimentoPrimaNota)LastWindowView.CurrentObject;
+            var takingsView = (DetailView)LastWindowView;
+            var takings = (MovimentoPrimaNota)takingsView.CurrentObject;
             Assert.Equal(UtilizzoCausaliPN.Incassi, takings.CausaleRegistrazione.Utilizzo);
             var row = takings.IncassiPagamenti.Single(r => !r.IsDeleted);
             Assert.Equal(CollegamentoContiPN.Contanti, row.DettaglioConto.Collegamento);
             Assert.Equal(250m, row.ImportoEntrata);
             Assert.Equal(day.AddHours(20), row.DataIncassoPagamento);
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+                Assert.Equal(0, space.GetObjectByKey<StampaDistintaVersamento>(slip.Oid).PNGenerata);
+            MyGlobalValues.CodiceMastroFinanziario.Value = "FIN";
+            AppFixture.Save(takingsView);
             using (IObjectSpace space = app.App.CreateObjectSpace())
                 Assert.Equal(takings.Protocollo, space.GetObjectByKey<StampaDistintaVersamento>(slip.Oid).PNGenerata);
 

@@ -50,8 +50,13 @@ namespace XPVisiteMediche.Module {
             if (!(oCausaleRegPN == null))
             {
                 oMovPN.CausaleRegistrazione = oCausaleRegPN;
-                ((StampaDistintaVersamento)(e.CurrentObject)).PNGenerata = oMovPN.Protocollo;
-                View.ObjectSpace.CommitChanges();
+                StampaDistintaVersamento oDistinta = (StampaDistintaVersamento)(e.CurrentObject);
+                IObjectSpace slipObjSpace = View.ObjectSpace;
+                objSpace.Committed += delegate
+                {
+                    oDistinta.PNGenerata = oMovPN.Protocollo;
+                    slipObjSpace.CommitChanges();
+                };
             }
             // The member caption is used as a format string with IDStampa as its argument. The
             // closures caption is the default; line 76 may replace it.
