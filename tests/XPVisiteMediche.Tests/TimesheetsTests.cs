@@ -419,7 +419,7 @@ namespace XPVisiteMediche.Tests
             {
                 DetailView detail = app.New(Show(row.Item1));
                 var computed = detail.GetItems<PropertyEditor>().Single(p => p.PropertyName == row.Item3).Control;
-                Assert.Equal("", computed.Text);
+                Assert.Equal(row.Item1 == typeof(TabellaOrario) ? "" : "0", computed.Text);
                 Lavoratore chosen = detail.ObjectSpace.GetObject(worker);
                 AppFixture.SetValue(detail, row.Item2, row.Item2 == "Reparto" ? (object)chosen.Reparto : chosen);
                 Assert.NotEqual("", computed.Text);

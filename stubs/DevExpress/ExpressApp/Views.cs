@@ -267,7 +267,7 @@ namespace DevExpress.ExpressApp.Editors
             {
                 if (Property?.CanWrite != true) return;
                 Property.SetValue(Owner, value);
-                foreach (var p in ((DetailView)View).GetItems<PropertyEditor>().Where(p => p.unread)) p.ReadValue();
+                foreach (var p in ((DetailView)View).GetItems<PropertyEditor>().Where(p => p.unread || p.Property?.CanWrite == false)) p.ReadValue();
             }
         }
         readonly BoolList allowEdit = new BoolList();

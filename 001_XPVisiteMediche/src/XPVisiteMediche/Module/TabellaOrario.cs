@@ -87,7 +87,9 @@ namespace XPVisiteMediche.Module
 
             // All-day entries show the attendance type and the worker name. Other entries show the
             // name, the weekly hours and the department, for example "Rossi - 40hCucina".
-            // NomeLavoratore must not be null here.
+            // Without a worker an empty string is returned.
+            if (NomeLavoratore == null)
+                return _NomiLavoratori;
             if (PresenzaGiorno != null && AllDay)
             {
                 _NomiLavoratori = String.Format("{0} - {1}", PresenzaGiorno.TipoPrestazione, NomeLavoratore.NomeLavoratore);
@@ -139,9 +141,9 @@ namespace XPVisiteMediche.Module
                     Lavoratori.SuspendChangedEvents();
                     if (Lavoratori.Count > 0)
                         Lavoratori.Remove(Lavoratori[0]);
-                    // A null value is also added, so clearing the worker leaves a null entry in
-                    // the list.
-                    Lavoratori.Add(value);
+                    // A null value is not added, so clearing the worker leaves the list empty.
+                    if (value != null)
+                        Lavoratori.Add(value);
                     Lavoratori.ResumeChangedEvents();
 
                     UpdateEmployeeIds();
