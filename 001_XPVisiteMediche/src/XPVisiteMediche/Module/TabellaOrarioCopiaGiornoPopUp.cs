@@ -44,6 +44,7 @@ namespace XPVisiteMediche.Module {
             }
             set {
                 SetPropertyValue("DataInizioGiorno", ref _DataInizioGiorno, value);
+                NumeroGiorni = _NumeroGiorni;
             }
         }
         [RuleRequiredField("", "DialogOK")]
@@ -66,8 +67,8 @@ namespace XPVisiteMediche.Module {
             set {
                 SetPropertyValue("NumeroGiorni", ref _NumeroGiorni, value);
 
-                // The list is rebuilt only when NumeroGiorni is set and a start date is present;
-                // changing DataInizioGiorno alone leaves MostraGiorni as it was.
+                // The list is rebuilt when NumeroGiorni is set and a start date is present;
+                // setting DataInizioGiorno also passes through here.
                 if (DataInizioGiorno > DateTime.MinValue)
                 {
                     MostraGiorni = "";
