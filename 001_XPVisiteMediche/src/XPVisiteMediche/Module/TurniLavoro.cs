@@ -64,13 +64,14 @@ namespace XPVisiteMediche.Module
                     {
                         TurniLavoroRisorse2.Remove(TurniLavoroRisorse2[0]);
                     }
-                    TurniLavoroRisorse2.Add(value);
+                    if (value != null)
+                        TurniLavoroRisorse2.Add(value);
                     TurniLavoroRisorse2.ResumeChangedEvents();
                     UpdateEmployeeIds();
                     OnChanged(nameof(ResourceId));
                     // A department chosen by the user is kept. It is filled from the resource's
                     // Reparto only when still empty.
-                    if (LavoroInReparto == null)
+                    if (LavoroInReparto == null && value != null)
                     {
                         LavoroInReparto = (Reparto)value.Reparto;
                     }
@@ -304,7 +305,9 @@ namespace XPVisiteMediche.Module
 
                             // Nome follows the resources that were found, so after the loop it
                             // holds the last one resolved.
-                            Nome = related;
+                            SetPropertyValue(nameof(Nome), ref _Nome, related);
+                            if (!IsLoading && !IsSaving && LavoroInReparto == null)
+                                LavoroInReparto = (Reparto)related.Reparto;
                         }
                     }
                 }
