@@ -124,9 +124,9 @@ namespace XPVisiteMediche.Module.Win{
             res = ConcatenaCriteria(res, ext);
             if ((reparto != null)){
                 // The department is matched by name, not by key, so two departments sharing a name
-                // both pass the filter. A quote inside the name ends up inside the criteria string
-                // unescaped.
-                res = ConcatenaCriteria(res, string.Format("[Reparto.Nome] = '{0}'", reparto.Nome));
+                // both pass the filter. A quote inside the name is doubled so the criteria string
+                // stays valid.
+                res = ConcatenaCriteria(res, string.Format("[Reparto.Nome] = '{0}'", (reparto.Nome ?? string.Empty).Replace("'", "''")));
             }
             // A null result clears the scheduler's appointment filter and shows every appointment.
             SchedulerEditor.SchedulerControl.Storage.Appointments.Filter = res;
