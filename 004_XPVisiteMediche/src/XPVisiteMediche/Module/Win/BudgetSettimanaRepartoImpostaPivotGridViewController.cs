@@ -92,6 +92,7 @@ namespace XPVisiteMediche.Module.Win {
             
             legajo7 = new PivotGridField("DataInizio", PivotArea.RowArea);
             legajo7.Caption = "DataInizio";
+            legajo7.Visible = false;
             legajo7.ValueFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             legajo7.ValueFormat.FormatString = "N0";
             legajo7.CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
