@@ -50,9 +50,9 @@ namespace XPVisiteMediche.Module.Win
         void CustomizeWinActionContainerViewItemController_ActionItemAdding(object sender, ActionItemEventArgs e) {
             ActionBaseItem actionItem = e.Item;
             if (actionItem != null) {
-                // The direct cast throws for any action item that is not a simple button item.
-                ButtonsContainersSimpleActionItem simpleActionItem = (ButtonsContainersSimpleActionItem)actionItem;
-                if (simpleActionItem.Control != null) {
+                // Any action item that is not a simple button item is skipped.
+                ButtonsContainersSimpleActionItem simpleActionItem = actionItem as ButtonsContainersSimpleActionItem;
+                if (simpleActionItem != null && simpleActionItem.Control != null) {
                     ActionBase action = (ActionBase)actionItem.Action;
                     if (action != null) {
                         if ((action.Id == "New") || (action.Id == "Create") ||(action.Id == "Delete") || (action.Id ==  "Delete")) {
