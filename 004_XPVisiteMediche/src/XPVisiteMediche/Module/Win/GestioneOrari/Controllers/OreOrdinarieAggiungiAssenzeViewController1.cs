@@ -88,9 +88,9 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
                 // saved.
                 while (currentday.Date <= nextDay.Date)
                 {
-                    // This is checked for every day. With no current row in the list, the loop
-                    // walks the whole range and creates nothing.
-                    if (Lavoratore != null && this.View.CurrentObject != null)
+                    // This is checked for every day. With no worker found, the loop walks the
+                    // whole range and creates nothing.
+                    if (Lavoratore != null)
                     {
                         // The query matches DataPrestazione against currentday including its time
                         // of day, while the loop bound compares only the date part.
