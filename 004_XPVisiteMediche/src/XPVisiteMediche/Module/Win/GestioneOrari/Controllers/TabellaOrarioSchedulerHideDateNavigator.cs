@@ -49,8 +49,8 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
             if (listEditor != null)
             {
                 // Cached so the toggle action can show or hide the calendar later; left null when
-                // the editor is not a scheduler editor, and the toggle action then dereferences
-                // it.
+                // the editor is not a scheduler editor, and the toggle action then does
+                // nothing.
                 navigator = (DevExpress.XtraScheduler.DateNavigator)listEditor.DateNavigator;
                 listEditor.SchedulerControl.DateNavigationBar.Visible = false;
             }
@@ -67,6 +67,9 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
 
         private void NascondiDateNavigatorAction1_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
+            if (navigator == null)
+                return;
+
             // Flips the state first, so visibility and caption both follow the new value.
             if (mytoggle)
                 mytoggle = false;
