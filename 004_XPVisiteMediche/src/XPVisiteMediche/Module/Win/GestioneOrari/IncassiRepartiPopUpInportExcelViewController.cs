@@ -67,7 +67,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari
 								lavori.DataIncasso = date;
 							}
 							cell = worksheet.Cells[riga, 2];
-							lavori.CodiceReparto = cell.Value.TextValue.Trim();
+							lavori.CodiceReparto = (cell.Value.TextValue ?? cell.Value.ToString()).Trim();
 							// The mapping is looked up through the import's own session, so only
 							// mappings already in the database are found; with no match
 							// RepartoEsterno stays unset.
