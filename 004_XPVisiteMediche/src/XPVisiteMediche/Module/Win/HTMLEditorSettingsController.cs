@@ -42,7 +42,7 @@ namespace XPVisiteMediche.Module.Win
             // through unchanged.
             if(e.KeyData == Keys.Return)
             {
-                SendKeys.Send("{%INSERT}");
+                SendKeys.Send("%{INSERT}");
                 SendKeys.Send("{ENTER}");
             }
         }
