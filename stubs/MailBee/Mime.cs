@@ -69,6 +69,8 @@ namespace MailBee.Mime
     {
         readonly List<MailMessage> items = new List<MailMessage>();
         internal void Add(MailMessage message) { items.Add(message); }
+        public int Count { get { return items.Count; } }
+        public MailMessage this[int index] { get { return items[index]; } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 

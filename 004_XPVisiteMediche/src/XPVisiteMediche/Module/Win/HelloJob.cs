@@ -111,11 +111,10 @@ namespace XPVisiteMediche.Module.Win
                             }
 
                             // disconnect from server
-                            if (imap.IsConnected)
+                            if (imap.IsConnected && object.ReferenceEquals(m, headers[headers.Count - 1]))
                             {
-                                // The session is closed after the first mail that gets forwarded,
-                                // so later matching mails in the same run take the header-only
-                                // branch.
+                                // The session is closed here only when this is the last header,
+                                // so every matching mail in the same run is downloaded whole.
                                 imap.Disconnect();
                             }
 
