@@ -240,6 +240,38 @@ namespace XPVisiteMediche.Tests
             Assert.Equal(((PresenzeGiorno)view.CurrentObject).StartOn, normalizza.OraInizio);
         }
 
+        [Fact]
+        public void NormalizzaDataRoundsToWholeHoursWithinTheToleranceAndIsAcceptedOnTheLastRow()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            var settings = ImpostazioniGlobali.GetInstance(space);
+            settings.ArrotondamentoOrarioEntrata = settings.ArrotondamentoOrarioUscita = 60;
+            settings.TolleranzaOrarioEntrata = settings.TolleranzaOrarioUscita = 15;
+            Lavoratore worker = Worker(space, 8);
+            DateTime day = Days(space, worker, new DateTime(2026, 5, 18), 1, 8).Single().DataPrestazione;
+            space.CommitChanges();
+            var clock = space.CreateObject<PresenzeGiorno>();
+            clock.Lavoratore = worker; clock.DataPrestazione = day;
+            clock.StartOn = day.AddHours(8).AddMinutes(50); clock.EndOn = day.AddHours(17).AddMinutes(10);
+            space.CommitChanges();
+            try
+            {
+                ListView view = Show(typeof(PresenzeGiorno), typeof(GridListEditor));
+                view.CollectionSource.Criteria["Lavoratore"] = CriteriaOperator.Parse("Lavoratore = ?", worker.Oid);
+                view.CurrentObject = view.ObjectSpace.GetObjectByKey<PresenzeGiorno>(clock.Oid);
+                Accept(Action<PopupWindowShowAction>(view.Frame, "NormalizzaData").ShowPopupWindow());
+                var saved = app.App.CreateObjectSpace().GetObjectByKey<PresenzeGiorno>(clock.Oid);
+                Assert.Equal(day.AddHours(9), saved.OraInizio);
+                Assert.Equal(day.AddHours(17), saved.OraFine);
+            }
+            finally
+            {
+                settings.ArrotondamentoOrarioEntrata = settings.ArrotondamentoOrarioUscita = 15;
+                settings.TolleranzaOrarioEntrata = settings.TolleranzaOrarioUscita = 5;
+                space.CommitChanges();
+            }
+        }
+
         TurniLavoro Template(IObjectSpace space, TurniLavoroRisorse risorsa, TipiTurnoLavoro tipo, DateTime start, int hours)
         {
             var turno = space.CreateObject<TurniLavoro>();

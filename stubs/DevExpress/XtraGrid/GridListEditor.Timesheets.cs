@@ -40,5 +40,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { editor.View.CurrentObject = value >= 0 && value < RowCount ? editor.List[value] : null; }
         }
         public int GetNextVisibleRow(int rowHandle) { return rowHandle + 1 < RowCount ? rowHandle + 1 : InvalidRowHandle; }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
     }
 }

@@ -121,6 +121,8 @@ namespace XPVisiteMediche.Module.Win {
                 if(grigliaListView != null) {
                     var riga = grigliaListView.FocusedRowHandle;
                     var tb2 = grigliaListView.GetNextVisibleRow(riga);
+                    if(!grigliaListView.IsValidRowHandle(tb2))
+                        return;
                     grigliaListView.FocusedRowHandle = tb2;
                     
                     // The grid is refreshed before the popup is reloaded, so that
