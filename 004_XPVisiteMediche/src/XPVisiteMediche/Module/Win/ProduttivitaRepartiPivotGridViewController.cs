@@ -392,6 +392,7 @@ namespace XPVisiteMediche.Module.Win {
                 decimal val = 0;
                 decimal max = 0;
                 bool isDirigente = false;
+                object periodo = null;
                 // Each value read below is cast straight to decimal or bool, so every drill-down
                 // row must hold a non-null value of that exact type for Totale, Categoria and
                 // SancitiAiCittad. Otherwise the cast throws.
@@ -403,6 +404,7 @@ namespace XPVisiteMediche.Module.Win {
                     // This is overwritten on every pass, so only the last drill-down row decides
                     // the flag. With zero rows it stays false.
                     isDirigente = (bool)row[legajo11];
+                    periodo = row[legajo6];
                 }
                 // Categoria summing to zero, including when there are no drill-down rows, shows an
                 // empty cell instead of dividing by zero.
@@ -411,7 +413,7 @@ namespace XPVisiteMediche.Module.Win {
                         // When the flag is set, the numerator is replaced by a server-side
                         // weighted sum evaluated through the XPO session. The Categoria sum from
                         // the rows above is still the divisor.
-                        val = Convert.ToDecimal(((XPObjectSpace)View.ObjectSpace).Session.Evaluate<ProduttivitaReparti>(CriteriaOperator.Parse("Sum(GiurForm*ai.F_Peso(GiurForm))"), CriteriaOperator.Parse("Periodo = ? ")));
+                        val = Convert.ToDecimal(((XPObjectSpace)View.ObjectSpace).Session.Evaluate<ProduttivitaReparti>(CriteriaOperator.Parse("Sum(GiurForm*ai.F_Peso(GiurForm))"), CriteriaOperator.Parse("Periodo = ? ", periodo)));
                     }
                     e.CustomValue = val / max;
                 }
