@@ -90,9 +90,9 @@ namespace XPVisiteMediche.Module.Win
             myLongOperation = null;
             if (EmailReceivedOK)
             {
-                // A message downloaded from the list view always copies the sender as recipient,
-                // for both reply and forward.
-                CreaDetailViewMessaggio(msg1, true);
+                // A message downloaded from the list view copies the sender as recipient only
+                // for a reply, as in the detail view.
+                CreaDetailViewMessaggio(msg1, TipoAction != TipoAction.InoltraEmail);
             }
             else
             {
