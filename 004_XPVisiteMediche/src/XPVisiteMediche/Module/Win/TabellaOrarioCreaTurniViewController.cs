@@ -239,9 +239,9 @@ namespace XPVisiteMediche.Module.Win {
 
                     foreach (PresenzeGiorno myOrario in dettaglioOrario)
                     {
-                        // Only attendance records whose TipoPrestazione is FerieSolari are turned
-                        // into shifts. All others are skipped.
-                        if (myOrario.TipoPrestazione != TipoPrestazionePresenze.FerieSolari)
+                        // Attendance records whose TipoPrestazione is FerieSolari are skipped.
+                        // All others are turned into shifts.
+                        if (myOrario.TipoPrestazione == TipoPrestazionePresenze.FerieSolari)
                         {
                             continue;
                         }
