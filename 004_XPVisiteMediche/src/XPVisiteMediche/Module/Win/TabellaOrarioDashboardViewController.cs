@@ -74,6 +74,7 @@ namespace XPVisiteMediche.Module.Win
                     break;
                 case "FormOrdinePrimarioOrario_ListView_Copy_PivotGrid_ListView":
                     PivotGridListView = (ListView)((DashboardViewItem)sender).Frame.View;
+                    DataInizioSettimana = DateTime.MinValue;
                     // The toolbar is hidden on the summary grids, which are only used for reading
                     // here.
                     ISupportActionsToolbarVisibility container1 = ((DashboardViewItem)sender).Frame.Template as ISupportActionsToolbarVisibility;
@@ -86,6 +87,7 @@ namespace XPVisiteMediche.Module.Win
                     break;
                 case "FormOrdinePrimarioTabsPrimario_ListView_Copy_PivotGrid_ListView":
                     PivotGridBudgetSettimana = (ListView)((DashboardViewItem)sender).Frame.View;
+                    DataInizioSettimana1 = DateTime.MinValue;
                     PivotGridBudgetSettimana.ControlsCreated += new EventHandler(PivotGridBudgetSettimana_ControlsCreated);
                     PivotGridBudgetSettimana.ControlsCreating += new EventHandler(PivotGridBudgetSettimana_ControlsCreating);
                     ISupportActionsToolbarVisibility container = ((DashboardViewItem)sender).Frame.Template as ISupportActionsToolbarVisibility;
