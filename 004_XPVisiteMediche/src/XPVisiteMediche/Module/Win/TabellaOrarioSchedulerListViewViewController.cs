@@ -71,7 +71,7 @@ namespace XPVisiteMediche.Module.Win {
 					// the tooltip matches the headers drawn highlighted.
 					OreOrdinarie or = ((Session)((XPObjectSpace)View.ObjectSpace).Session).FindObject<OreOrdinarie>(CriteriaOperator.Parse("Data=? And Resource=?", header.Interval.Start.Date, header.Resource.Id));
 					if(or != null) {
-						e.ToolTip = String.Format("Causale Assenza {0}!", e.ToolTip, or.CausaliAssenze);
+						e.ToolTip = String.Format("Causale Assenza {1}!", e.ToolTip, or.CausaliAssenze);
 					}
 				}
 			}
