@@ -27,7 +27,7 @@ namespace XPVisiteMediche.Module.Win
                 
 				// The scheduler is restricted to the 28 days from 1 to 28 January 2018, so
 				// navigation cannot leave this four-week period.
-				listEditor.SchedulerControl.LimitInterval = new TimeInterval(new DateTime(2018, 1, 1), new DateTime(2018, 1, 28));
+				listEditor.SchedulerControl.LimitInterval = new TimeInterval(new DateTime(2018, 1, 1), new DateTime(2018, 1, 29));
 				// The view opens on the first day of the allowed interval.
 				listEditor.SchedulerControl.Start = new DateTime(2018, 1, 1);
 			}
