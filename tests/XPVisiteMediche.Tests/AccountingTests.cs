@@ -71,6 +71,37 @@ namespace XPVisiteMediche.Tests
             space.CommitChanges();
         }
 
+        [Fact]
+        public void ASavedReasonLineOrPaymentRowKeepsItsSubAccountWhenItsLookupIsReadAndOffersOnlyItsAccountsSubAccounts()
+        {
+            Guid lineOid, rowOid;
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                Chart(space);
+                var line = space.FindObject<CausaliRigheIncPag>(CriteriaOperator.Parse("DettaglioConto.Collegamento = ?", CollegamentoContiPN.ConadCard));
+                var row = space.CreateObject<MovimentoIncassoPagamento>();
+                row.MovimentoSuConto = line.ContoMovimento;
+                row.DettaglioConto = line.DettaglioConto;
+                space.CommitChanges();
+                lineOid = line.Oid; rowOid = row.Oid;
+            }
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+            {
+                var line = space.GetObjectByKey<CausaliRigheIncPag>(lineOid);
+                var offered = line.ContiDettaglioFiltrati1;
+                Assert.Equal(CollegamentoContiPN.ConadCard, line.DettaglioConto.Collegamento);
+                Assert.Contains(line.DettaglioConto, offered);
+                var row = space.GetObjectByKey<MovimentoIncassoPagamento>(rowOid);
+                offered = row.ContiDettaglioFiltrati;
+                Assert.Equal(CollegamentoContiPN.ConadCard, row.DettaglioConto.Collegamento);
+                Assert.Contains(row.DettaglioConto, offered);
+                Assert.False(space.IsModified);
+            }
+            var bankLine = app.App.CreateObjectSpace().FindObject<CausaliRigheIncPag>(CriteriaOperator.Parse("ContoMovimento.CodiceConto = 'BANCA'"));
+            bankLine.ContoMovimento = ((Conti)bankLine.ContoMovimento).Mastri;
+            Assert.Empty(bankLine.ContiDettaglioFiltrati1);
+        }
+
         static ChiusuraCasse Closing(IObjectSpace space, DateTime when, int fifties, Lavoratore cashier)
         {
             var closing = space.CreateObject<ChiusuraCasse>();

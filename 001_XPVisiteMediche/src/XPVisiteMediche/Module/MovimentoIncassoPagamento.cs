@@ -107,7 +107,7 @@ namespace XPVisiteMediche.Module
             if (_ContiDettaglioFiltrati == null) return;
 
             // Only a Conti carries a detail-account list; any other chart-of-accounts node (a
-            // Mastri or a PianoDeiContiGruppi) leaves the lookup without a source.
+            // Mastri or a PianoDeiContiGruppi) leaves the lookup empty.
             if (MovimentoSuConto is Conti)
             {
                 // The lookup now points at the chosen account's own detail collection, so the
@@ -116,12 +116,8 @@ namespace XPVisiteMediche.Module
             }
             else
             {
-                _ContiDettaglioFiltrati = null;
+                _ContiDettaglioFiltrati = new XPCollection<ContiDettaglio>(Session, false);
             }
-
-            // Any previously chosen detail belongs to the old account, so it is cleared whenever
-            // the account changes, even when it is set to the same kind of account.
-            DettaglioConto = null;
         }
 
 
@@ -151,6 +147,9 @@ namespace XPVisiteMediche.Module
 
 
                     RefreshAvailableAccessories();
+                    // Any previously chosen detail belongs to the old account, so it is cleared
+                    // whenever the account changes, even when it is set to the same kind of account.
+                    DettaglioConto = null;
                 }
             }
 
