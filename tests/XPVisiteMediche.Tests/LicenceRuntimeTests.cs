@@ -11,7 +11,7 @@ using Xunit;
 
 namespace XPVisiteMediche.Tests
 {
-    // The licence runtime copies (issue 13): document cipher, INI reader/writer, and the runtime's
+    // The licence runtime copies: document cipher, INI reader/writer, and the runtime's
     // jobs whose results do not rest on hidden strings.
     public class LicenceRuntimeTests : IDisposable
     {
