@@ -37,20 +37,20 @@ namespace XPVisiteMediche.Module {
         /// </summary>
 
         protected override CriteriaOperator Visit(OperandProperty operand) {
-            string name = (string)operand.PropertyName;
+            string name = operand.PropertyName;
             // Paths ending with this suffix only lose their last character.
             if (name.EndsWith(Resources.ResourceStrings.ol99ukmDA(29120))) {
-                return new OperandProperty((string)(name.Substring(0, name.Length - 1)));
+                return new OperandProperty(name.Substring(0, name.Length - 1));
             }
             else if (name.EndsWith(".Oid")) {
-                string p1 = (string)(name.Substring(0, name.Length - 4));
-                var path = classInfo.ParsePath(p1);
+                string referencePath = name.Substring(0, name.Length - 4);
+                var path = classInfo.ParsePath(referencePath);
                 XPMemberInfo member = path.Count > 0 ? path[path.Count - 1] : null;
                 if (member == null || member.ReferenceType == null) {
                     return base.Visit(operand);
                 }
-                string q2 = (string)((member.ReferenceType).KeyProperty).Name;
-                return new OperandProperty((string)(p1 + "." + q2));
+                string keyName = member.ReferenceType.KeyProperty.Name;
+                return new OperandProperty(referencePath + "." + keyName);
             }
             // Any other property goes to the base visitor unchanged.
             return base.Visit(operand);

@@ -19,7 +19,7 @@ namespace XPVisiteMediche.Module.Win {
             base.OnActivated();
             // A Guid equal to new Guid() means no company is set. Only in that case are the three
             // actions disabled, under the "Visibile" key.
-            if (MyGlobalValues.CodiceAzienda.Value == new Guid())
+            if (MyGlobalValues.CodiceAzienda.Value == Guid.Empty)
             {
                 CreaTurnoAction1.Enabled.SetItemValue("Visibile", false);
                 CopiaGiornoDaOrariopopupWindowShowAction1.Enabled.SetItemValue("Visibile", false);
@@ -163,7 +163,7 @@ namespace XPVisiteMediche.Module.Win {
 
                 // With a company set, the query is also restricted to workers of that company. The
                 // window is always the single day [dataInizio, dataInizio + 1).
-                if (MyGlobalValues.CodiceAzienda.Value != new Guid()) // Multiaziendale
+                if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty) // Multiaziendale
                     criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Inizio >= ? and Inizio < ? and Lavoratore.Reparto = ? and Lavoratore.Azienda=?",
                             dataInizio, dataInizio.AddDays(1), ((TabellaOrarioCopiaSettimanaPopUp)e.PopupWindowViewCurrentObject).Reparto.Oid, MyGlobalValues.CodiceAzienda.Value);
                 else
@@ -225,7 +225,7 @@ namespace XPVisiteMediche.Module.Win {
                 DevExpress.Data.Filtering.CriteriaOperator criteria;
                 DateTime dataInizio = ((TabellaOrarioCopiaGiornodaTimbraturePopUp)e.PopupWindowViewCurrentObject).DataInizioGiorno;
 
-                if (MyGlobalValues.CodiceAzienda.Value != new Guid()) // Multiaziendale
+                if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty) // Multiaziendale
                     criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("StartOn >= ? and StartOn < ? and Lavoratore.Reparto = ? and Lavoratore.CodiceAzienda=?",
                             dataInizio, dataInizio.AddDays(1), ((TabellaOrarioCopiaGiornodaTimbraturePopUp)e.PopupWindowViewCurrentObject).Reparto.Oid, MyGlobalValues.CodiceAzienda.Value);
                 else
@@ -376,7 +376,7 @@ namespace XPVisiteMediche.Module.Win {
 
                 // The copy, commit and refresh happen only in this branch, so nothing is copied
                 // when no company is set.
-                if (MyGlobalValues.CodiceAzienda.Value != new Guid()) // Multiaziendale
+                if (MyGlobalValues.CodiceAzienda.Value != Guid.Empty) // Multiaziendale
                 {
                     // The query window is [dataInizio, dataInizio + giorni). With giorni = 0
                     // nothing matches and nothing is created.
