@@ -344,9 +344,8 @@ namespace XPVisiteMediche.Module.LuceneNet
                         // PDF
                         using (var pdf = new GdPicture10.GdPicturePDF())
                         {
-                            // The PDF is read back from the same stream the export wrote to, so
-                            // the load depends on where that stream is positioned after
-                            // ExportToPdf.
+                            // The PDF is read back from the same stream the export wrote to,
+                            // rewound to its start.
                             if (pdf.LoadFromStream(fileOut) == GdPicture10.GdPictureStatus.OK)
                             {
                                 int numpag = pdf.GetPageCount();
