@@ -92,7 +92,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                 // and is a real date rather than the sentinel.
                 if (fScadenzaVisitaMedica2 == null) return false; else
                    
-                    return (Convert.ToDateTime(fScadenzaVisitaMedica2) <= DateTime.Today && Convert.ToDateTime(fScadenzaVisitaMedica2) > dt1);
+                    return (Convert.ToDateTime(fScadenzaVisitaMedica2) <= DateTime.Today && Convert.ToDateTime(fScadenzaVisitaMedica2) > dataNonImpostata);
             }
 
         }
@@ -109,7 +109,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                    
                     // Strictly after today, so a visit that expires today is red (RuleProperty),
                     // not yellow. The two rules never overlap.
-                    return (Convert.ToDateTime(fScadenzaVisitaMedica2) < data && Convert.ToDateTime(fScadenzaVisitaMedica2) > DateTime.Today && Convert.ToDateTime(fScadenzaVisitaMedica2) > dt1);
+                    return (Convert.ToDateTime(fScadenzaVisitaMedica2) < data && Convert.ToDateTime(fScadenzaVisitaMedica2) > DateTime.Today && Convert.ToDateTime(fScadenzaVisitaMedica2) > dataNonImpostata);
                 }
             }
 
@@ -123,7 +123,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                     // Certificates use a 30-day warning window, inclusive at the far end: today
                     // plus 30 still counts as yellow.
                     DateTime data = DateTime.Today.AddDays(30);
-                    if (fScadenzaAttestato2 != null && Convert.ToDateTime(fScadenzaAttestato2) > DateTime.Today && Convert.ToDateTime(fScadenzaAttestato2) > dt1)
+                    if (fScadenzaAttestato2 != null && Convert.ToDateTime(fScadenzaAttestato2) > DateTime.Today && Convert.ToDateTime(fScadenzaAttestato2) > dataNonImpostata)
                         return (data >= Convert.ToDateTime(fScadenzaAttestato2));
                     else
                         return false;
@@ -138,7 +138,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                 else
                 {
                     // Red "MyRule4": the certificate expiry is real and is today or earlier.
-                    return (Convert.ToDateTime(fScadenzaAttestato2) <= DateTime.Today && Convert.ToDateTime(fScadenzaAttestato2) > dt1);
+                    return (Convert.ToDateTime(fScadenzaAttestato2) <= DateTime.Today && Convert.ToDateTime(fScadenzaAttestato2) > dataNonImpostata);
                 }
             }
         }
@@ -259,7 +259,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
            get { if ((!this.IsLoading && !this.IsSaving) && !fScadenzaVisitaMedica2.HasValue) { this.UpdateVisitaMedicaScadenzaVisita(false); }
                 // The sentinel and older values come back as null, so "no executed visit with an
                 // expiry" shows as an empty cell rather than 1900.
-                if (fScadenzaVisitaMedica2 > dt1)
+                if (fScadenzaVisitaMedica2 > dataNonImpostata)
                     return Convert.ToDateTime(fScadenzaVisitaMedica2);
                 else
                     return null;
@@ -314,7 +314,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
             // Same lazy fill as ScadenzaVisitaMedica, but computed from the mandatory courses. A
             // sentinel result is shown as null.
             get { if ((!this.IsLoading && !this.IsSaving) && !fScadenzaAttestato2.HasValue) { this.UpdateCorsoScadenzaAttestato(false); }
-                if (fScadenzaAttestato2 > dt1)
+                if (fScadenzaAttestato2 > dataNonImpostata)
                     return Convert.ToDateTime(fScadenzaAttestato2);
                 else
                     return null;
@@ -325,7 +325,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         /// found", and every date getter and colour rule only treats values strictly after it as
         /// real dates.
         /// </summary>
-        DateTime dt1=new DateTime(1900,1,2, 0, 0, 0);
+        DateTime dataNonImpostata=new DateTime(1900,1,2, 0, 0, 0);
         XPCollection<TipoCorso> _ToDoCourses;
         XPCollection<Corso> _ToDoCoursesTMP;
         XPCollection<Corso> _ToDoCoursesTMP1;
@@ -341,7 +341,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                 temp = fScadenzaContratto;
                 // Only a real fixed-term end date is formatted. The sentinel means no fixed-term
                 // row was found and reads "Indeterminato".
-                if (temp > dt1)                
+                if (temp > dataNonImpostata)                
                     return Convert.ToString(fScadenzaContratto).Substring(0, 10);
                 else
                     return "Indeterminato";
@@ -618,7 +618,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         public void UpdateMostraPrescrizioni(bool forceChangeEvents) {
             string oldValue = mostraPrescrizioni;
             string prescrizioni = "";
-            DateTime ultimaVisitaPrescrizione=dt1;
+            DateTime ultimaVisitaPrescrizione=dataNonImpostata;
 
            foreach(VisitaMedica visita in VisiteMediche)
            {
@@ -626,7 +626,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                // one.
                if (visita.DataEsecuzioneVisitaMedica >= ultimaVisitaPrescrizione && visita.StatoVisitaMedica==StatoVisitaMedica.Eseguita)
                {
-                   if (visita.PrescrizioniNonPiuValideDal <= dt1)
+                   if (visita.PrescrizioniNonPiuValideDal <= dataNonImpostata)
                    {
                        ultimaVisitaPrescrizione = visita.DataEsecuzioneVisitaMedica;
                        // Cleared per qualifying visit, so only the latest visit's list survives,
@@ -665,13 +665,13 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
         public void UpdateVisitaMedicaScadenzaVisita(bool forceChangeEvents)
             {
             DateTime? oldValue = fScadenzaVisitaMedica2;
-            DateTime tipoCorsoSaved = dt1;
+            DateTime tipoCorsoSaved = dataNonImpostata;
 
             foreach (VisitaMedica peggioTacco in VisiteMediche)
                 {
                     if (peggioTacco.StatoVisitaMedica == StatoVisitaMedica.Eseguita)
                     {
-                        if (peggioTacco.ScadenzaVisita > dt1 && tipoCorsoSaved == dt1)
+                        if (peggioTacco.ScadenzaVisita > dataNonImpostata && tipoCorsoSaved == dataNonImpostata)
                             tipoCorsoSaved = peggioTacco.ScadenzaVisita;
                         else if (tipoCorsoSaved > peggioTacco.ScadenzaVisita)
                             tipoCorsoSaved = peggioTacco.ScadenzaVisita;
@@ -692,11 +692,11 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
 
             DateTime? oldValue = fScadenzaAttestato2;
 
-            DateTime tipoCorsoSaved = dt1;
+            DateTime tipoCorsoSaved = dataNonImpostata;
 
             // Reset first, so a course type with no course record ends the loop with the sentinel
             // in place.
-            fScadenzaAttestato2 = new DateTime?(dt1);
+            fScadenzaAttestato2 = new DateTime?(dataNonImpostata);
 
             foreach (TipoCorso peggioTacco in CorsiObbligatoriDeiLavoratori)
             {
@@ -704,16 +704,16 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
                 if (_ToDoCoursesTMP1.Count > 0 && Convert.ToInt16(this.Evaluate(CriteriaOperator.Parse("CorsiObbligatoriDeiLavoratori.Where(lp=>lp.TipoDelCorso= ? ).Count()"))) == 0)
                 {
                     tipoCorsoSaved = Convert.ToDateTime(this.Evaluate(CriteriaOperator.Parse("Corsi[TipoCorso = ?].Max(ScadenzaAttestato)", peggioTacco)));
-                    if (tipoCorsoSaved < dt1)
-                        fScadenzaAttestato2 = new DateTime?(dt1);
-                    else if (fScadenzaAttestato2 == dt1 && tipoCorsoSaved > dt1)
+                    if (tipoCorsoSaved < dataNonImpostata)
+                        fScadenzaAttestato2 = new DateTime?(dataNonImpostata);
+                    else if (fScadenzaAttestato2 == dataNonImpostata && tipoCorsoSaved > dataNonImpostata)
                         fScadenzaAttestato2 = new DateTime?(tipoCorsoSaved);
                     else if (tipoCorsoSaved < fScadenzaAttestato2)
                         fScadenzaAttestato2 = new DateTime?(tipoCorsoSaved);
                 }
                 else if (_ToDoCoursesTMP1.Count == 0)
                 {
-                    fScadenzaAttestato2 = new DateTime?(new DateTime(1900, 1, 2, 0, 0, 0));
+                    fScadenzaAttestato2 = new DateTime?(dataNonImpostata);
                     break;
                 }
             }
@@ -733,7 +733,7 @@ public class Lavoratore : MyFilterAziendaBaseObject, IResource, ISecurityUser, I
 
             DateTime? oldValue = fScadenzaContratto;
 
-            DateTime tempScadCont = dt1;
+            DateTime tempScadCont = dataNonImpostata;
 
             foreach (Carriera peggioTacco in Carriera)
             {
