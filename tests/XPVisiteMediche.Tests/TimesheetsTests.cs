@@ -139,6 +139,33 @@ namespace XPVisiteMediche.Tests
         }
 
         [Fact]
+        public void InserisciAssenzeOnTheAttendanceListAddsTheAbsenceAndLeavesTheListsEditsUnsaved()
+        {
+            IObjectSpace space = app.App.CreateObjectSpace();
+            Lavoratore worker = Worker(space, 8);
+            var days = Days(space, worker, new DateTime(2026, 4, 27), 2, 8);
+            space.CommitChanges();
+            var present = space.CreateObject<PresenzeGiorno>();
+            present.Lavoratore = worker;
+            present.DataPrestazione = days[0].DataPrestazione;
+            present.TipoPrestazione = TipoPrestazionePresenze.Lavoro;
+            space.CommitChanges();
+            ListView view = Show(typeof(PresenzeGiorno));
+            var edited = view.ObjectSpace.GetObjectByKey<PresenzeGiorno>(present.Oid);
+            edited.InputOreDiretto = 5;
+            Window popup = Action<PopupWindowShowAction>(view.Frame, "InserisciAssenze").ShowPopupWindow();
+            var assenza = (PopUpPresenzeGiornoInserisciAssenze)popup.View.CurrentObject;
+            assenza.Lavoratore = popup.View.ObjectSpace.GetObjectByKey<Lavoratore>(worker.Oid);
+            assenza.DataInizio = assenza.DataFine = days[1].DataPrestazione;
+            assenza.TipoAssenza = TipoPrestazionePresenze.Assente;
+            Accept(popup);
+
+            Assert.Equal("Lavoro Assente", string.Join(" ", Presences(worker).Select(p => p.TipoPrestazione)));
+            Assert.Equal(5, edited.InputOreDiretto);
+            Assert.True(view.ObjectSpace.IsModified);
+        }
+
+        [Fact]
         public void InserisciVeloceEntersTheHoursOfTheDay()
         {
             IObjectSpace space = app.App.CreateObjectSpace();
@@ -541,6 +568,11 @@ namespace XPVisiteMediche.Tests
                 date.DoValidate();
             }
             Assert.Equal(8.5.ToString(), row.GetItems<PropertyEditor>().Single(p => p.PropertyName == "OreLavorate").Control.Text);
+
+            // the worker picked and cleared again leaves the row without workers
+            AppFixture.SetValue(row, "Lavoratore", row.ObjectSpace.FindObject<Lavoratore>(new BinaryOperator("UserName", "Admin")));
+            AppFixture.SetValue(row, "Lavoratore", null);
+            Assert.Empty(((PresenzeGiorno)row.CurrentObject).Lavoratori);
         }
 
         [Fact]

@@ -674,15 +674,16 @@ namespace XPVisiteMediche.Module
                     if (Lavoratori.Count > 0)
                         Lavoratori.Remove(Lavoratori[0]);
 
-                    this.Lavoratori.Add(value);
+                    if (value != null)
+                        this.Lavoratori.Add(value);
                     Lavoratori.ResumeChangedEvents();
 
                     UpdateEmployeeIds();
 
                     OnChanged("ResourceId");
                     // The department defaults to the worker's own department only if none was
-                    // chosen yet.
-                    if (Reparto == null)
+                    // chosen yet. A cleared worker leaves the collection empty.
+                    if (Reparto == null && value != null)
                         this.Reparto = value.Reparto;
                 }
                 // The field is set after the collection, so while loading only the field changes.

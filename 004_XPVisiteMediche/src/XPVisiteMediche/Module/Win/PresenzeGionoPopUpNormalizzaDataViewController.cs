@@ -210,7 +210,9 @@ namespace XPVisiteMediche.Module.Win {
                 }
                 os1.CommitChanges();
             }
-            ((IObjectSpace)View.ObjectSpace).Refresh();
+            // The list is shown anew with the new rows; refreshing its object space would
+            // discard its pending edits.
+            View.Refresh();
         }
     }
 }
