@@ -4,6 +4,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.Persistent.Validation;
 using TrialLicensing;
 using XPVisiteMediche.Module;
 using DevExpress.ExpressApp.Model.Core;
@@ -518,12 +519,15 @@ namespace XPVisiteMediche.Tests
             var bank = entrySpace.CreateObject<Conti>(); bank.Mastri = Ledger(entrySpace, "BAN"); bank.CodiceConto = "B0001"; bank.Name = "Banca";
             var reason = entrySpace.CreateObject<CausaliRegistrazionePN>(); reason.DescrizioneCausaleRegistrazione = "Giroconto";
             var entry = entrySpace.CreateObject<MovimentoPrimaNota>();
-            entry.CausaleRegistrazione = reason; entry.DataRegistrazione = DateTime.Today; entry.DescrizioneOperazione = "Giroconto";
+            entry.DataRegistrazione = DateTime.Today; entry.DescrizioneOperazione = "Giroconto";
             var row = entrySpace.CreateObject<MovimentoIncassoPagamento>();
             row.MovimentoSuConto = bank; row.DataIncassoPagamento = DateTime.Today; row.ImportoEntrata = 10m;
             entry.IncassiPagamenti.Add(row);
             DetailView view = app.App.CreateDetailView(entrySpace, entry);
             app.Show(view);
+            // without its reason the entry is refused by the rules, its payment row's among them
+            Assert.Throws<ValidationException>(() => AppFixture.Save(view));
+            entry.CausaleRegistrazione = reason;
             AppFixture.Save(view);
             Assert.False(entrySpace.IsModified);
         }

@@ -225,10 +225,10 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                if (MovimentoPrimaNota != null)
+                // A journal entry without its posting reason is refused by that reason's own
+                // required rule.
+                if (MovimentoPrimaNota != null && MovimentoPrimaNota.CausaleRegistrazione != null)
                 {
-                    // This dereferences CausaleRegistrazione without a null check, so a journal
-                    // entry here is expected to always carry a posting reason.
                     if (MovimentoPrimaNota.CausaleRegistrazione.ObbligoDataIncassoPagamento)
                     {
                         if (DataIncassoPagamento == null) return false;
@@ -386,7 +386,7 @@ namespace XPVisiteMediche.Module
         {
             get
             {
-                if (MovimentoPrimaNota != null)
+                if (MovimentoPrimaNota != null && MovimentoPrimaNota.CausaleRegistrazione != null)
                 {
                     if (MovimentoSuConto == null)
                     {
