@@ -102,6 +102,7 @@ namespace XPVisiteMediche.Tests
         {
             string token = "a" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Deliver("Archivio " + token, "nota.txt");
+            Deliver("Sparito " + token, "nota.txt");
             ListView list = Connect("test");
             RicezioneEmail row = Row(list, "Archivio " + token);
             Assert.Contains("<mittente@prova.it>", row.Mittente);
@@ -120,8 +121,16 @@ namespace XPVisiteMediche.Tests
                 Assert.Equal("contenuto Archivio " + token, Encoding.UTF8.GetString(archived.msg.Attachments[0].GetData()));
                 Assert.Contains(archived.Oid.ToString(), LuceneSearch.Search(token).Cast<string>());
             }
-            Assert.False(OnServer(token));
+            Assert.False(OnServer("Archivio " + token));
             Assert.Null(Row(list, "Archivio " + token));
+
+            // a later row whose message another client took from the server meanwhile archives nothing in its name
+            list.CurrentObject = Row(list, "Sparito " + token);
+            foreach (string file in new[] { "new", "cur" }.SelectMany(d => Directory.GetFiles(Path.Combine(Maildir, d))).Where(f => File.ReadAllText(f).Contains("Sparito " + token)))
+                File.Delete(file);
+            Assert.True(save.DoExecute(save.Items.Single(i => i.Id == "Status_Normal")));
+            using (IObjectSpace space = app.App.CreateObjectSpace())
+                Assert.Single(space.GetObjects<ArchivioEmail>(CriteriaOperator.Parse("Contains([Oggetto], ?)", token)));
         }
 
         [Fact]

@@ -297,6 +297,8 @@ namespace XPVisiteMediche.Module.Win {
                     }
                     else if (View is DevExpress.ExpressApp.ListView) {
                         this.record = record;
+                        // A download that fails must not leave an earlier row's message in place.
+                        message = null;
                         ConnectToServer(record.server, record.username, record.password, record.Porta);
                         if (pop.IsConnected) {
                             {
