@@ -114,6 +114,10 @@ namespace XPVisiteMediche.Tests
         {
             using (IObjectSpace space = app.App.CreateObjectSpace())
             {
+                // an active reminder without a number, met first, does not stop the others
+                Promemoria noNumber = space.CreateObject<Promemoria>();
+                noNumber.TestoPromemoriaSMS = "Promemoria senza numero";
+                noNumber.AttivaPromemoriaSMS = true;
                 foreach (bool active in new[] { true, false })
                 {
                     Promemoria reminder = space.CreateObject<Promemoria>();

@@ -81,8 +81,9 @@ namespace XPVisiteMediche.Module.Win
                     {
                         Tracing.Tracer.LogText("RECORD PROMEMORIA CORRENTE: ");
 
-                        // Trim throws on a null number; the exception ends the whole run through
-                        // the catch below.
+                        // A reminder without a number is skipped, so it does not end the whole run.
+                        if (rowpromemoria.NumeroInvioPromemoriaSMS == null)
+                            continue;
                         smsrecipient = new string[1] { rowpromemoria.NumeroInvioPromemoriaSMS.Trim() };
                         risultatoskebby = new Hashtable();
                         risultatoskebby = CALHelperClass.skebbyGatewaySendSMS(_Myini.GetString("INVIO_SMS", "UtenteSMS", ""),
