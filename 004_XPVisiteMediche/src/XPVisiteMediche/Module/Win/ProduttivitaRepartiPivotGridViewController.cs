@@ -435,14 +435,14 @@ namespace XPVisiteMediche.Module.Win {
                     return;
                 }
 
-                // The percentage is the SancitiFSE sum divided by the sum of the legajo6 field,
-                // times 100. For example, 15 over 60 gives 25.
+                // The percentage is the SancitiFSE sum divided by the Totale sum, times 100. For
+                // example, 15 over 60 gives 25.
                 decimal totale = 0;
                 decimal valorePesato = 0;
                 PivotDrillDownDataSource ds = e.CreateDrillDownDataSource();
                 for (int i = 0; i < ds.RowCount; i++) {
                     PivotDrillDownDataRow row = ds[i];
-                    totale += (decimal)row[legajo6];
+                    totale += (decimal)row[legajo3];
                     valorePesato += (decimal)row[legajo8];
                 }
                 // A zero denominator shows an empty cell, so the cell value may be a decimal or a
