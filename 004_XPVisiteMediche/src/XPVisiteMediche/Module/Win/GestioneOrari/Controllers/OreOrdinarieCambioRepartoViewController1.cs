@@ -156,7 +156,7 @@ namespace XPVisiteMediche.Module.Win.GestioneOrari.Controllers
                         foreach (PresenzeGiorno presenze in mese.PresenzeGiorno)
                         {
 
-                            // Only days marked Presente are changed. Other attendance types keep
+                            // Only working days (Lavoro) are changed. Other attendance types keep
                             // their current flag.
                             if (presenze.TipoPrestazione == TipoPrestazionePresenze.Lavoro)
                             {
